@@ -1,0 +1,63 @@
+namespace RenteNix
+{
+    partial class FrmZendatixSQLExecuted
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            ((System.ComponentModel.ISupportInitialize)(this.dtData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this._bindingSource)).BeginInit();
+            this.gbActief.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tbZendatixAantal
+            // 
+            this.tbZendatixAantal.TabStop = false;
+            // 
+            // ttZendatix
+            // 
+            this.ttZendatix.SetToolTip(this.knZendatixToon, "Overbodige knop");
+            // 
+            // FrmZendatixSQLExecuted
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1451, 695);
+            this.Name = "FrmZendatixSQLExecuted";
+            this.Text = "FrmZendatixSQLExecuted";
+            this.Load += new System.EventHandler(this.FrmZendatixSQLExecuted_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dtData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this._bindingSource)).EndInit();
+            this.gbActief.ResumeLayout(false);
+            this.gbActief.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace RenteNix
+{
+	public partial class FrmZendatixShowReport : Form
+	{
+		public FrmZendatixShowReport()
+		{
+			InitializeComponent();
+		}
+
+	}
+}

@@ -1,0 +1,17 @@
+using System.Data;
+
+namespace RenteNix
+{
+    public static class XML
+    {
+        public static bool writeXMLfromDatatable(string Filenaam, DataTable DatatableToXML, string TabelNaam)
+        {
+            DataSet DatasetOmTeXMLen = new DataSet();
+            DatatableToXML.Namespace = TabelNaam;
+            DatatableToXML.TableName = "test";
+            DatasetOmTeXMLen.Tables.Add(DatatableToXML);
+            DatasetOmTeXMLen.WriteXml(Filenaam);
+            return true;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using FastReport;
+
+namespace RenteNix
+{
+    class ZendatixFRFactuur
+    {
+        List<ZendatixFRFactuurKolom> FactuurKolommen = new List<ZendatixFRFactuurKolom>();
+
+        public bool AddFactuurKolom(ZendatixFRFactuurKolom Kolom)
+        {
+            FactuurKolommen.Add(Kolom);
+            return true;
+        }
+
+        public ZendatixFRFactuur()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace RenteNix
+{
+    class ZendatixFRFactuurAdres
+    {
+        private string FactuurKlantNaam { get; set; }
+
+        public ZendatixFRFactuurAdres()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace RenteNix
+{
+    class ZendatixFRFactuurKolom
+    {
+        private string FactuurKolomHeader { get; set; }
+
+        public ZendatixFRFactuurKolom()
+        {
+
+        }
+    }
+}

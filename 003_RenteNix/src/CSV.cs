@@ -244,7 +244,7 @@ namespace RenteNix
             DataRow dr = dt.NewRow();
 
             for (int i = 0; i < Items.Length; i++)
-                dr[i] = Formulieren.StripSpaces(Items[i].Trim(),'\"');
+                dr[i] = Formulieren.StripSpaces(Items[i].Trim(), new[] { '\"' });
 
             dt.Rows.Add(dr);
             return dr;

@@ -144,7 +144,7 @@ namespace RenteNix
                                     {
                                         try
                                         {
-                                            dt.Columns.Add(new DataColumn(Formulieren.StripSpaces(aSplitteren[i],'"'), typeof(string)));
+                                            dt.Columns.Add(new DataColumn(Formulieren.StripSpaces(aSplitteren[i], new[] { '"' }), typeof(string)));
                                         }
                                         catch (DuplicateNameException ex)
                                         {

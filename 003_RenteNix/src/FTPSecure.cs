@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using Zendatix;
 using System.Data;
 
 

@@ -8,7 +8,6 @@
  * mainly for users for whom Program.ZendatixMedewerker is true. Setup problems are shown in a
  * message box only to those users.
  */
-using ZendatixContainers;
 using System;
 using System.Data;
 using System.Drawing;

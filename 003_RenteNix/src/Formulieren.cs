@@ -10,7 +10,6 @@
  */
 using AxAcroPDFLib;
 using Edneeis.Controls;
-using Microsoft.CognitiveServices.Speech;
 using MySqlConnector;
 using System;
 using System.Collections.Generic;

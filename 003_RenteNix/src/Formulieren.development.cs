@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using FastReport.Export.RichText;
 using WebCamCapture;
 using WinSCP;
-using Microsoft.CognitiveServices.Speech;
 
 namespace RenteNix
 {
@@ -60,8 +59,8 @@ namespace RenteNix
                     {
                         if (frm.Controls[drForm["FormVeldFormVeld"].ToString()].Text != "")
                         {
-                            waardelijst = waardelijst + " " + MaakMySqlDatum(null, frm.Controls[drForm["FormVeldFormVeld"].ToString()].Text) + ",";
-                            dr2["waardes"] = MaakMySqlDatum(Convert.ToDateTime(frm.Controls[drForm["FormVeldFormVeld"].ToString()].Text));
+                            waardelijst = waardelijst + " " + MaakMySqlDatum(null, frm.Controls[drForm["FormVeldFormVeld"].ToString()].Text, true) + ",";
+                            dr2["waardes"] = MaakMySqlDatum(Convert.ToDateTime(frm.Controls[drForm["FormVeldFormVeld"].ToString()].Text), "", true);
                             dr2["Datum"] = true;
                         }
                         else
@@ -277,7 +276,7 @@ namespace RenteNix
                             {
                                 if (frm.Controls[ddr["FormVeldFormVeld"].ToString()].Text != "")
                                 {
-                                    waardes = waardes + " " + MaakMySqlDatum(null, frm.Controls[ddr["FormVeldFormVeld"].ToString()].Text) + ",";
+                                    waardes = waardes + " " + MaakMySqlDatum(null, frm.Controls[ddr["FormVeldFormVeld"].ToString()].Text, true) + ",";
                                 }
                                 else
                                 {

@@ -47,10 +47,10 @@ namespace RenteNix
 
             if (RegelNummerGemarkeerd > -1)
             {
-                Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, markeer: false);
+                Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, Markeer: false);
             }
             RegelNummerGemarkeerd = RegelNummer;
-            Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, markeer: true);
+            Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, Markeer: true);
 
             if (naam == "BCVGranted" || naam == "knToggle")
             {
@@ -62,7 +62,7 @@ namespace RenteNix
                 }
                 else
                 {
-                    BCVVNummer = await SysteemTabel.HaalSysteemTabelIntOpNaam(-1, "BevoegdheidCategorieVestigingNummer");
+                    BCVVNummer = await SysteemTabel.HaalSysteemTabelIntOpNaam(-1, "BevoegdheidCategorieVestigingNummer", 1);
                     await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + "ccBevoegdheidCategorieVestiging (BevoegdheidCategorieVestigingNummer , BevoegdheidCategorieNummer , BevoegdheidVestigingNummer , BevoegdheidCategorieVestigingGranted ) values ( "
                         + BCVVNummer.ToString() + ", "
                         + dgvSelect.Rows[RegelNummer].Cells["CategorieNummer"].Value?.ToString() + ", "

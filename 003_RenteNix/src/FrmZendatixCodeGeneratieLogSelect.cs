@@ -48,10 +48,10 @@ namespace RenteNix
 
             if (RegelNummerGemarkeerd > -1)
             {
-                Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, markeer: false);
+                Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, Markeer: false);
             }
             RegelNummerGemarkeerd = RegelNummer;
-            Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, markeer: true);
+            Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, Markeer: true);
 
             if (naam == "knDetails")
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static RenteNixs.PhpCompatible;
+using static RenteNix.PhpCompatible;
 
 namespace RenteNix
 {
@@ -25,7 +25,7 @@ namespace RenteNix
             pubVestiging = -1;
             try
             {
-                clBevoegdheden.BevoegdhedenLaadTabcontrol(tcBevoegdheden, pubGebruikersnaam, ZendatixToolTip);
+                clBevoegdheden.BevoegdhedenLaadTabcontrol(tcBevoegdheden, pubGebruikersnaam, ZendatixToolTip, true);
             }
             catch (Exception ex)
             {
@@ -37,7 +37,7 @@ namespace RenteNix
 
             if (pubGebruikersnaam != "")
             {
-                await Formulieren.LaadStamgegevensAsync(this, pubID: 0, pubItem1Text: pubGebruikersnaam);
+                await Formulieren.LaadStamgegevensAsync(this, SleutelInt: 0, SleutelString: pubGebruikersnaam);
                 tbGebruikersnaam_verlaten = true;
                 tbVolledigeNaam.Select();
                 tbGebruikersnaam.Enabled = false;

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using ZendatixMessageBox;
-using ZendatixMySql.ZendatixClass;
 
 namespace RenteNix
 {

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using iTextSharp.text.pdf;
 using System.IO;
-using iTextSharp.text;
 
 namespace RenteNix
 {

@@ -8,9 +8,7 @@ using System.Windows.Forms;
 
 using Edneeis.Controls;
 
-using ZendatixMail;
 
-using static Zendatix.DataTableFunctions;
 
 namespace RenteNix
 {

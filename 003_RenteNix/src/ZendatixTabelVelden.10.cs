@@ -697,7 +697,7 @@ namespace RenteNix
                 {
                     Letterlijk.Append("\t");
                 }
-                Letterlijk.Append("\t" + RenteNix.Formulieren.EscapeDoubleQuotes(Regels[i]) + "\r\n");
+                Letterlijk.Append("\t" + RenteNix.Formulieren.EscapeDoubleQuotes(Regels[i], false) + "\r\n");
             }
 
             Letterlijk.Append("\r\n");

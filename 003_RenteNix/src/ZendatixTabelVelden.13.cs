@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using MySqlConnector;
 using Edneeis.Controls;
-using iTextSharp.text.pdf;
-using iTextSharp.text;
 using RenteNix;
 
 using WinSCP;
@@ -130,7 +128,7 @@ namespace RenteNix
 
             string PassWoord = InputBox.Show("Password gebruiker JanVisser", "Password", "", true).Text;
             ZendatixMySql.RunSQL("Insert into " + NewApplicationPrefix + "ccGebruikers (Gebruikersnaam, Wachtwoord, Vestiging, GebruikerVolledigeNaam) values ('JanVisser', '" + 
-                RenteNixs.PhpCompatible.Md5Hash(PassWoord) + "', 0, 'Jan Visser'); ", ConnectstringRoot);
+                RenteNix.PhpCompatible.Md5Hash(PassWoord) + "', 0, 'Jan Visser'); ", ConnectstringRoot);
         }
 
         private void LeesTabelVeldenOpnieuwIn()

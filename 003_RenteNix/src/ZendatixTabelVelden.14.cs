@@ -6,7 +6,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 namespace RenteNix
 {
-    public class ZendatixTabelVelden : ZendatixForm
+    public partial class ZendatixTabelVelden : ZendatixForm
     {
         enum VeldAutoIncrement
         {

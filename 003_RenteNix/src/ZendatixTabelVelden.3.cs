@@ -1,6 +1,5 @@
 using AxAcroPDFLib;
 using Edneeis.Controls;
-using Microsoft.CognitiveServices.Speech;
 using Microsoft.VisualBasic;
 using RestSharp;
 using System;

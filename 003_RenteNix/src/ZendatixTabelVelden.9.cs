@@ -14,23 +14,6 @@ namespace RenteNix
 {
 	public partial class ZendatixTabelVelden : ZendatixForm
 	{
-		private bool TabelMaakLogTabelMededelingGegeven;
-
-		private bool TabelAantekeningNotAvailableShown = false;
-		ZendatixDataGridView DgvTabelVelden;
-		ZendatixTextBox tbTabelAantekening;
-		ZendatixButton knBewaarTabelAantekening;
-		FastReport.Report rptTabelVelden;
-		ZendatixTextBox tbActieveTabel;
-		ZendatixCheckBox cbMaakLogTabel;
-		public string pubConnectstring;
-		string TabelNaamSelected = "";
-		DataTable dtVestigingen = new DataTable();
-		string TabelAantekeningShown = "";
-		bool ClientTabel;
-		DataTable dtTabelVelden = new DataTable();
-		string BestaandeLogTabelAantekening;
-		int BestaandTabelAantekeningNummer;
 
 		private string ZoekLocatieVerversStamtabellen()
 		{

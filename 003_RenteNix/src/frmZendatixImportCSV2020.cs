@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Globalization;
-using System.Text.Json;
 using System.Text.RegularExpressions;
 using System.Drawing;
 using System.Windows.Forms;

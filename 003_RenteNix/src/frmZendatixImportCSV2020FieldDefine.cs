@@ -93,7 +93,7 @@ namespace RenteNix
             if (pubKeyValueInt > -1)
             {
                 ZendatixMySql.dtAlgemeen("Select * from " + Program.ApplicatiePrefix + "ccZendatixCSVImportMappingFields where ImportMappingFieldID = " + pubKeyValueInt.ToString(), "", "", true);
-                await Formulieren.LaadStamgegevens(this, pubKeyValueInt);
+                await Formulieren.LaadStamgegevens(this, pubKeyValueInt, "", -1);
                 // Niet bij Laadstamgegevens want de MCB ComboBoxvelden zijn geintializeerd in de Class hierboven.
                 mcbCSVColumn.SelectedValue = tbImportMappingCSVColumnName.Text;
                 mcbTableColumn.SelectedValue = tbImportMappingTableColumnName.Text;

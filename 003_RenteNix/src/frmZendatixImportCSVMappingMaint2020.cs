@@ -29,7 +29,7 @@ namespace RenteNix
             if (pubKeyValueInt > -1)
             {
                 ZendatixMySql.dtAlgemeen("Select * from " + Program.ApplicatiePrefix + "ccZendatixCSVImportMappings where ImportMappingID = " + pubKeyValueInt.ToString(), "", "", true);
-                await Formulieren.LaadStamgegevens(this, pubKeyValueInt);
+                await Formulieren.LaadStamgegevens(this, pubKeyValueInt, "", -1);
                 tbImportMappingTable.Enabled = false;
                 cbImportMappingClientTable.Enabled = false;
             }

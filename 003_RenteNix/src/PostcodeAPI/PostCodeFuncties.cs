@@ -57,7 +57,7 @@ namespace PostcodeAPI
             pubPlaatsaam = "";
             pubStraatnaam = "";
 
-            Postcode = Formulieren.StripSpaces(Postcode.Trim().ToUpper(), null);
+            Postcode = Formulieren.StripSpaces(Postcode.Trim().ToUpper());
             string pattern = "[1-9][0-9]{3} ?[A-Z]{2}";
             if (!Regex.IsMatch(Postcode, pattern))
             {

@@ -1,6 +1,6 @@
 namespace IxteRen
 {
-    partial class Form1
+    partial class FrmMarkDownPreview
     {
         /// <summary>
         /// Required designer variable.
@@ -9,7 +9,7 @@ namespace IxteRen
         private System.Windows.Forms.TextBox tbMarkDown;
         private System.Windows.Forms.TextBox tbHTML;
         private System.Windows.Forms.Button knConvertToHTML;
-        private System.Windows.Forms.WebBrowser wbPreview;
+        public System.Windows.Forms.WebBrowser wbPreview;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -72,7 +72,7 @@ namespace IxteRen
             wbPreview.Size = new System.Drawing.Size(1131, 436);
             wbPreview.TabIndex = 3;
             // 
-            // Form1
+            // FrmMarkDownPreview
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -81,8 +81,8 @@ namespace IxteRen
             Controls.Add(knConvertToHTML);
             Controls.Add(tbHTML);
             Controls.Add(tbMarkDown);
-            Name = "Form1";
-            Text = "Form1";
+            Name = "FrmMarkDownPreview";
+            Text = "FrmMarkDownPreview";
             ResumeLayout(false);
             PerformLayout();
         }

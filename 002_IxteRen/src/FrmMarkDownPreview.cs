@@ -3,9 +3,9 @@ namespace IxteRen
     using System;
     using System.Windows.Forms;
 
-    public partial class Form1 : Form
+    public partial class FrmMarkDownPreview : Form
     {
-        public Form1()
+        public FrmMarkDownPreview()
         {
             InitializeComponent();
         }

@@ -11,9 +11,6 @@ using System.Threading.Tasks;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using FastReport.Export.RichText;
-using WebCamCapture;
-using WinSCP;
 
 namespace RenteNix
 {

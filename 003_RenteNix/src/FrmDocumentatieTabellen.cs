@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Edneeis.Controls;
-using FastReport;
 
 
 

@@ -6,7 +6,6 @@ using MySqlConnector;
 using Edneeis.Controls;
 using RenteNix;
 
-using WinSCP;
 
 namespace RenteNix
 {

@@ -1,4 +1,3 @@
-using AxAcroPDFLib;
 using Edneeis.Controls;
 using Microsoft.VisualBasic;
 using RestSharp;

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using FastReport.Utils;
-using FastReport.Preview;
 using RenteNix;
 using System.Threading.Tasks;
 

@@ -17,7 +17,6 @@ namespace RenteNix
     using System.Windows.Forms;
     using Edneeis.Controls;
     using System.Threading.Tasks;
-    using FastReport;
 
     public partial class ZendatixTabelVelden : ZendatixForm
     {

@@ -1,5 +1,3 @@
-using FastReport;
-using FastReport.Utils;
 using System;
 using System.Data;
 using System.Drawing;

@@ -1608,6 +1608,10 @@ namespace RenteNix
                     {
                         SelectQuery = SelectQuery + " and Type like 'text*'";
                     }
+                    else if (TabelRegels[i].VeldType.ToLower() == "int")
+                    {
+                        SelectQuery = SelectQuery + " and Type like 'int(*'"; // Describe geeft int(11)
+                    }
                     else
                     {
                         SelectQuery = SelectQuery + " and Type = '" + TabelRegels[i].VeldType.ToLower() + "'";
@@ -1675,6 +1679,10 @@ namespace RenteNix
                     }
                 }
 
+                if (TabelRegels[i].IsIndex)
+                {
+                    await CreateIndex(pubTableMaintenanceApplicationPrefix + VestigingString + TabelNaam, "idx" + TabelRegels[i].VeldNaam, new[] { TabelRegels[i].VeldNaam });
+                }
                 // Toevoegen van het veld uitvoeren als (Vestigingnummer  =  0 of algemene tabel) omdat  het veld maar 1x hoeft te worden toegevoegd
                 if (VestigingString == "cc" || Convert.ToInt32(VestigingString) == 0)
                 {

@@ -1,0 +1,25 @@
+-- Seed rows of BankAccount: one user (beheer / welkom, password stored as MD5), the rights categories
+-- of the menu (clTemplateMenu.MaakMenu) with one right each, and the right STAMADMIN (Stam menu).
+INSERT INTO BAccGebruikers (Gebruikersnaam, GebruikerVolledigeNaam, Wachtwoord, Initialen, Vestiging, Actief)
+VALUES ('beheer', 'Beheerder', '371620aa75830b1388b63305b0d42f06', 'BH', 1, 1);
+INSERT INTO BAccBevoegdheidCategorieen (CategorieNummer, CategorieOmschrijving, CategorieCode, CategorieVolgorde, CategorieVestiging, CategorieActief) VALUES
+(1, 'Bankmutaties', 'BANK', 1, 1, 1),
+(2, 'Importeren CSV', 'CSV', 2, 1, 1),
+(3, 'Stamgegevens', 'STAM', 3, 1, 1),
+(4, 'Beheer', 'BEHEER', 4, 1, 1),
+(5, 'Rapporten', 'RAPPORT', 5, 1, 1);
+INSERT INTO BAccBevoegdheden (BevoegdheidNummer, CategorieNummer, BevoegdheidCode, BevoegdheidText, BevoegdheidOmschrijving, BevoegdheidDefault, BevoegdheidActief) VALUES
+(1, 1, 'BANK', 'Bankmutaties', 'Bankmutaties bekijken en inlezen', 0, 1),
+(2, 2, 'CSV', 'Importeren', 'Bank CSV bestanden importeren', 0, 1),
+(3, 3, 'STAMADMIN', 'Administraties', 'Administraties onderhouden', 0, 1),
+(4, 4, 'BEHEER', 'Beheer', 'Gebruikers en vestigingen beheren', 0, 1),
+(5, 5, 'RAPPORT', 'Rapporten', 'Export Excel', 0, 1);
+INSERT INTO BAccGebruikersBevoegdheden (GebruikerBevoegdheidNummer, Gebruikersnaam, BevoegdheidNummer, BevoegdheidGranted) VALUES
+(1, 'beheer', 1, 1), (2, 'beheer', 2, 1), (3, 'beheer', 3, 1), (4, 'beheer', 4, 1), (5, 'beheer', 5, 1);
+-- Counters behind new numbers (SysteemTabel): standard values, past the seeded rows.
+INSERT INTO BAccSysteemTabelStandaard (VolgNummer, Omschrijving, sWaarde, nWaarde) VALUES
+(1, 'BevoegdheidCategorie', '', 5),
+(2, 'BevoegdheidNummer', '', 5),
+(3, 'GebruikerBevoegdheidNummer', '', 5),
+(4, 'BevoegdheidCategorieVestigingNummer', '', 0),
+(5, 'Foutmeldingnummer', '', 0);

@@ -27,11 +27,43 @@ namespace BankAccount
             {
                 ZendatixMessageBoxNew.Show("Er zijn nog geen administraties gedefinieerd, bewerking afgebroken");
                 this.Sluiten();
+                return;
             }
             DataTable dtBankNummers = await ZendatixMySql.dtAlgemeenAsync("Select * from " + "BA" + Program.VestigingString + "MutatiesInlees");
             for (int i = 0; i < dtBankNummers.Rows.Count; i++)
             {
 
+            }
+        }
+
+        protected override async Task VulDGVAsync()
+        {
+            string sqlMutaties = "Select * from " + "BA" + Program.VestigingString + "Mutaties order by DatumMutatie, MutatieID";
+            dtData = await ZendatixMySql.dtAlgemeenAsync(sqlMutaties, "", "Terug", false);
+            dgvSelect.AutoGenerateColumns = false;
+            dgvSelect.Columns.Clear();
+            dgvSelect.pubSQLDGV = sqlMutaties;
+            dgvSelect.DataSource = dtData;
+            Formulieren.AddTekstKolom(dgvSelect, "DatumMutatie", "Datum", "DatumMutatie", 10, -1, "", "L", false, true, false, false);
+            Formulieren.AddTekstKolom(dgvSelect, "Rekening", "Rekening", "Rekening", 20, 0, "", "L", false, true, false, false);
+            Formulieren.AddTekstKolom(dgvSelect, "DC", "D/C", "DC", 5, 0, "", "L", false, true, false, false);
+            Formulieren.AddTekstKolom(dgvSelect, "Bedrag", "Bedrag", "Bedrag", 10, 2, "", "R", false, true, false, false);
+            Formulieren.AddTekstKolom(dgvSelect, "TegenRekening", "Tegenrekening", "TegenRekening", 20, 0, "", "L", false, true, false, false);
+            Formulieren.AddTekstKolom(dgvSelect, "TegenPartij", "Tegenpartij", "TegenPartij", 25, 0, "", "L", false, true, false, false);
+            Formulieren.AddTekstKolom(dgvSelect, "Omschrijving1", "Omschrijving", "Omschrijving1", 50, 0, "", "L", false, true, false, false);
+            await ControleerNieuweImport();
+        }
+
+        /// <summary>
+        /// Inlezen: de ingelezen mutaties naar de administratie van hun rekening en periode
+        /// </summary>
+        protected override async void Nieuw()
+        {
+            await DataLayer.Mutaties.Mutaties.VerwerkMutatiesInlees();
+            await VulDGVAsync();
+            if (dtMutatiesInlees.Rows.Count > 0)
+            {
+                ZendatixMessageBoxNew.Show(dtMutatiesInlees.Rows.Count.ToString() + " ingelezen mutaties vallen in geen administratie (rekening en periode), voeg die administratie toe en lees opnieuw in");
             }
         }
 

@@ -33,6 +33,15 @@ public FrmBABasisMaint()
 	InitializeComponent();
 }
 
+/// <summary>
+/// Na sluiten het vorige formulier van het tabblad weer tonen (of het lege tabblad sluiten)
+/// </summary>
+protected override async void OnFormClosed(FormClosedEventArgs e)
+{
+	base.OnFormClosed(e);
+	await Formulieren.FormulierOpTabbladGesloten(this.Name, this.pubNaamTabblad);
+}
+
 // 02 vervang Dispose-procedure  							V 3.2.6 M80
 
 protected override void Dispose(bool disposing)

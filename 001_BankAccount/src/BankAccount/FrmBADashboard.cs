@@ -14,7 +14,10 @@ namespace BankAccount
 
         public async Task VulDashboard()
         {
-            lblVestigingNaam.Text = "Nog invullen";
+            if (Program.dtVestiging.Rows.Count > 0)
+            {
+                lblVestigingNaam.Text = Program.dtVestiging.Rows[0]["VestigingNaam"].ToString();
+            }
             await Task.Delay(1);
         }
     }

@@ -307,6 +307,7 @@ namespace BankAccount
             this.Controls.Add(this.zendatixLabel1);
             this.Name = "FrmBAStamAdministratieMaint";
             this.Text = "FrmBAStamAdministratieMaint";
+            this.Load += new System.EventHandler(this.FrmBAStamAdministratieMaint_Load);
             this.Controls.SetChildIndex(this.knZendatixSluit, 0);
             this.Controls.SetChildIndex(this.knZendatixBewaar, 0);
             this.Controls.SetChildIndex(this.lblZendatixID, 0);

@@ -12,7 +12,7 @@ namespace BankAccount
         /// <summary>
         /// Variabelen voor zendatix-object gevuld
         /// </summary>
-        public static async void SetProgramVariables(int Vestiging, string Gebruiker)
+        public static async Task SetProgramVariables(int Vestiging, string Gebruiker)
         {
             Program.Vestiging = Vestiging;
             Program.VestigingString = Vestiging.ToString().PadLeft(Program.AantalCijfersClientTabel, '0');
@@ -41,7 +41,7 @@ namespace BankAccount
             // verwijzingsvariabele naar ZendatixMedewerker 
             Program.ZendatixMedewerker = RenteNix.Program.ZendatixMedewerker;
             // MySqlHelper Connector
-            RenteNix.Program.ConnectString = HaalConnectString();
+            RenteNix.Program.ConnectString = Program.ConnectString;
             RenteNix.Program.pubUseSecureConnectstring = false;
             // Secure connectstring
             RenteNix.Program.ApplicatieWachtwoord = "VulApplicatieWachtwoordNogIn";
@@ -67,8 +67,7 @@ namespace BankAccount
             Program.AantalCijfersClientTabel = 3;
 
             RenteNix.Program.pubBewarenMessages = true;
-            RenteNix.Program.pubNaamFormulierVeldenTabel = Program.ApplicatiePrefix + "ccTabelVelden";
-            RenteNix.Program.Gebruiker = "PietVoorbeeld";
+            RenteNix.Program.Gebruiker = Gebruiker;
         }
         public static async Task VerversStamTabellen()
         {

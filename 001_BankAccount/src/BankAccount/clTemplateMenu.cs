@@ -112,6 +112,11 @@ namespace BankAccount
             tsmBeheer.DropDownItems.Add(tsmBeheerGebruikers);
             tsmBeheerGebruikers.Click += new EventHandler(TsmBeheerGebruikers_Click);
 
+            ToolStripMenuItem tsmBeheerVestigingen = new ToolStripMenuItem("Vestigingen");
+            tsmBeheerVestigingen.ToolTipText = "Aanmaken en onderhouden vestigingen";
+            tsmBeheer.DropDownItems.Add(tsmBeheerVestigingen);
+            tsmBeheerVestigingen.Click += new EventHandler(TsmVestigingen_Click);
+
         }
         private static async void TsmBeheerGebruikers_Click(object sender, EventArgs e)
         {
@@ -188,6 +193,10 @@ namespace BankAccount
             tsmRapporten.DropDownItems.Add(tsmRapportExportExcel);
             tsmRapportExportExcel.Click += new EventHandler(TsmRapportExportExcel_Click);
         }
+        private static async void TsmRapportExportExcel_Click(object sender, EventArgs e)
+        {
+            await RenteNix.Formulieren.FormulierOpTabblad(new RenteNix.FrmCYRIVOExportExcelSelect(), "Export Excel");
+        }
         private static void MaakMenuApplicatie(MenuStrip msMain)
         {
             ToolStripMenuItem tsmAppl = new ToolStripMenuItem("Applicatie");
@@ -207,6 +216,7 @@ namespace BankAccount
             ToolStripMenuItem tsmAppl21 = new ToolStripMenuItem("Definitie");
             tsmAppl21.ToolTipText = "Definieren Export Excel queries";
             tsmAppl2.DropDownItems.Add(tsmAppl21);
+            tsmAppl21.Click += new EventHandler(TsmRapportExportExcel_Click);
 
             ToolStripMenuItem tsmAppl5 = new ToolStripMenuItem("CodeGeneratieLog");
             tsmAppl5.ToolTipText = "Een overzicht van de laatste CodeGeneratie (DataLayer) per tabel";
@@ -259,8 +269,8 @@ namespace BankAccount
         private static void TsmExportExcelCategorie_Click(object sender, EventArgs e)
         {
             RenteNix.FrmCYRIVOExportExcelCategorieSelect frm = new RenteNix.FrmCYRIVOExportExcelCategorieSelect();
-            frm.pubNaamContainerFormulierMetTabbladen = "Frm" + RenteNix.Program.ApplicatiePrefix + "Container";
-            frm.pubNaamTabcontrolOpContainerForm = "tabControl1";
+            frm.pubNaamContainerFormulierMetTabbladen = RenteNix.Program.pubNaamContainerFormulierApplicatie;
+            frm.pubNaamTabcontrolOpContainerForm = RenteNix.Program.pubNaamTabcontrolContainerformulier;
             frm.Show();
         }
         #endregion

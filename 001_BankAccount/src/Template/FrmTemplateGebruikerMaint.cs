@@ -22,6 +22,11 @@ namespace Template
         {
             return base.Bewaar();
         }
+        protected override async void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            await Formulieren.FormulierOpTabbladGesloten(this.Name, this.pubNaamTabblad);
+        }
 
         /// <summary>
         /// Clean up any resources being used.

@@ -29,6 +29,8 @@ namespace Template
         #region Eigen programma
         private void FrmTemplateGebruikerSelect_Load(object sender, EventArgs e)
         {
+            // FrmZendatixGebruikerSelect_Load zet de naam terug, dan herkent FormulierOpTabblad dit formulier niet meer
+            Name = "Template.FrmTemplateGebruikerSelect";
         }
         #endregion
         /// <summary>

@@ -78,7 +78,7 @@ namespace BankAccount.DataLayer.Administraties
         public DateTime pubSQLMinAdministratieDatumStart { get; set; }
         public DateTime pubSQLMaxAdministratieDatumStart { get; set; }
 		
-		private int prvAdministratieID;
+		private int prvAdministratieID = -1;
         public int pubAdministratieID
         {
             get { return prvAdministratieID; }
@@ -160,7 +160,7 @@ namespace BankAccount.DataLayer.Administraties
 	
 	public static async Task<DataTable> pubdtAdministraties (bool RefreshDataTable = false)
     {
-		if (_dtAdministraties.Columns.Count == 0)
+		if (_dtAdministraties.Columns.Count == 0 || RefreshDataTable)
         {
             _dtAdministraties = await ZendatixMySql.dtAlgemeenAsync ("Select * from BA" + RenteNix.Program.VestigingString + "Administraties order by AdministratieCode","","Terug",false);
 			CheckdtAdministraties(_dtAdministraties);
@@ -449,7 +449,7 @@ namespace BankAccount.DataLayer.Administraties
 		}
 		
 		await AdministratiesDossier.LaadDataGenerated();
-		return DataLayersUtil.WritePropertiesToForm(Formulier,dtFormulierVelden,this);
+		return DataLayersUtil.WritePropertiesToForm(Formulier,dtFormulierVelden,AdministratiesDossier);
     }
 
 	/// <summary>

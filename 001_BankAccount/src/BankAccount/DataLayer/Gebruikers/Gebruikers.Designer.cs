@@ -189,7 +189,7 @@ namespace BankAccount.DataLayer.Gebruikers
 
         public async static Task<DataTable> pubdtGebruikers(Boolean RefreshDataTable = false)
         {
-            if (_dtGebruikers.Columns.Count == 0)
+            if (_dtGebruikers.Columns.Count == 0 || RefreshDataTable)
             {
                 _dtGebruikers = await ZendatixMySql.dtAlgemeenAsync("Select *" + " from " + "BAccGebruikers" + " order by " + "Gebruikersnaam", "", "Terug", false);
                 CheckdtGebruikers (_dtGebruikers);
@@ -302,7 +302,7 @@ namespace BankAccount.DataLayer.Gebruikers
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ZendatixMySql.dtAlgemeenAsync("Select * from Gebruikers", "", "Terug", false);
+            return await ZendatixMySql.dtAlgemeenAsync("Select * from BAccGebruikers", "", "Terug", false);
         }
 
         #endregion
@@ -364,7 +364,7 @@ namespace BankAccount.DataLayer.Gebruikers
             
             if (DescribeTables.dtDescribeBAccGebruikers.Columns.Count == 0)
             {
-                DescribeTables.dtDescribeBAccGebruikers = await ZendatixMySql.dtAlgemeenAsync("Describe " + RenteNix.Program.ApplicatiePrefix + RenteNix.Program.VestigingString + "BAccGebruikers", "", "Terug", false);
+                DescribeTables.dtDescribeBAccGebruikers = await ZendatixMySql.dtAlgemeenAsync("Describe BAccGebruikers", "", "Terug", false);
             }
 
             PropertyInfo[] properties = this.GetType().GetProperties();

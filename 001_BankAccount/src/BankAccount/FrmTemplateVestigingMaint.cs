@@ -1,0 +1,21 @@
+using RenteNix;
+
+namespace BankAccount
+{
+    /// <summary>
+    /// Vestiging van BankAccount; na sluiten terug naar het tabblad waarop het formulier geopend is
+    /// </summary>
+    public class FrmTemplateVestigingMaint : FrmVestigingMaint
+    {
+        public FrmTemplateVestigingMaint()
+        {
+            Name = "FrmTemplateVestigingMaint";
+        }
+
+        protected override async void Sluiten()
+        {
+            this.Close();
+            await Formulieren.FormulierOpTabbladGesloten(this.Name, this.pubNaamTabblad);
+        }
+    }
+}

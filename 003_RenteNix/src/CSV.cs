@@ -176,13 +176,13 @@ namespace RenteNix
                     separatorstring = Convert.ToString(separator);
                 }
             // The separator string is used as a regular expression pattern, so regex characters in
-            // it change how the header splits; names lose their spaces and get underscores for
-            // hyphens, e.g. "Land-code" becomes "Land_code".
+            // it change how the header splits; names lose their spaces and surrounding quotes and get
+            // underscores for hyphens, e.g. "Land-code" becomes Land_code.
             string[] columns = Regex.Split(strLine, separatorstring);
             m_iColumnCount = columns.Length;
 
             foreach (string item in columns)
-                dtCSV.Columns.Add(item.ToString().Replace(" ","").Replace("-","_"), typeof(string));
+                dtCSV.Columns.Add(item.ToString().Trim('"').Replace(" ","").Replace("-","_"), typeof(string));
 
             return dtCSV;
         }
@@ -227,15 +227,15 @@ namespace RenteNix
                 Items[i] = Items[i].Replace("[COMMA]", ",");
 
             int columncount = Items.Length;
-            // Fields beyond the known column count get new string columns named Column-N, N
+            // Fields beyond the known column count get new string columns named Column_N, N
             // counting on from the current count, e.g. a fourth field on a three-column table adds
-            // Column-3.
+            // Column_3.
             if (columncount > m_iColumnCount)
             {
                 int ontbrekendekolommen = columncount - m_iColumnCount;
                 for (int x = 0; x < ontbrekendekolommen; x++)
                 {
-                    string columnName = String.Format("Column-{0}", m_iColumnCount + x);
+                    string columnName = String.Format("Column_{0}", m_iColumnCount + x);
                     dt.Columns.Add(columnName, System.Type.GetType("System.String"));
                 }
                 m_iColumnCount = columncount;

@@ -2,7 +2,7 @@
  * Static helpers for the running machine and program: they recognise development PCs by name, hand
  * out field numbers from a shared counter, strip accents, measure ping times, hash the executable,
  * read the deployment version, fetch the public IP address and make sure folders exist.
- * VersieNummer uses IsOntwikkelMachine to decide whether a missing deployment version is reported.
+ * VersieNummer gives the deployment version, or the program's own assembly version when not deployed.
  * Most failures become a message box plus a false, zero or placeholder result rather than an
  * exception.
  */
@@ -158,21 +158,15 @@ namespace RenteNix
             string bareVersienummer = "N-A";
             try
             {
-                Version version = System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CurrentVersion;
+                // Through a delegate, so that a runtime without ApplicationDeployment (Mono) fails inside this try.
+                Version version = new Func<Version>(() => System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CurrentVersion)();
                 bareVersienummer = version.ToString().Substring(version.ToString().LastIndexOf(".") + 1);
             }
             catch
             {
                 // Reading CurrentDeployment throws when the program was not started as a deployed
-                // application; only machines outside the development list get the warning, but all
-                // of them get the language-dependent development label.
-                if (IsOntwikkelMachine() == false)
-                {
-                    string Mededeling = "Versienummer niet kunnen ophalen, dat betekent dat update mechanisme niet werkt, vraag Zendatix Consultancy";
-                    string English = "Version number not determined, this means update mechanism doesn't work. Ask Zendatix Consultancy";
-                    ZendatixMessageBoxNew.Show(Program.pubTaalCode == "ENG" ? English : Mededeling, true);
-                }
-                bareVersienummer = Program.pubTaalCode == "ENG" ? "Development" : "Ontwikkel";
+                // application; then the version of the program's own assembly is given.
+                bareVersienummer = (System.Reflection.Assembly.GetEntryAssembly() ?? typeof(Computer).Assembly).GetName().Version.ToString();
             }
             return bareVersienummer;
         }

@@ -12,6 +12,8 @@ namespace RenteNix
     {
         public static int WeekNummer(DateTime Datum)
         {
+            // A week belongs to the year of its Thursday, so the days before week 1 count in the last week of the year before.
+            Datum = Datum.AddDays(3 - ((int)Datum.DayOfWeek + 6) % 7);
             DateTime dtStartDatumJaar = new DateTime(Datum.Year, 1, 4);
             // DayOfWeek counts Sunday as 0, so subtracting 1 makes Monday 0; Sunday then needs six
             // days back to reach Monday.
@@ -39,13 +41,8 @@ namespace RenteNix
         /// <param name="BusinessDaysToAdd">number of BUSINESS days to add</param>
         public static DateTime AddBusinessDays(DateTime OriginalDate, int BusinessDaysToAdd)
         {
-            // Starting on a weekend counts one business day fewer; each weekend day reached in the
-            // loop extends it by one step. Example: Friday plus 1 passes Saturday and Sunday and
-            // returns Monday.
-            if(OriginalDate.DayOfWeek == DayOfWeek.Saturday || OriginalDate.DayOfWeek == DayOfWeek.Sunday)
-            {
-                BusinessDaysToAdd -= 1;
-            }
+            // Each weekend day reached in the loop extends it by one step. Example: Friday plus 1
+            // passes Saturday and Sunday and returns Monday, and so does Saturday plus 1.
             DateTime dt = OriginalDate;
             for (int i = 0; i < BusinessDaysToAdd; ++i)
             {

@@ -92,10 +92,11 @@ namespace RenteNix
             dt.Columns.Add("DatumTijd", typeof(string));
 
             string[] tmpDir = directories.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-            for (int i = 1; i < tmpDir.GetUpperBound(0); i++)
+            for (int i = 0; i < tmpDir.GetUpperBound(0); i++)
             {
-                string bestand = tmpDir[i].Substring(61);
-                string datumTijd = tmpDir[i].Substring(48, 12);
+                string[] velden = tmpDir[i].Split(new char[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries);
+                string bestand = velden[8];
+                string datumTijd = velden[5] + " " + velden[6] + " " + velden[7];
 
                 DataRow dr = dt.NewRow();
                 dr["BestandsNaam"] = bestand;

@@ -565,7 +565,7 @@ namespace RenteNix
             String Teruggeven = VolledigPad;
             for (int i = VolledigPad.Length; i > 0; i--)
             {
-                if (Teruggeven[i - 1] == ('\\'))
+                if (Teruggeven[i - 1] == ('\\') || Teruggeven[i - 1] == System.IO.Path.DirectorySeparatorChar)
                     return Teruggeven.Substring(0, i);
             }
             return Teruggeven;

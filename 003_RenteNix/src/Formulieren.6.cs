@@ -197,7 +197,7 @@ namespace RenteNix
                     {
                         if (ListBoxItemExists(Connecstring, TabelNaam, velden3, Tabelwaarden3, SleutelVeldNaam) == 0)
                         {
-                            int Tabelwaarden = await SysteemTabel.HaalSysteemTabelInt(Vestiging, SysteemTabelwaarde, ApplicatiePrefix, AantalCijfersClientTabel);
+                            int Tabelwaarden = await SysteemTabel.HaalSysteemTabelIntAsync(Vestiging, SysteemTabelwaarde, ApplicatiePrefix, AantalCijfersClientTabel);
                             int NewUniqueKeyValue = Convert.ToInt32(Tabelwaarden.ToString());
                             await BewaarGegevens(TabelNaam, SleutelVeldNaam, NewUniqueKeyValue, "", velden3, Tabelwaarden3, AlleenToevoegen);
                         }
@@ -211,7 +211,7 @@ namespace RenteNix
                 {
                     if (ListBoxItemExists(Connecstring, TabelNaam, velden3, Tabelwaarden3, SleutelVeldNaam) == 0)
                     {
-                        int Tabelwaarden = await SysteemTabel.HaalSysteemTabelInt(Vestiging, SysteemTabelwaarde, ApplicatiePrefix, AantalCijfersClientTabel);
+                        int Tabelwaarden = await SysteemTabel.HaalSysteemTabelIntAsync(Vestiging, SysteemTabelwaarde, ApplicatiePrefix, AantalCijfersClientTabel);
                         int NewUniqueKeyValue = Convert.ToInt32(Tabelwaarden.ToString());
                         await BewaarGegevens(TabelNaam, SleutelVeldNaam, NewUniqueKeyValue, "", velden3, Tabelwaarden3, AlleenToevoegen);
                     }

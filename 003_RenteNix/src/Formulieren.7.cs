@@ -354,7 +354,7 @@ namespace RenteNix
                     if (drVinden.Length == 0)
                     {
                         FormulierStamgegeven.Controls[TextVeldOpFormulierStamgegeven].Text = TekstInMCB;
-                        int a = await SysteemTabel.HaalSysteemTabelInt(ClientTabelNummer, SysteemTabelVolgnummer, ApplicatiePrefix, AantalCijfersClientTabel);
+                        int a = await SysteemTabel.HaalSysteemTabelIntAsync(ClientTabelNummer, SysteemTabelVolgnummer, ApplicatiePrefix, AantalCijfersClientTabel);
                         FormulierStamgegeven.Controls[SleutelVeldOpFormulierStamgegeven].Text = a.ToString();
                         FormulierStamgegeven.ShowDialog();
                         FormulierStamgegeven.Dispose();

@@ -405,7 +405,7 @@ namespace RenteNix
                                               CultureInfo.CurrentCulture).ToString(CultureInfo.CurrentCulture);
                             else Tabelwaarden[j] = "0";
                         }
-                        else if (veldtype == "tinyint")
+                        else if (veldtype.StartsWith("tinyint"))
                         {
                             string s = Dt1.Rows[i][velden[j]].ToString();
                             if (s == "") Tabelwaarden[j] = "0";
@@ -564,7 +564,7 @@ namespace RenteNix
             if (Dt1 == null) return true;
             if (Connectstring == "") Connectstring = Program.ConnectString;
             string testLogfile = "";
-            if (!Program.pubUseSecureConnectstring) testLogfile = Connectstring.Substring(0, Connectstring.IndexOf("database")) + "database=information_schema";
+            if (!Program.pubUseSecureConnectstring) testLogfile = Connectstring.Substring(0, Connectstring.IndexOf("database", StringComparison.OrdinalIgnoreCase)) + "database=information_schema";
 
             DataTable dtTabelVelden = await ZendatixMySql.dtAlgemeenAsync("Describe " + TabelNaam);
 
@@ -601,7 +601,7 @@ namespace RenteNix
                                               CultureInfo.CurrentCulture).ToString(CultureInfo.CurrentCulture);
                             else Tabelwaarden[j] = "0";
                         }
-                        else if (veldtype == "tinyint")
+                        else if (veldtype.StartsWith("tinyint"))
                         {
                             string s = Dt1.Rows[i][velden[j]].ToString();
                             if (s == "") Tabelwaarden[j] = "0";

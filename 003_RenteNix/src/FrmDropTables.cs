@@ -27,7 +27,7 @@ namespace RenteNix
             string ConnectString = "server=" + tbServer.Text + ";uid=" + tbGebruiker.Text + ";pwd=" + tbWachtwoord.Text + ";database=" + tbDatabase.Text + ";";
             string sConnectStrig = "server=" + tbServer.Text + ";uid=" + tbGebruiker.Text + ";pwd=" + tbWachtwoord.Text + ";database=information_schema;";
             
-            DataTable dt = await ZendatixMySql.dtAlgemeenAsync("Select Table_name from Tables where Table_Type = 'BASE TABLE';" ,sConnectStrig, "Terug", false);
+            DataTable dt = await ZendatixMySql.dtAlgemeenAsync("Select Table_name, Table_schema from Tables where Table_Type = 'BASE TABLE';" ,sConnectStrig, "Terug", false);
 
 
             String Filter="niks";
@@ -39,10 +39,12 @@ namespace RenteNix
             {
                 Filter = "Table_name not like '" + tbPatroon.Text + "'";
             }
-            DataRow[] Rijenvervallen = dt.Select(Filter);
+            // information_schema toont de tabellen van alle databases van de gebruiker: alleen die van de gekozen database
+            DataRow[] Rijenvervallen = dt.Select("Table_schema = '" + tbDatabase.Text.Replace("'", "''") + "' and " + Filter);
 
-            for (int i = 0; i < Rijenvervallen.GetUpperBound(0); i++)
+            for (int i = 0; i <= Rijenvervallen.GetUpperBound(0); i++)
             {
+                await ZendatixMySql.RunSQLAsync("Drop table `" + Rijenvervallen[i]["Table_name"] + "`", ConnectString, true, true);
             }
         }
 

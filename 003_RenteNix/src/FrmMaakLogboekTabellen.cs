@@ -35,13 +35,14 @@ namespace RenteNix {
             DataTable dtTabelVelden = await ZendatixMySql.dtAlgemeenAsync(sqlTabelVelden, Connectstring, "Terug");
             if (dtTabelVelden == null) {
                 Close();
+                return;
             }
             DgvTabelvelden.DataSource = dtTabelVelden;
             DgvTabelvelden.pubSQLDGV = sqlTabelVelden;
             DgvTabelvelden.Columns.Clear();
             Formulieren.AddTekstKolom(DgvTabelvelden, "TabelNaam", "TabelNaam", "TabelNaam", 30, 0, "", "L", false, true);
             Formulieren.AddCheckBoxKolom(DgvTabelvelden, "ClientTabel", "ClientTabel", "ClientTabel", 15, "");
-            Formulieren.AddCheckBoxKolom(DgvTabelvelden, "cbMaakLog", "LogTabel", "cbMaakLog", 15, "");
+            Formulieren.AddCheckBoxKolom(DgvTabelvelden, "cbMaakLog", "LogTabel", "cbMaakLog", 15, "", true);
             DgvTabelvelden.Columns["TabelNaam"].ReadOnly = true;
             DgvTabelvelden.Columns["ClientTabel"].ReadOnly = true;
             foreach (DataGridViewRow dgvr in DgvTabelvelden.Rows) {

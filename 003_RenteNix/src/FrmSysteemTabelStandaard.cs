@@ -11,8 +11,8 @@ namespace RenteNix
     public partial class FrmSysteemTabelStandaard : FrmZendatixBasisSelect
     {
         public string PubNaamSysteemTabelStandaard = "";
-        public string pubNaamVestigingTabel = "";
-        private static string connectstring;
+        public string pubNaamVestigingTabel = Program.ApplicatiePrefix + "ccVestigingen";
+        private static string connectstring = "";
         private int SysteemTabelNummer = -1;
         public FrmSysteemTabelStandaard()
         {
@@ -248,7 +248,6 @@ namespace RenteNix
         private void FrmSysteemTabelStandaard_Load(object sender, EventArgs e)
         {
             tbFormulierNaam.Text = "";
-            knZendatixNieuw.Visible = false;
 
         }
 

@@ -32,6 +32,7 @@ namespace RenteNix
             dgvSelect.Columns.Clear();
             dgvSelect.DataSource = dtAutoTekst;
             dgvSelect.pubSQLDGV = sqlAutoTekst;
+            dgvSelect.pubColumnsReadOnly = false;
 
             Formulieren.AddTekstKolom(dgvSelect, "AutoCode", "Code", "AutoCode", 5, 0, "", "L", false, true, false, false);
             Formulieren.AddTekstKolom(dgvSelect, "AutoCodeHidden", "Hidden", "AutoCodeHidden", Program.ZendatixBreedte, 0, "", "L", false, true, false, false);
@@ -70,7 +71,7 @@ namespace RenteNix
 
                 if (pAutoCode == "")
                 {
-                    await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "Autoteksten (AutoCode, AutoTekst) values ('" + Formulieren.EscapeQuotes(AutoCode) + "', '" + Formulieren.EscapeQuotes(AutoTekst) + "');", "RenteNix.FrmZendatixAutoTekst.dgvSelect_CellClick.knBewaar", true, true, "Aanroepende functie niet ingesteld");
+                    await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "Autoteksten (AutoCode, AutoTekst) values ('" + Formulieren.EscapeQuotes(AutoCode) + "', '" + Formulieren.EscapeQuotes(AutoTekst) + "');", "", true, true, "RenteNix.FrmZendatixAutoTekst.dgvSelect_CellClick.knBewaar");
                     dgvSelect.Rows[RegelNummer].Cells["AutoCodeHidden"].Value = AutoCode;
                 }
                 else
@@ -78,6 +79,7 @@ namespace RenteNix
                     await ZendatixMySql.RunSQLAsync("Update " + Program.ApplicatiePrefix + Program.VestigingString + "Autoteksten set AutoCode = '" + Formulieren.EscapeQuotes(AutoCode) + "', AutoTekst = '" + Formulieren.EscapeQuotes(AutoTekst) + "' where AutoCode = '" + Formulieren.EscapeQuotes(pAutoCode) + "';", "", true, true, "RenteNix.FrmZendatixAutoTekst.dgvSelect_CellClick.knBewaar");
                     dgvSelect.Rows[RegelNummer].Cells["AutoCodeHidden"].Value = AutoCode;
                 }
+                clAutotekst.ResetdtAutoTekst();
             }
 
         }

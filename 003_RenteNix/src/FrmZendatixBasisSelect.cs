@@ -604,7 +604,10 @@ namespace RenteNix
 							return;
 						}
 
-						tabcontrol.TabPages.Remove(tabcontrol.TabPages[tabcontrol.SelectedTab.Name]);
+						// Eerst een ander tabblad kiezen: Mono faalt als het geselecteerde tabblad met focus verdwijnt
+						TabPage tpSluiten = tabcontrol.TabPages[tabcontrol.SelectedTab.Name];
+						tabcontrol.SelectedIndex = 0;
+						tabcontrol.TabPages.Remove(tpSluiten);
 					}
 					catch 
 					{

@@ -14,8 +14,6 @@ namespace RenteNix
         protected override async Task VerversAsync()
         {
             await base.VerversAsync();
-
-            MaakmcbCategorie();
         }
 
         private Edneeis.Controls.MultiColumnComboBox mcbCategorie = new Edneeis.Controls.MultiColumnComboBox();

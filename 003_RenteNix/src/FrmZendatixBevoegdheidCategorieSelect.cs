@@ -31,11 +31,28 @@ namespace RenteNix
             }
         }
 
-        protected override void dgvSelect_CellClick(object sender, DataGridViewCellEventArgs e)
+        protected override async void dgvSelect_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex == -1 || e.ColumnIndex == -1)
             {
                 return;
+            }
+
+            if (dgvSelect.Columns[e.ColumnIndex].Name == "knUp" || dgvSelect.Columns[e.ColumnIndex].Name == "knDown")
+            {
+                // Verwissel de plaats met de buurregel en nummer CategorieVolgorde opnieuw in de getoonde volgorde
+                int Buurregel = dgvSelect.Columns[e.ColumnIndex].Name == "knUp" ? e.RowIndex - 1 : e.RowIndex + 1;
+                if (Buurregel < 0 || Buurregel >= dgvSelect.Rows.Count)
+                {
+                    return;
+                }
+                for (int i = 0; i < dgvSelect.Rows.Count; i++)
+                {
+                    int Plaats = i == e.RowIndex ? Buurregel : (i == Buurregel ? e.RowIndex : i);
+                    await clZendatixMySqlParameters.RunSQLAsync("Update " + Program.ApplicatiePrefix + "ccBevoegdheidCategorieen set CategorieVolgorde = @Volgorde where CategorieNummer = @Nummer",
+                        new MySqlConnector.MySqlParameter("@Volgorde", Plaats + 1), new MySqlConnector.MySqlParameter("@Nummer", System.Convert.ToInt32(dgvSelect.Rows[i].Cells["CategorieNummer"].Value)));
+                }
+                await VulDGVAsync();
             }
 
             if (dgvSelect.Columns[e.ColumnIndex].Name == "knBewerk")

@@ -67,7 +67,7 @@ namespace RenteNix
                         + BCVVNummer.ToString() + ", "
                         + dgvSelect.Rows[RegelNummer].Cells["CategorieNummer"].Value?.ToString() + ", "
                         + mcbVestigingen.SelectedValue.ToString() + ", "
-                         + "false )", "", true, true);
+                         + (!Convert.ToBoolean(dgvSelect.Rows[RegelNummer].Cells["BCVGranted"].Value)).ToString() + " )", "", true, true);
                 }
                 await VulDGVAsync();
             }

@@ -22,7 +22,7 @@ namespace RenteNix
             {
                 try
                 {
-                    tcpClient.Connect("203.0.113.10", 3306);
+                    tcpClient.Connect(new MySqlConnector.MySqlConnectionStringBuilder(Program.ConnectString).Server, 3306);
                     ZendatixMessageBoxNew.Show("Port open", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 }
                 catch (Exception)

@@ -75,7 +75,7 @@ namespace RenteNix
 
         private bool CreateMCBTemplates()
         {
-            if (this.pubdtEmailTemplates == (new DataTable()))
+            if (this.pubdtEmailTemplates.Columns.Count == 0)
             {
                 ZendatixMessageBoxNew.Show("Er is geen datatable met templates aangeleverd, waarschuw Zendatix Consultancy ", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 return false;
@@ -83,7 +83,7 @@ namespace RenteNix
 
             if (pubdtEmailTemplates.Rows.Count == 0)
             {
-                ZendatixMessageBoxNew.Show(Program.pubTaalCode=="EN"? "No email templates defined" : "Er zijn nog geen email templates gedefineerd, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                ZendatixMessageBoxNew.Show(Program.pubTaalCode=="ENG"? "No email templates defined" : "Er zijn nog geen email templates gedefineerd, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 knZendatixSluit.Select();
                 this.tcEmail.Enabled = false;
                 this.knBewaar.Enabled = false;
@@ -95,7 +95,7 @@ namespace RenteNix
             {
                 string er1 = "Kolomen TemplateNummer, TemplateCode, TemplateNaam, TemplateInhoud zijn verplicht, waarschuw ZendatixConsultancy";
                 string er1_en = "Columns TemplateNummer, TemplateCode, TemplateNaam, TemplateInhoud are required in pubdtEmailTemplates, contact Zendatix Consultancy";
-                ZendatixMessageBoxNew.Show(Program.pubTaalCode=="EN" ? er1_en : er1, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                ZendatixMessageBoxNew.Show(Program.pubTaalCode=="ENG" ? er1_en : er1, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 return false;
             }
 
@@ -116,7 +116,7 @@ namespace RenteNix
 
         private bool CreateMCBCategories()
         {
-            if (this.pubdtCategorieen == null || this.pubdtCategorieen == (new DataTable()))
+            if (this.pubdtCategorieen == null || this.pubdtCategorieen.Columns.Count == 0)
             {
                 tbDefaultEmailCategoryNumber.Visible = false;
                 lblCategorieID.Visible = false;
@@ -127,7 +127,7 @@ namespace RenteNix
             {
                 string er1 = "Kolomen DefaultEmailCategoryCode, DefaultEmailCategoryDescription, DefaultEmailCategoryNumber zijn verplicht, waarschuw ZendatixConsultancy";
                 string er1_en = "Columns DefaultEmailCategoryCode, DefaultEmailCategoryDescription, DefaultEmailCategoryNumber are required in pubdtEmailTemplates, contact Zendatix Consultancy";
-                ZendatixMessageBoxNew.Show(Program.pubTaalCode=="EN" ? er1_en : er1, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                ZendatixMessageBoxNew.Show(Program.pubTaalCode=="ENG" ? er1_en : er1, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 return false;
             }
 
@@ -200,7 +200,7 @@ namespace RenteNix
             this.Close();
         }
 
-        private void knBewaar_Click(object sender, EventArgs e)
+        private async void knBewaar_Click(object sender, EventArgs e)
         {
             if (this.tbEmailOmschrijving.Text == "")
             {
@@ -230,7 +230,7 @@ namespace RenteNix
 
             Type t = this.pubObjectEmail.GetType();
             object[] parameters = new object[] { this };
-            t.GetMethod("SaveDataFromForm").Invoke(pubObjectEmail, parameters);
+            await (dynamic)t.GetMethod("SaveDataFromForm").Invoke(pubObjectEmail, parameters);
 
             knZendatixSluit_Click(sender, e);
         }

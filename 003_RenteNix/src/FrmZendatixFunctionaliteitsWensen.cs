@@ -14,6 +14,7 @@ namespace RenteNix
         public FrmZendatixFunctionaliteitsWensenSelect()
         {
             InitializeComponent();
+            protLoadEventCompleted = false; // op een tabblad komt Shown voor Load: VulDGVAsync wacht op de tabelnaam uit Load
         }
 
         #region Eigen Code
@@ -26,6 +27,7 @@ namespace RenteNix
             { pubTabelNaam = Program.ApplicatiePrefix + "ccFunctionaliteitsWensen";  }
             if  (pubVestiging != -1)
             { pubVestiging = Program.Vestiging;  }
+            protLoadEventCompleted = true;
         }
         #endregion
 
@@ -53,7 +55,7 @@ namespace RenteNix
             dgvSelect.DataSource = dtFunctionalitieitsWensen;
             dgvSelect.pubSQLDGV = sqlSelect;
 
-            Formulieren.AddTekstKolom(dgvSelect, "WensID", "Nummer", "WensNummer", Program.ZendatixBreedte, 0, "", "L", false, true, false, false);
+            Formulieren.AddTekstKolom(dgvSelect, "WensID", "Nummer", "WensID", Program.ZendatixBreedte, 0, "", "L", false, true, false, false);
             Formulieren.AddTekstKolom(dgvSelect, "WensDatum", "Datum", "WensDatum", 10, -1, "Datum kenbaar maken functionaliteitsverzoek", "L", false, true, false, false);
             Formulieren.AddTekstKolom(dgvSelect, "WensTitel", "Titel", "WensTitel", 30, 0, "", "L", false, true, false, false);
             if (this.pubVestiging == -1)

@@ -47,6 +47,10 @@ namespace RenteNix
         private void knGenerate_Click(object sender, EventArgs e)
         {
             pubNaamSelectForm = tbNaamSelectForm.Text;
+            pubHeader = tbHeader.Text;
+            pubNaamMaintForm = tbNaamMaintForm.Text;
+            pubNaamFolder = tbNaamFolder.Text;
+            pubNaamTabblad = tbNaamTabblad.Text;
 
             Close();
 

@@ -22,7 +22,7 @@ namespace RenteNix
 			pubSaveAsync = true;
 			this.Name = "FrmZendatixImportCSVMapping";
 		}
-		private void FrmZendatixImportCSVMapping_Shown(object sender, EventArgs e)
+		private async void FrmZendatixImportCSVMapping_Shown(object sender, EventArgs e)
 		{
 			Formulieren.ZendatixVelden(this, Program.ZendatixColor);
 			pubNaamInhoudProperty = "pubImportMappingID";
@@ -42,7 +42,7 @@ namespace RenteNix
 					Type myType = pubDataLayerObjectMapping.GetType();
 					object[] myArgsObject = new object[] { this, pubKeyValueInt };
 					MethodInfo myMethodInfo = myType.GetMethod("LaadDataToForm");
-					myMethodInfo.Invoke(pubDataLayerObjectMapping, myArgsObject);
+					await (Task)myMethodInfo.Invoke(pubDataLayerObjectMapping, myArgsObject);
 				}
 			}
 			if (pubDataLayerObjectMapping == null || pubDataLayerObjectMappingDetail == null)
@@ -67,7 +67,7 @@ namespace RenteNix
 			myType = pubDataLayerObjectMapping.GetType();
 			object[] myArgsObject = new object[] { this };
 			MethodInfo myMethodInfo = myType.GetMethod("SaveDataFromForm");
-			myMethodInfo.Invoke(pubDataLayerObjectMapping, myArgsObject);
+			await (Task)myMethodInfo.Invoke(pubDataLayerObjectMapping, myArgsObject);
 			pubKeyValueInt = Convert.ToInt32(myType.GetProperty("pubImportMappingID")?.GetValue(pubDataLayerObjectMapping, null));
 
 		}

@@ -19,9 +19,9 @@ namespace RenteNix
         public static string VersieNummer()
         {
             try
-            { return System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CurrentVersion.ToString(); }
+            { return new Func<string>(() => System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CurrentVersion.ToString())(); } // via een delegate: zonder ApplicationDeployment (Mono) faalt het binnen de try
             catch
-            { return "Ontwikkel"; }
+            { return Computer.VersieNummer(); }
         }
 
         private void FrmZendatixInfo_Load(object sender, EventArgs e)

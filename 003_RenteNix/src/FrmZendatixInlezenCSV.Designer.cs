@@ -132,7 +132,7 @@ namespace RenteNix
             this.tbSeparator.ZendatixHelpNummer = 0;
             this.tbSeparator.Size = new System.Drawing.Size(100, 20);
             this.tbSeparator.TabIndex = 7;
-            this.tbSeparator.Text = "\\\",\\\"";
+            this.tbSeparator.Text = "\",\"";
             this.tbSeparator.TextOld = null;
             // 
             // FrmZendatixInlezenCSV

@@ -49,7 +49,7 @@ namespace RenteNix
             string SQLString = ZendatixMySql.dtAlgemeen("Select * from " + Program.ApplicatiePrefix + "ccNieuwste30 where Nieuwste30Nummer = " + pubNieuwste30Nummer.ToString(), Program.ConnectString, "", true).Rows[0]["Nieuwste30SQL"].ToString().Replace("%VestigingString%", Program.VestigingString);
             if (UpperLimit > 30)
             {
-                SQLString = SQLString.Replace("0,30", (UpperLimit - 30).ToString() + ", " + UpperLimit.ToString());
+                SQLString = SQLString.Replace("0,30", (UpperLimit - 30).ToString() + ", 30");
             }
             dtNieuwste30Data = ZendatixMySql.dtAlgemeen(SQLString, Program.ConnectString, "", true);
             dgvSelect.pubSQLDGV = SQLString;

@@ -1,4 +1,5 @@
 using Edneeis.Controls;
+using MySqlConnector;
 using System;
 using System.Data;
 using System.Drawing;
@@ -50,7 +51,8 @@ namespace RenteNix
 
 			if (tbNieuwste30Nummer.Text == "")
 			{
-				tbNieuwste30Nummer.Text = (await ZendatixMySql.RunSQLAutonummer("Insert into " + Program.ApplicatiePrefix + "ccNieuwste30 (Nieuwste30Actief) values (true)")).ToString();
+				tbNieuwste30Nummer.Text = (await clZendatixMySqlParameters.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + "ccNieuwste30 (Nieuwste30Actief, Nieuwste30MenuoptieNaam, Nieuwste30VerzamelMenuOptie) values (true, @Naam, @Verzamel)",
+					new MySqlParameter("@Naam", tbNieuwste30MenuoptieNaam.Text), new MySqlParameter("@Verzamel", tbNieuwste30VerzamelMenuOptie.Text))).ToString();
 				tbNieuwste30AanmaakComputer.Text = System.Environment.MachineName.ToString();
 				tbNieuwste30AanmaakDatum.Text = DateTime.Today.ToShortDateString();
 				tbNieuwste30AanmaakGebruiker.Text = Program.Gebruiker;
@@ -205,15 +207,17 @@ namespace RenteNix
 				{
 					pubKolomNummer = Convert.ToInt32(dgvNieuwste30Kolommen.Rows[RijNummer].Cells["Nieuwste30KolomNummer"].Value)
 				}.ShowDialog();
-				VulDGVKolommen();
+				// Na de muisklik van de grid: VulDGVKolommen wist de kolommen
+				BeginInvoke(new Action(VulDGVKolommen));
 			}
 		}
 
 		private void knUitvoerenSQL_Click(object sender, EventArgs e)
 		{
 			//elke keer vraag naar vestiging
-			FrmVestigingSelect vestigingSelection = new FrmVestigingSelect();
+			FrmVestigingSelect vestigingSelection = new FrmVestigingSelect() { pubHeadingBewerkknop = "Kies" };
 			vestigingSelection.ShowDialog();
+			if (vestigingSelection.pubVestiging == -1) return;
 			Program.Vestiging = vestigingSelection.pubVestiging;
 			Program.VestigingString = Program.Vestiging.ToString().PadLeft(Program.AantalCijfersClientTabel, '0');
 
@@ -242,8 +246,9 @@ namespace RenteNix
 			knBewaar_Click(sender, e);
 
 			//elke keer vraag naar vestiging
-			FrmVestigingSelect vestigingSelection = new FrmVestigingSelect();
+			FrmVestigingSelect vestigingSelection = new FrmVestigingSelect() { pubHeadingBewerkknop = "Kies" };
 			vestigingSelection.ShowDialog();
+			if (vestigingSelection.pubVestiging == -1) return;
 			Program.Vestiging = vestigingSelection.pubVestiging;
 			Program.VestigingString = Program.Vestiging.ToString().PadLeft(Program.AantalCijfersClientTabel, '0');
 

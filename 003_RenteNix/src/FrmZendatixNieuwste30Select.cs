@@ -23,7 +23,7 @@ namespace RenteNix
             {
                 sqlNieuwste30 += " where Nieuwste30Actief = true ";
             }
-            sqlNieuwste30 += "order by Nieuwste30VerzamelMenuOptie, Nieuwste30MenuoptieNaam";
+            sqlNieuwste30 += " order by Nieuwste30VerzamelMenuOptie, Nieuwste30MenuoptieNaam";
             DataTable dtNieuwste30 = await ZendatixMySql.dtAlgemeenAsync(sqlNieuwste30, Program.ConnectString, "Terug");
             dgvSelect.Columns.Clear();
             dgvSelect.DataSource = dtNieuwste30;
@@ -77,6 +77,8 @@ namespace RenteNix
                     pubieuwste30Nummer = Convert.ToInt32(dgvSelect.Rows[r].Cells["Nieuwste30Nummer"].Value)
                 };
                 frmnieuwste30maint.ShowDialog();
+                // Eerst de muisklik van de grid laten afronden: VulDGVAsync wist de kolommen
+                await Task.Yield();
                 await VulDGVAsync();
             }
             

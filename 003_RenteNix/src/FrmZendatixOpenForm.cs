@@ -30,7 +30,8 @@ namespace RenteNix
 
         private System.Type[] GetTypesInNamespace(string nameSpace)
         {
-            return (from t in Assembly.GetEntryAssembly().GetTypes() where string.Equals(t.Namespace, nameSpace, StringComparison.Ordinal) select t).ToArray<Type>(); //Gets all types in entry assembly (this) that are in namespace
+            // Alle geladen assemblies: de formulieren van RenteNix staan niet in de assembly van de applicatie (bv BankAccount)
+            return (from a in AppDomain.CurrentDomain.GetAssemblies() from t in a.GetTypes() where string.Equals(t.Namespace, nameSpace, StringComparison.Ordinal) select t).ToArray<Type>();
 
 
         }
@@ -51,7 +52,8 @@ namespace RenteNix
                 {
                     if (typenamespacetypen[i].Name == tbFormuliernaam.Text)
                     {
-                        PropertyInfo[] p = (Activator.CreateInstance(typenamespacetypen[i]) as Form).GetType().GetProperties();
+                        Form frm = Activator.CreateInstance(typenamespacetypen[i]) as Form;
+                        PropertyInfo[] p = frm.GetType().GetProperties();
                         for(int j = 0; j <= p.GetUpperBound(0); j++)
                         {
                             if (p[j].Name.IndexOf("pub") == 0)
@@ -60,6 +62,7 @@ namespace RenteNix
                             }
                             
                         }
+                        frm.Show();
                     }
                 }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -35,7 +36,11 @@ namespace RenteNix
         private async void knVerversPostcode_Click(object sender, EventArgs e)
         {
             //Lees de postcode middels de unlimited user
-            await PostcodeAPI.PostCodeFuncties.LeesPostcodeForceerPostcodeAPI(tbPostcode.Text, 0, "", 0);
+            if (!await PostcodeAPI.PostCodeFuncties.LeesPostcodeForceerPostcodeAPI(tbPostcode.Text, 0, "", 0))
+            {
+                ZendatixMessageBoxNew.Show(PostcodeAPI.PostCodeFuncties.pubFoutMeldingen.LastOrDefault());
+                return;
+            }
             tbPlaatsNieuw.Text = PostcodeAPI.PostCodeFuncties.pubPlaatsaam;
             tbStraatNieuw.Text = PostcodeAPI.PostCodeFuncties.pubStraatnaam;
             knVerversPostcode.BackColor = Color.Green;

@@ -61,7 +61,7 @@ namespace RenteNix
 		{
 			Close();
 
-			Formulieren.SluitenTabblad("");
+			if (!Modal) Formulieren.SluitenTabblad("");
 		}
     }
 }

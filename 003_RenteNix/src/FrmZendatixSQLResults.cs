@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Data;
+using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
@@ -62,15 +64,10 @@ namespace RenteNix
 
             dgvSelect.Columns.Clear();
 
-            try
-            {
-                dtSQLResults = await ZendatixMySql.dtAlgemeenAsync(pubSQLSelect, "", "Terug", false);
-            }
-            catch (Exception ex)
-            {
-                ZendatixMessageBoxNew.Show("Foutmelding:\r\n " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None);
-                return;
-            }
+            // ZendatixMySql toont de fout en geeft dan null
+            DataTable dtResultaat = await ZendatixMySql.dtAlgemeenAsync(pubSQLSelect, "", "Terug", true);
+            if (dtResultaat == null) return;
+            dtSQLResults = dtResultaat;
 
             // Apparently the dgv will run the SQL multiple times
             // SO only do this to pass the sql or columns to the DGV
@@ -179,6 +176,7 @@ namespace RenteNix
         private async void knUitvoeren_Click(object sender, EventArgs e)
         {
             pubSQLSelect = tbSQLText.Text;
+            DataTable dtVorige = dtSQLResults;
             try
             {
                 await VulDGVAsync();
@@ -186,7 +184,7 @@ namespace RenteNix
             catch
             {
             }
-            knUitvoeren.BackColor = Color.Green;
+            knUitvoeren.BackColor = dtSQLResults != dtVorige ? Color.Green : Color.Red;
         }
 
         private void FrmZendatixSQLResults_Shown(object sender, System.EventArgs e)
@@ -252,7 +250,7 @@ namespace RenteNix
                 TableName = Program.ApplicatiePrefix + LocalVestigingNummer + TableName;
             }
 
-            string sSQL = "Select * from " + TableName + " order by " + prvPrimaryKey + " DESC limit 0, 50";
+            string sSQL = "Select * from " + TableName + (prvPrimaryKey == "" ? "" : " order by " + prvPrimaryKey + " DESC") + " limit 0, 50";
             tbSQLText.Text = sSQL;
             knUitvoeren_Click(sender, e);
         }
@@ -285,7 +283,7 @@ namespace RenteNix
             }
         }
 
-        private void knUpdate_Click(object sender, EventArgs e)
+        private async void knUpdate_Click(object sender, EventArgs e)
         {
             if (mcbTabellen.SelectedIndex == -1)
             {
@@ -318,7 +316,8 @@ namespace RenteNix
             frmRunSQL.pubSQLToRun = Soort;
 
             if (mcbTabellen.SelectedIndex > -1) frmRunSQL.pubSQLTable = mcbTabellen.SelectedValue.ToString();
-            frmRunSQL.Show();
+            // FrmZendatixRunSQL sluit met zijn knop het geselecteerde tabblad
+            await Formulieren.FormulierOpTabblad(frmRunSQL, "Run SQL");
 
         }
 
@@ -338,6 +337,7 @@ namespace RenteNix
             if (dtSQLResults.Rows.Count == 0)
             {
                 ZendatixMessageBoxNew.Show("Geen resultaten om te exporteren", "", MessageBoxButtons.OK, MessageBoxIcon.None);
+                return;
             }
 
             ZoekLocalVestigingNummer();
@@ -355,7 +355,9 @@ namespace RenteNix
                 }
             }
 
-            Excel.ExportdtNaarCSV(InputBox.Show("Bestandsnaam", "Default", "c:\\myfiles\\" + Program.ApplicatiePrefix + "\\" + LocalVestigingNummer + "\\" + System.DateTime.Today.ToString("yyyyMMdd") + ", " + tbTabelNaam.Text + ".csv").Text, dtSQLResults, true);
+            // Exportmap uit de instelling CSVExportMap (appSettings), standaard de tijdelijke map
+            string ExportMap = Directory.CreateDirectory(Path.Combine(ConfigurationManager.AppSettings["CSVExportMap"] ?? Path.GetTempPath(), Program.ApplicatiePrefix, LocalVestigingNummer)).FullName;
+            Excel.ExportdtNaarCSV(InputBox.Show("Bestandsnaam", "Default", Path.Combine(ExportMap, System.DateTime.Today.ToString("yyyyMMdd") + ", " + tbTabelNaam.Text + ".csv")).Text, dtSQLResults, true);
         }
 
         private void knSaveSQL_Click(object sender, EventArgs e)

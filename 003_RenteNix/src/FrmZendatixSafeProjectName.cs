@@ -17,8 +17,9 @@ namespace RenteNix
 {
 	public partial class FrmZendatixSafeProjectName : FrmZendatixBasis
 	{
-		String DirectoryElroTra = @"S:\SVNCSharp\ElroTra";
-		String LocatieCSV = @"S:\SVNCSharp\ElroTra\SafeProjectName.CSV";
+		// De map van ElroTra komt uit appSetting SafeProjectNameMap
+		static String DirectoryElroTra = System.Configuration.ConfigurationManager.AppSettings["SafeProjectNameMap"] ?? @"S:\SVNCSharp\ElroTra";
+		String LocatieCSV = Path.Combine(DirectoryElroTra, "SafeProjectName.CSV");
 
 		public FrmZendatixSafeProjectName()
 		{
@@ -103,7 +104,7 @@ namespace RenteNix
                         IsModified = true;
                         stbBestandsnamen.Add( filePaths[i]);
 
-                        stbFileContent.Add( Line.ToLower().Replace( SearchString.ToLower(), ModifiedString)); //store in stb for modification
+                        stbFileContent.Add( ModifiedString + Line.Substring( SearchString.Length)); //store in stb for modification
 					}
 					else
 					{

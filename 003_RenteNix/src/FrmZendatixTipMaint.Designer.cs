@@ -25,6 +25,8 @@ namespace RenteNix
             this.zendatixLabel3 = new RenteNix.ZendatixLabel();
             this.tbBevoegdheidCategorie = new RenteNix.ZendatixTextBox();
             this.zendatixLabel4 = new RenteNix.ZendatixLabel();
+            this.tbTipCreateUser = new RenteNix.ZendatixTextBox();
+            this.tbTipCreateDatum = new RenteNix.ZendatixTextBox();
             this.SuspendLayout();
             // 
             // knZendatixBewaar
@@ -220,11 +222,20 @@ namespace RenteNix
             this.zendatixLabel4.Text = "Bevoegdheid";
             this.zendatixLabel4.Click += new System.EventHandler(this.zendatixLabel4_Click);
             // 
+            // tbTipCreateUser / tbTipCreateDatum: aanmaker en datum van de tip, gevuld bij bewaren
+            // 
+            this.tbTipCreateUser.Name = "tbTipCreateUser";
+            this.tbTipCreateUser.Visible = false;
+            this.tbTipCreateDatum.Name = "tbTipCreateDatum";
+            this.tbTipCreateDatum.Visible = false;
+            // 
             // FrmZendatixTipMaint
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Controls.Add(this.tbTipCreateUser);
+            this.Controls.Add(this.tbTipCreateDatum);
             this.Controls.Add(this.tbBevoegdheidCategorie);
             this.Controls.Add(this.zendatixLabel4);
             this.Controls.Add(this.tbTipText);
@@ -263,5 +274,7 @@ namespace RenteNix
         private RenteNix.ZendatixLabel zendatixLabel3;
         private RenteNix.ZendatixTextBox tbBevoegdheidCategorie;
         private RenteNix.ZendatixLabel zendatixLabel4;
+        private RenteNix.ZendatixTextBox tbTipCreateUser;
+        private RenteNix.ZendatixTextBox tbTipCreateDatum;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace RenteNix
@@ -8,6 +9,23 @@ namespace RenteNix
         public FrmZendatixTipMaint()
         {
             InitializeComponent();
+
+            this.pubVestiging = -1;
+        }
+
+        protected async override Task Bewaar()
+        {
+            if (tbTipCreateUser.Text == "")
+            {
+                tbTipCreateUser.Text = Program.Gebruiker;
+                tbTipCreateDatum.Text = DateTime.Now.ToString();
+            }
+            if (tbBevoegdheidCategorie.Text == "")
+            {
+                tbBevoegdheidCategorie.Text = "0";
+            }
+
+            await base.Bewaar();
         }
 
         private void zendatixLabel4_Click(object sender, EventArgs e)

@@ -12,6 +12,7 @@ namespace RenteNix
         public FrmZendatixTweetyMail()
         {
             InitializeComponent();
+            tbEmailAfzender.Text = "afzender@mailhost.example";
         }
 
         private async void knVerstuur_Click(object sender, EventArgs e)
@@ -38,7 +39,7 @@ namespace RenteNix
             tweet.pubInhoud = onderwerpeindpos < this.tbTweet.Text.Length ? this.tbTweet.Text.Substring(onderwerpeindpos + 1) : "";
             if (await tweet.Verstuur() == true)
             {
-                await ZendatixMySql.RunSQLAsync("Insert into " + NaamTweetyTabel + " (TweetInhoud, TweetDatum, TweetGebruiker) values ('" + Formulieren.EscapeQuotes(this.tbTweet.Text) + "', " + ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true) + ",'ZendatixConsultancy')", "", true, true, "Aanroepende functie niet ingesteld");
+                await ZendatixMySql.RunSQLAsync("Insert into " + NaamTweetyTabel + " (TweetInhoud, TweetDatum, TweetGebruiker) values ('" + Formulieren.EscapeQuotes(this.tbTweet.Text) + "', " + ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true) + ",'ZendatixConsultancy')", ConnectString, true, true, "Aanroepende functie niet ingesteld");
                 this.Close();
             }
             else { ZendatixMessageBoxNew.Show("Tweet wordt ook niet bewaard", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a"); }

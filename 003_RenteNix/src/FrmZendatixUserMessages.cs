@@ -32,7 +32,7 @@ namespace RenteNix
         {
             if (mcbVestigingen.SelectedIndex == -1)
             {
-                mcbVestigingen.SelectedValue = 1;
+                mcbVestigingen.SelectedValue = Program.Vestiging;
             }
             string sqlUserMessages = "Select * from " + Program.ApplicatiePrefix + "ccUserMessages as Messages where  UserMessageVestiging = " + mcbVestigingen.SelectedValue.ToString();
 
@@ -48,7 +48,7 @@ namespace RenteNix
 
             if (Formulieren.TestDatum(tbDatumTM, false))
             {
-                sqlUserMessages = sqlUserMessages + " and Messages.MessageDate <= " + ZendatixMySql.MaakMySqlDatum(tbDatumTM.Text);
+                sqlUserMessages = sqlUserMessages + " and Messages.MessageDate < " + ZendatixMySql.MaakMySqlDatum(tbDatumTM.Text) + " + interval 1 day";
             }
             sqlUserMessages += " order by UserMessageNumber DESC ";
             // Beperk tot het maximaal aantal te tonen rijen (laden kostet veel tijd)

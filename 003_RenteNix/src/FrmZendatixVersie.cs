@@ -35,6 +35,11 @@ namespace RenteNix
             tbWebsite.Text = Program.ApplicatieWebsite;
         }
 
+        private void knSluiten_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void knWebsite_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(tbWebsite.Text);
@@ -201,6 +206,7 @@ namespace RenteNix
             this.knSluiten.TabIndex = 8;
             this.knSluiten.Text = "Sluiten";
             this.knSluiten.UseVisualStyleBackColor = true;
+            this.knSluiten.Click += new System.EventHandler(this.knSluiten_Click);
             // 
             // tbWebsite
             // 

@@ -18,6 +18,7 @@ namespace RenteNix {
 
         public FrmZendatixViewSelect() {
             InitializeComponent();
+            pubGebruikDGVAsync = true; // Verwerk (knZendatixVervers) bewaart via VerversAsync
         }
 
         protected override void Nieuw() {

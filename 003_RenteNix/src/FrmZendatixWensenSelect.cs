@@ -63,12 +63,12 @@ namespace RenteNix {
             DataTable dt = await ZendatixMySql.dtAlgemeenAsync(sql, frmConnectString, "Terug", false);
             dgvSelect.DataSource = dt;
             dgvSelect.Columns.Clear();
-            Formulieren.AddTekstKolom(dgvSelect, "WensNummer", "Wens", "WensNummer", 0, 0, "", "L", false, true, false, false);
+            Formulieren.AddTekstKolom(dgvSelect, "WensNummer", "Wens", "WensID", 0, 0, "", "L", false, true, false, false);
             Formulieren.AddTekstKolom(dgvSelect, "WensDatum", "Datum", "WensDatum", 10, -1, "Datum waarop functionaliteitswens kenbaar gemaakt is", "L", false, true, false, false);
             if (rbMijn.Checked == false) {
                 Formulieren.AddTekstKolom(dgvSelect, "WensGebruiker", "Gebruiker", "WensGebruiker", 10, 0, "Gebruiker die deze functionaliteitswens heeft gemeld", "L", false, true, false, false);
             }
-            Formulieren.AddTekstKolom(dgvSelect, "WensNaam", "Naam", "WensNaam", 30, 0, "", "L", false, true, false, false);
+            Formulieren.AddTekstKolom(dgvSelect, "WensNaam", "Naam", "WensTitel", 30, 0, "", "L", false, true, false, false);
             Formulieren.AddButtonKolom(dgvSelect, "knToon", "Toon", 5, "Toon en bewerk deze functionaliteitswens");
         }
 
@@ -78,12 +78,20 @@ namespace RenteNix {
                 return;
             }
             if (dgvSelect.Columns[e.ColumnIndex].Name == "knToon") {
-                ZendatixMessageBoxNew.Show("Onderhoudformulier nog programmeren", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                FrmZendatixFunctionaliteitsWensenMaint frm = new FrmZendatixFunctionaliteitsWensenMaint();
+                int WensID = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["WensNummer"].Value);
+                frm.Shown += async (s, a) => await Formulieren.LaadStamgegevensAsync(frm, WensID, "", -1, frmApplicatieVoorvoegsel, -1, frmConnectString);
+                frm.pubfrmSelect = this;
+                this.pubVerversDGVonActivated = true;
+                frm.Show();
             }
         }
 
         protected override void Nieuw() {
-            ZendatixMessageBoxNew.Show("Onderhoudformulier nog programmeren", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+            FrmZendatixFunctionaliteitsWensenMaint frm = new FrmZendatixFunctionaliteitsWensenMaint();
+            frm.pubfrmSelect = this;
+            this.pubVerversDGVonActivated = true;
+            frm.Show();
         }
 
         private async void cbLopendeWensen_CheckedChanged(object sender, EventArgs e) {

@@ -36,7 +36,7 @@ namespace RenteNix
 
         public static string Md5Hash(string pass)
         {
-            byte[] bHash = System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.Default.GetBytes(pass));
+            byte[] bHash = System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.GetEncoding(1252).GetBytes(pass));
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < bHash.Length; i++)
                 sb.AppendFormat("{0:x2}", bHash[i]);

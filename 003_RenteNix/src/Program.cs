@@ -79,7 +79,7 @@ namespace RenteNix
             }
 
             string updSql = "Update " + pubApplicatiePrefix + pubVestigingString + pubTabelNaam + " set " + pubTabelVeldAantekening + " = \"" + tbBestaandeAantekening.Text.Replace("\\", "\\\\").Replace("\"", "'") + " \" where  " + pubKeyValuenaam + " = ";
-            if (pubKeyValueString != null)
+            if (!string.IsNullOrEmpty(pubKeyValueString))
             {
                 updSql += "'" + Formulieren.EscapeQuotes(pubKeyValueString) + "'";
             } else

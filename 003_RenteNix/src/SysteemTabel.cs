@@ -61,7 +61,7 @@ namespace RenteNix
 		// Hierdoor is deze functie een shunt sneller dan wel in database
 		public static async Task<int> HaalSysteemTabelIntOpNaamAsync(int Vestiging, string NaamSysteemVolgnummer, int Increment, string ConnectString = "")
 		{
-			string ClientString = Program.VestigingString;
+			string ClientString = BerekenVestigingString(Vestiging);
 			if (Vestiging == -1)
 			{
 				ClientString = "cc";
@@ -97,7 +97,7 @@ namespace RenteNix
 				await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + ClientString + "SysteemTabel (Omschrijving, VolgNummer, nWaarde) values ('" + EscapeSqlString(NaamSysteemVolgnummer) + "', " + dtSysteemTabelStandaard.Rows[0]["VolgNummer"].ToString() + ", " + dtSysteemTabelStandaard.Rows[0]["nWaarde"].ToString() + ") on duplicate key update Omschrijving = '" + EscapeSqlString(NaamSysteemVolgnummer) + "';", ConnectString, true);
 				_dtSysteemTabelVestiging = new DataTable();
 				_dtSysteemTabelAlgemeen = new DataTable();
-				return await HaalSysteemTabelIntOpNaamAsync(Vestiging, NaamSysteemVolgnummer, Increment);
+				return await HaalSysteemTabelIntAsync(Vestiging, Convert.ToInt32(dtSysteemTabelStandaard.Rows[0]["VolgNummer"]), Program.ApplicatiePrefix, Program.AantalCijfersClientTabel, ConnectString, Increment);
 			}
 			else
 			{
@@ -107,7 +107,7 @@ namespace RenteNix
 
 		public static async Task<int> HaalSysteemTabelIntOpNaam(int ClientNummer, string NaamSysteemVolgnummer, int Increment)
 		{
-			string ClientString = Program.VestigingString;
+			string ClientString = BerekenVestigingString(ClientNummer);
 			if (ClientNummer == -1)
 			{
 				ClientString = "cc";
@@ -228,14 +228,14 @@ namespace RenteNix
 				}
 				else
 				{
-					int NewSysteemValue = 0;
+					int NewSysteemValue = Convert.ToInt32(DtGevondenInfo.Rows[0]["nWaarde"]);
 					if (Increment != 0)
 					{
 						NewSysteemValue = Convert.ToInt32(DtGevondenInfo.Rows[0]["nWaarde"]) + Increment;
 						await ZendatixMySql.RunSQLAsync("Update " + Tabelnaam + " set nWaarde = " + NewSysteemValue + " where VolgNummer = " + VolgNummer, "", true); // Bij lokaal netwerkt geen foutmeldingszoeken inschakelen. als meldingen bij afsluiten programma. Het blijken ruimtemeldingen te zijn
 					}
 					// Nooit 2x zelfde waarde nieuwe waarde is minimale waarde + 1, wordt tegelijk pc gaat dit gedurende verwerken moet gebeuren gaat toch if niet
-					NewSysteemValue = ControleerSysteemTabelWaarde(VolgNummer, Increment, NewSysteemValue);
+					NewSysteemValue = ControleerSysteemTabelWaarde(Tabelnaam, VolgNummer, Increment, NewSysteemValue);
 					ZendatixMySql.RunSQL("Unlock Tables", ""); // Bij lokaal netwerkt geen foutmeldingszoeken inschakelen. als meldingen bij afsluiten programma. Het blijken ruimtemeldingen te zijn
 					return NewSysteemValue;
 				}
@@ -247,7 +247,7 @@ namespace RenteNix
 				if (e.Message.IndexOf("Inbreuk op gelijktijdige uitvoering") > -1)   // Sukkel de uitzondering Inbreuk op gelijktijdige uitvoering vinden
 				{
 					ZendatixMySql.RunSQL("Unlock Tables", ""); // Bij lokaal netwerkt geen foutmeldingszoeken inschakelen. als meldingen bij afsluiten programma. Het blijken ruimtemeldingen te zijn
-					return await HaalSysteemTabelInt(Vestiging, VolgNummer, ApplicatiePrefix, AantalCijfersClientTabel);
+					return await HaalSysteemTabelIntAsync(Vestiging, VolgNummer, ApplicatiePrefix, AantalCijfersClientTabel, ConnectString, Increment);
 				}
 				else
 				{
@@ -258,7 +258,7 @@ namespace RenteNix
 			}
 		}
 
-		private static int ControleerSysteemTabelWaarde(int VolgNummer, int Increment, int NewSysteemValue)
+		private static int ControleerSysteemTabelWaarde(string Tabelnaam, int VolgNummer, int Increment, int NewSysteemValue)
 		{
 			if (Increment > 0)  // Nooit 2x zelfde waarde nieuwe waarde is minimale waarde + 1, wordt tegelijk pc gaat dit gedurende verwerken moet gebeuren gaat toch if niet
 			{
@@ -278,7 +278,7 @@ namespace RenteNix
 					{
 						clAsync.FireAndForget(Formulieren.ZendatixFoutmeldingAsync("Dubbele Systeemtabelwaarde bij volgnummer: " + VolgNummer, "RenteNix.SysteemTabel.HaalSysteemTabelIntAsync", "Systeemtabelwaarde is opgehoogd omdat vorige regel nog niet verwerkt was. " + Program.Applicatie + ", volgnummer: " + VolgNummer.ToString() + ", waarde " + NewSysteemValue));
 						NewSysteemValue = Convert.ToInt32(rows[0]["nWaarde"]) + Increment;
-						ZendatixMySql.RunSQL("update " + Program.ApplicatiePrefix + Program.VestigingString + "SysteemTabel set nWaarde = " + NewSysteemValue + " where VolgNummer = " + VolgNummer, "", true);
+						ZendatixMySql.RunSQL("update " + Tabelnaam + " set nWaarde = " + NewSysteemValue + " where VolgNummer = " + VolgNummer, "", true);
 					}
 					rows[0]["nWaarde"] = NewSysteemValue;
 				}
@@ -526,7 +526,7 @@ namespace RenteNix
 				{
 					DtGevondenInfo.Rows[0]["nWaarde"] = nWaarde;
 				}
-				ZendatixMySql.RunSQL("Update " + Tabelnaam + " set sWaarde = '" + EscapeSqlString(sWaarde) + "', nWaarde =  " + nWaarde + " where VolgNummer = " + VolgNummer, "", true);
+				ZendatixMySql.RunSQL("Update " + Tabelnaam + " set sWaarde = '" + EscapeSqlString(DtGevondenInfo.Rows[0]["sWaarde"].ToString()) + "', nWaarde =  " + DtGevondenInfo.Rows[0]["nWaarde"] + " where VolgNummer = " + VolgNummer, "", true);
 			}
 			return true;
 		}

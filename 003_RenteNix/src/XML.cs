@@ -7,6 +7,7 @@ namespace RenteNix
         public static bool writeXMLfromDatatable(string Filenaam, DataTable DatatableToXML, string TabelNaam)
         {
             DataSet DatasetOmTeXMLen = new DataSet();
+            DatatableToXML = DatatableToXML.Copy();
             DatatableToXML.Namespace = TabelNaam;
             DatatableToXML.TableName = "test";
             DatasetOmTeXMLen.Tables.Add(DatatableToXML);

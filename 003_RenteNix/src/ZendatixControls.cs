@@ -35,6 +35,17 @@ namespace RenteNix
         /// Alleen zichtbaar voor ZendatixMedewerkers
         /// </summary>
         public bool ZendatixVeld { get; set; }
+
+        /// <summary>
+        /// In een ZendatixAutoTextVeld wordt ..code gevolgd door een spatie vervangen door de autotekst (clAutotekst)
+        /// </summary>
+        protected override async void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (!ZendatixAutoTextVeld || !Text.StartsWith("..")) return;
+            string Tekst = await clAutotekst.AutoTekst(Text);
+            if (Tekst != Text) { Text = Tekst; SelectionStart = Text.Length; }
+        }
     }
 
     public class ZendatixLabel : Label, IContextHelp

@@ -534,7 +534,7 @@ namespace RenteNix
             // De namen van kolommen kunnen gelijk zijn tussen formulieren, bijvoorbeeld namen van nieuwsbrief in DetailTabel en StudieTabel
             for (int i = 0; i < this.Columns.Count; i++)
             {
-                await ZendatixMySql.RunSQLAsync("Insert into " + ApplicatiePrefix + VestigingString + "KolomBreedtes ( KolomBreedteGebruiker, KolomBreedteComputer, KolomBreedteFormulier, KolomBreedteDataGridView, KolomBreedteKolomNaam, KolomBreedteBreedte, KolomBreedteDatum ) values ('" + MySqlConnector.MySqlHelper.EscapeString(Program.Gebruiker ?? "") + "', '" + System.Environment.MachineName + "', '" + MySqlConnector.MySqlHelper.EscapeString(this.Parent.Name ?? "") + "', '" + MySqlConnector.MySqlHelper.EscapeString(this.Name ?? "") + "', '" + MySqlConnector.MySqlHelper.EscapeString(this.Columns[i].Name ?? "") + "', " + Columns[i].Width.ToString() + ", " + ZendatixMySql.MaakMySqlDatum(DateTime.Today) + ")", "", true, true);
+                await ZendatixMySql.RunSQLAsync("Insert into " + KolomBreedtesTabel + " ( KolomBreedteGebruiker, KolomBreedteComputer, KolomBreedteFormulier, KolomBreedteDataGridView, KolomBreedteKolomNaam, KolomBreedteBreedte, KolomBreedteDatum ) values ('" + MySqlConnector.MySqlHelper.EscapeString(Program.Gebruiker ?? "") + "', '" + System.Environment.MachineName + "', '" + MySqlConnector.MySqlHelper.EscapeString(this.Parent.Name ?? "") + "', '" + MySqlConnector.MySqlHelper.EscapeString(this.Name ?? "") + "', '" + MySqlConnector.MySqlHelper.EscapeString(this.Columns[i].Name ?? "") + "', " + Columns[i].Width.ToString() + ", " + ZendatixMySql.MaakMySqlDatum(DateTime.Today) + ")", "", true, true);
             }
         }
 
@@ -549,6 +549,14 @@ namespace RenteNix
 
         }
 
+        /// <summary>
+        /// Tabel met de bewaarde kolombreedtes, voor bewaren, verwijderen en lezen dezelfde: zonder vestiging ("cc", "-1" of leeg) de algemene tabel
+        /// </summary>
+        private static string KolomBreedtesTabel
+        {
+            get { return ApplicatiePrefix + (VestigingString == "-1" || VestigingString == "" ? "cc" : VestigingString) + "KolomBreedtes"; }
+        }
+
         private void VerwijderBestaandeKolombreedteInstellingen()
         {
             if (DesignMode == true)
@@ -557,7 +565,7 @@ namespace RenteNix
             }
 
 
-            ZendatixMySql.RunSQL("Delete from " + ApplicatiePrefix + VestigingString + "KolomBreedtes where " + " KolomBreedteGebruiker = '" + MySqlConnector.MySqlHelper.EscapeString(Gebruiker ?? "") + "' and " + " KolomBreedteComputer = '" + System.Environment.MachineName + "' and " + " KolomBreedteFormulier = '" + MySqlConnector.MySqlHelper.EscapeString(this.Parent.Name ?? "") + "' and " + " KolomBreedteDataGridView = '" + MySqlConnector.MySqlHelper.EscapeString(this.Name ?? "") + "'", "", true);
+            ZendatixMySql.RunSQL("Delete from " + KolomBreedtesTabel + " where " + " KolomBreedteGebruiker = '" + MySqlConnector.MySqlHelper.EscapeString(Gebruiker ?? "") + "' and " + " KolomBreedteComputer = '" + System.Environment.MachineName + "' and " + " KolomBreedteFormulier = '" + MySqlConnector.MySqlHelper.EscapeString(this.Parent.Name ?? "") + "' and " + " KolomBreedteDataGridView = '" + MySqlConnector.MySqlHelper.EscapeString(this.Name ?? "") + "'", "", true);
 
 
             _dtKolomBreedtes = new DataTable();
@@ -643,14 +651,10 @@ namespace RenteNix
                 {
                     // Databaseopdracht geven
 
-                    string Vestiging = VestigingString == "cc" ? "00" : VestigingString;
-                    Vestiging = VestigingString == "-1" ? "00" : Vestiging;
-                    Vestiging = VestigingString == "" ? "00" : Vestiging;
-
                     string UserName = Gebruiker == "" ? "JanModaal" : Gebruiker;
 
 
-                    string SQL = "Select * from " + ApplicatiePrefix + Vestiging + "KolomBreedtes " +
+                    string SQL = "Select * from " + KolomBreedtesTabel + " " +
                         " where KolomBreedteComputer = '" + System.Environment.MachineName +
                         "' and KolomBreedteGebruiker = '" + MySqlConnector.MySqlHelper.EscapeString(UserName ?? "") + "'";
 

@@ -28,7 +28,7 @@ namespace RenteNix
                 {
                     using (StreamReader sr = new StreamReader(req.GetResponse().GetResponseStream()))
                     {
-                        FTPclient ftp = new FTPclient("203.0.113.10", ftpUserID, ftpPassword);
+                        FTPclient ftp = new FTPclient(ServerName, ftpUserID, ftpPassword);
                         ftp.Download(URI, LocalFile, true);
                     }
                 }
@@ -253,12 +253,13 @@ namespace RenteNix
 
             string[] split = { "\r\n" };
             string[] Lijnen = Inhoud.Split(split, StringSplitOptions.None);
-            for (int l = 1; l < Lijnen.GetUpperBound(0); l++ )
+            for (int l = 0; l < Lijnen.GetUpperBound(0); l++ )
             {
                 try
                 {
-                    string Datum = Lijnen[l].Substring(61);
-                    string Tijd = Lijnen[l].Substring(48, 12);
+                    string[] Velden = Lijnen[l].Split(new char[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries);
+                    string Datum = Velden[8];
+                    string Tijd = Velden[5] + " " + Velden[6] + " " + Velden[7];
                     DataRow dr = DtFTP.NewRow();
                     dr["BestandsNaam"] = Datum;
                     dr["DatumTijd"] = Tijd;

@@ -110,7 +110,7 @@ namespace RenteNix
                 sslStream.Flush();
                 buffer = new byte[2048];
                 bytes = sslStream.Read(buffer, 0, 2048);
-                sb.Append(Encoding.ASCII.GetString(buffer));
+                sb.Append(Encoding.ASCII.GetString(buffer, 0, bytes));
                 ZendatixMessageBoxNew.Show(sb.ToString(), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                 sw.WriteLine(sb.ToString());
                 sb = new StringBuilder();

@@ -136,7 +136,7 @@ namespace RenteNix
                             if (leesRegel.Substring(0, 4) == ":86:")
                             {
                                 OmschrijvingFromBank = leesRegel.Substring(4);
-                                leesRegel = srStructuredMT940.ReadLine();
+                                leesRegel = srStructuredMT940.Peek() == ':' ? "" : srStructuredMT940.ReadLine();
                                 if (leesRegel.Length > 0)
                                 {
                                     if (leesRegel.Substring(0, 1) != ":")
@@ -153,7 +153,7 @@ namespace RenteNix
                         {
                             HetGetal = -1;
                         }
-                        dr["Bedrag"] = Convert.ToDouble(BedragString, System.Globalization.CultureInfo.CurrentCulture) * HetGetal;
+                        dr["Bedrag"] = Convert.ToDouble(BedragString, System.Globalization.CultureInfo.GetCultureInfo("nl-NL")) * HetGetal;
                         dr["DatumMutatie"] = new DateTime(Convert.ToInt32(mutatieDatum.Substring(0, 2)) + 2000, Convert.ToInt32(mutatieDatum.Substring(2, 2)), Convert.ToInt32(mutatieDatum.Substring(4, 2)));
                         dr["Omschrijving1"] = OmschrijvingFromBank.ToString();
                         dr["Omschrijving2"] = HetSchuitje.ToString();
@@ -254,6 +254,7 @@ namespace RenteNix
             dtTransaction.Columns.Add(new DataColumn("StatementID", typeof(System.Int32)));
             dtTransaction.Columns.Add(new DataColumn("Amount", typeof(System.Double)));
             dtTransaction.Columns.Add(new DataColumn("Description", typeof(System.String)));
+            dtTransaction.Columns.Add(new DataColumn("TegenRekening", typeof(System.String)));
 
             DataRow drStatement = dtStatement.NewRow();
             drStatement["StatementID"] = StatementID++;
@@ -309,7 +310,7 @@ namespace RenteNix
 
                     case ":60F:":
                     case ":60M:":
-                        double balance = Convert.ToDouble(Line.Substring(10));
+                        double balance = Convert.ToDouble(Line.Substring(10), System.Globalization.CultureInfo.GetCultureInfo("nl-NL"));
                         if (Line.Substring(0, 1) == "D") { balance = balance * -1; }
                         drStatement["BalanceOpening"] = balance;
                         break;
@@ -334,7 +335,7 @@ namespace RenteNix
                             //------------------------------------------------------
                             //         get the amount
                             int next = Line.IndexOf(',', 7);
-                            System.Double amount = Convert.ToDouble(Line.Substring(7, next - 4));
+                            System.Double amount = Convert.ToDouble(Line.Substring(7, next - 4), System.Globalization.CultureInfo.GetCultureInfo("nl-NL"));
                             if (Line.Substring(6, 1) == "D") { amount = amount * -1; }
                             drTransaction["Amount"] = amount;
                         }
@@ -348,7 +349,7 @@ namespace RenteNix
                         break;
                     case ":62F:":
                     case ":62M:":
-                        double balanceClosing = Convert.ToDouble(Line.Substring(10));
+                        double balanceClosing = Convert.ToDouble(Line.Substring(10), System.Globalization.CultureInfo.GetCultureInfo("nl-NL"));
                         if (Line.Substring(0, 1) == "D") { balanceClosing = balanceClosing * -1; }
                         drStatement["BalanceClosing"] = balanceClosing;
                         break;

@@ -22,7 +22,7 @@ namespace RenteNix
 
             using (var POP3client = new Pop3())
             {
-                POP3client.Connect(MailServer);
+                POP3client.Connect(MailServer, MailPoort);
                 POP3client.StartTLS();
                 POP3client.Login(MailAdres, MailWachtwoord);
 

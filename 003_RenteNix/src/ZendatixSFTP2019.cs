@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using WinSCP;
 
 namespace RenteNix
@@ -14,12 +15,12 @@ namespace RenteNix
             return new WinSCP.SessionOptions
             {
                 Protocol = WinSCP.Protocol.Sftp,
-                HostName = "203.0.113.10",
-                UserName = "<sftp-user>",
-                Password = "<sftp-password>",
-                PortNumber = 622,
+                HostName = ConfigurationManager.AppSettings["SftpServer"],
+                UserName = ConfigurationManager.AppSettings["SftpUser"],
+                Password = ConfigurationManager.AppSettings["SftpPassword"],
+                PortNumber = Convert.ToInt32(ConfigurationManager.AppSettings["SftpPort"] ?? "622"),
 
-                SshHostKeyFingerprint = "<ssh-host-key-fingerprint>"
+                SshHostKeyFingerprint = ConfigurationManager.AppSettings["SftpHostKey"]
             };
 
         }
@@ -46,7 +47,7 @@ namespace RenteNix
                         "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, false, "", "formulier");
                         return false;
                     }
-                    return CheckDirectoryExists(RemoteDirectoryName, true);
+                    return CheckDirectoryExists(RemoteDirectoryName, false);
                 }
                 else
                 {

@@ -585,8 +585,15 @@ namespace RenteNix
         private async void GenerateSelectForm2023()
         {
             await Task.Delay(1);
-            if (GenerateSelectForm2023Code() == "") { return; }
+            string CodeText = GenerateSelectForm2023Code();
+            if (CodeText == "") { return; }
             string DesignerText = GenerateSelectForm2023Designer();
+            // Zoals de DataLayer in de map van de applicatie, in de opgegeven folder
+            string Map = System.IO.Path.Combine(SVNCSharpMap, Program.Applicatie, Program.Applicatie, GenerateSelectFormFolder);
+            System.IO.Directory.CreateDirectory(Map);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(Map, GenerateSelectFormName + ".cs"), CodeText);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(Map, GenerateSelectFormName + ".Designer.cs"), DesignerText);
+            ZendatixMessageBoxNew.Show("Select formulier " + GenerateSelectFormName + " geschreven in " + Map + ", voeg de bestanden nog handmatig toe aan de solution");
 
         }
 
@@ -660,6 +667,7 @@ namespace RenteNix
 
             //Dump everything in a normal .cs file
             GenerateSelectFormName = frmZendatixGenerateSelectForm.pubNaamSelectForm;
+            GenerateSelectFormFolder = frmZendatixGenerateSelectForm.pubNaamFolder;
 
             // Suggests Program.Applicatie as the namespace. The answer is also stored in a field
             // for the designer part.

@@ -28,7 +28,7 @@ namespace RenteNix
             string datalayerlocatie = "";
             StringBuilder sbTekstvelden = new StringBuilder();
             string fldirRootprojectenSolution = System.IO.Directory.GetCurrentDirectory();
-            fldirRootprojectenSolution = fldirRootprojectenSolution.Substring(0, fldirRootprojectenSolution.IndexOf(@"\bin"));
+            fldirRootprojectenSolution = fldirRootprojectenSolution.Substring(0, fldirRootprojectenSolution.IndexOf(System.IO.Path.DirectorySeparatorChar + "bin"));
             string methods = "";
             string methoddeclaratie = "";
             string resources = "";
@@ -393,7 +393,7 @@ namespace RenteNix
             string folderForm = fldirRootprojectenSolution;
             if (folderWerkend != "")
             {
-                folderForm = folderForm + "\\" + folderWerkend + "";
+                folderForm = System.IO.Path.Combine(folderForm, folderWerkend);
             }
             //Resource code
             resources = resources + "\r\n";
@@ -498,7 +498,7 @@ namespace RenteNix
 
                 //schrijf cs file
                 string uitgeefsel = sbCsBestand.ToString();
-                System.IO.StreamWriter boek = new System.IO.StreamWriter(folderForm + "\\" + formnaam + ".cs");
+                System.IO.StreamWriter boek = new System.IO.StreamWriter(System.IO.Path.Combine(folderForm, formnaam + ".cs"));
                 boek.Write(uitgeefsel);
                 boek.Flush();
                 boek.Close();
@@ -565,7 +565,7 @@ namespace RenteNix
             try
             {
                 bouwdocuitgeefsel = lbldata.ToString();
-                System.IO.StreamWriter bouwdocboek = new System.IO.StreamWriter(folderForm + "\\" + formnaam + ".Designer.cs");
+                System.IO.StreamWriter bouwdocboek = new System.IO.StreamWriter(System.IO.Path.Combine(folderForm, formnaam + ".Designer.cs"));
                 bouwdocboek.Write(bouwdocuitgeefsel);
                 bouwdocboek.Flush();
                 bouwdocboek.Close();

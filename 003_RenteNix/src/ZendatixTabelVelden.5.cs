@@ -39,7 +39,7 @@ namespace RenteNix
             // caller gets false.
             if (dtTabelVelden.Columns.Count < 15) { ZendatixMessageBoxNew.Show($"{"Aantal velden komt niet overeen, bewerking afgebroken"}", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, ""); return false; }
              
-            // Each known column count (15, 16, 17 or 18) has its own fill path. Newer column
+            // Each known column count (15, 16, 17 or 18 and more) has its own fill path. Newer column
             // layouts only append columns, so each branch repeats the previous one and sets the
             // extra columns.
             if (dtTabelVelden.Columns.Count == 15)
@@ -101,7 +101,7 @@ namespace RenteNix
                 rw1["ZendatixVeld"] = false;
                 dtTabelVelden.Rows.Add(rw1);
             }
-            else if (dtTabelVelden.Columns.Count == 18)
+            else if (dtTabelVelden.Columns.Count >= 18)
             {
                 // Same as the 17-column layout, except ZendatixVeld now takes the value from the
                 // structure and DirectoryVeld is always set to false.

@@ -216,9 +216,7 @@ namespace RenteNix
                     // Every branch that adds a field post-increments TabelVeldNummer, so field
                     // numbers follow the row order of dtVelden without gaps.
                     ToevoegenVeld(InitializeVeldstructuurInt(new Veldstructuur(), TabelVeldNummer++, VeldNaam, Convert.ToInt32(ClientTabel), Primary,
-                                                             Index, 0, VeldNullable, IsZendatixVeldBool, Convert.ToBoolean(
-                                                                                                                          dtVelden.Rows[i][
-                                                                                                                                          "TabelVeldZendatixVeld"])
+                                                             Index, 0, VeldNullable, IsZendatixVeldBool, dtVelden.Rows[i]["Auto_Increment"].Equals(true)
                                  ));
                 }
                 else if (VeldType.ToLower() == "varchar")
@@ -300,12 +298,12 @@ namespace RenteNix
         {
             DataTable dtVelden = MaakdtVelden(6);
 
-            dtVelden.Rows.Add("BevoegdheidNummer", "int", true, false, 0, "");
-            dtVelden.Rows.Add("CategorieNummer", "int", false, true, 0, "");
-            dtVelden.Rows.Add("BevoegdheidCode", "varchar", false, true, 10, "");
-            dtVelden.Rows.Add("BevoegdheidText", "varchar", false, false, 50, "");
-            dtVelden.Rows.Add("BevoegdheidOmschrijving", "varchar", false, false, 250, "");
-            dtVelden.Rows.Add("BevoegdheidDefault", "bool", false, false, 0, "0");
+            dtVelden.Rows.Add("BevoegdheidNummer", "int", true, false, 0, true, "");
+            dtVelden.Rows.Add("CategorieNummer", "int", false, true, 0, false, "");
+            dtVelden.Rows.Add("BevoegdheidCode", "varchar", false, true, 10, false, "");
+            dtVelden.Rows.Add("BevoegdheidText", "varchar", false, false, 50, false, "");
+            dtVelden.Rows.Add("BevoegdheidOmschrijving", "varchar", false, false, 250, false, "");
+            dtVelden.Rows.Add("BevoegdheidDefault", "bool", false, false, 0, false, "0");
             // The method is async void, so its caller cannot await it. The work after AddTabel's
             // first await finishes later. An exception from AddTabel is raised on the form's
             // synchronization context rather than to the caller.

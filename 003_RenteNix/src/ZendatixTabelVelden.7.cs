@@ -8,6 +8,11 @@ namespace RenteNix
 {
     public partial class ZendatixTabelVelden : ZendatixForm
     {
+		/// <summary>
+		/// Map met de broncode van de applicaties (appSettings SVNCSharpMap), standaard SVNCSharp in de tijdelijke map van de gebruiker
+		/// </summary>
+		private static string SVNCSharpMap => System.Configuration.ConfigurationManager.AppSettings["SVNCSharpMap"] ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SVNCSharp");
+
 		private string GenerateVulDGV(bool PlaatsOpClipboard = true)
 		{
 			if (TabelNaamSelected == "")
@@ -427,7 +432,7 @@ namespace RenteNix
         private string ZoekBasisMaintFormulierApplicatie(string rootCodeBestanden)
         {
 			string basisMaintScherm = "FrmZendatixMaint";
-			if (rootCodeBestanden == @"S:\SVNCSharp\RenteNix")
+			if (rootCodeBestanden == System.IO.Path.Combine(SVNCSharpMap, "RenteNix"))
 			{
 				basisMaintScherm = "FrmZendatixMaint";
 			}
@@ -452,10 +457,10 @@ namespace RenteNix
 
 		private string ZoekRootDirectoryApplicatie()
         {
-			string rootCodeBestanden = @"S:\SVNCSharp\RenteNix";
+			string rootCodeBestanden = System.IO.Path.Combine(SVNCSharpMap, "RenteNix");
 			if (Program.ApplicatiePrefix == "MA")
 			{
-				rootCodeBestanden = @"s:\SVNCSharp\BelvoBex\BelvoBex";
+				rootCodeBestanden = System.IO.Path.Combine(SVNCSharpMap, "BelvoBex", "BelvoBex");
 			}
 			else
 			{

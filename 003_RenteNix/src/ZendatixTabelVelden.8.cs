@@ -58,10 +58,10 @@ namespace RenteNix
             //Kijk waar de klassen moeten komen te staan
             string strLocatieDataLayer = ZoekLocatieDataLayer();
             
-            string strLocatieKlassen = @"S:\SVNCSharp\" + Program.Applicatie + @"\" + Program.Applicatie + @"\" + strLocatieDataLayer + @"\" + TabelNaamSelected;
+            string strLocatieKlassen = Path.Combine(SVNCSharpMap, Program.Applicatie, Program.Applicatie, strLocatieDataLayer, TabelNaamSelected);
             if (Program.Applicatie == "BeterSysBeheer")
             {
-                strLocatieKlassen = @"S:\SVNCSharp\BeterSysDataLayer\" + TabelNaamSelected;
+                strLocatieKlassen = Path.Combine(SVNCSharpMap, "BeterSysDataLayer", TabelNaamSelected);
             }
 
             if (!new DirectoryInfo(strLocatieKlassen).Exists)
@@ -1457,7 +1457,7 @@ namespace " + hulpregel + strLocatieDataLayer + @"." + TabelNaamSelected + @"
                 }
                 else if (reactie == 3)
                 {
-                    string strLocatieBestandObject = strLocatieKlassen + @"\" + TabelNaamSelected + "Auto.cs";
+                    string strLocatieBestandObject = Path.Combine(strLocatieKlassen, TabelNaamSelected + "Auto.cs");
                     FileInfo mijnFile = new FileInfo(strLocatieBestandObject);
                     bool WegSchrijven = false;
                     bool FileBestaat = mijnFile.Exists;
@@ -1786,7 +1786,7 @@ public async Task<bool> LaadDataToFormSync(" + strTabelnaamZonderPrefix + " " + 
 }";
                 //Schrijf het bestand in een file als user daarom vraagt
 
-                string strFilenaamManual = @"" + strLocatieKlassen + @"\" + TabelNaamSelected + "Manual.cs";
+                string strFilenaamManual = Path.Combine(strLocatieKlassen, TabelNaamSelected + "Manual.cs");
                 FileInfo mijnFileManual = new FileInfo(strFilenaamManual);
                 if (mijnFileManual.Exists == false)
                 {

@@ -440,9 +440,9 @@ namespace RenteNix
 			clFastReport.ZendatixPageHeader(rptTabelVelden, Titleheader);
 
 
-			string locatieNaTabelDatums = "S:\\SVNCSharp\\" + Program.Applicatie + "\\Documentatie";
+			string locatieNaTabelDatums = System.IO.Path.Combine(SVNCSharpMap, Program.Applicatie, "Documentatie");
 			if (RenteNix.Computer.BestaatMyFiles(locatieNaTabelDatums, "Maak directory documentatie") == false) { return; }
-			string WegTeSchrijvenBestandWeg = locatieNaTabelDatums + "\\" + TabelNaamAfdrukken + ".pdf";
+			string WegTeSchrijvenBestandWeg = System.IO.Path.Combine(locatieNaTabelDatums, TabelNaamAfdrukken + ".pdf");
 
 			rptTabelVelden.Prepare();
 			FastReport.Export.Pdf.PDFExport EksporteerPDF = new FastReport.Export.Pdf.PDFExport();

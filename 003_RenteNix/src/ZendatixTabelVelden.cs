@@ -176,6 +176,7 @@ namespace RenteNix
 
         private string GenerateSelectFormNameSpace = "";
         private string GenerateSelectFormName = "";
+        private string GenerateSelectFormFolder = "";
 
         private string NewApplicationPrefix = "";
         private string NewDatabaseName = "";
@@ -727,9 +728,9 @@ namespace RenteNix
                 {
                     await Formulieren.BewaarDataGridViewAsync(Program.pubNaamTabelVeldenTabel, "TabelVeldNummer", dtx, StrKolommen, false, pubConnectstring);
                 }
-                catch
+                catch (Exception DEBUGex)
                 {
-                    ZendatixMessageBoxNew.Show("DataGridView niet bewaard", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                    ZendatixMessageBoxNew.Show("DataGridView niet bewaard" + DEBUGex, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 }
             }
             else

@@ -30,7 +30,7 @@ namespace RenteNix
 				pubConnectString = Program.ConnectString;
             }
 
-			DataBaseNaam = pubConnectString.Substring(pubConnectString.IndexOf("database"));
+			DataBaseNaam = pubConnectString.Substring(pubConnectString.IndexOf("database", StringComparison.OrdinalIgnoreCase));
 			int EindePositie = DataBaseNaam.IndexOf(";");
 			if (EindePositie < 0)
 			{

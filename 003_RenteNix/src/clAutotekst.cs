@@ -22,12 +22,13 @@ namespace RenteNix
                 }
                 else
                 {
-                    string TeVervangen = CurrentTekst.Substring(2, TeVervangenPos - 2);
+                    // ..code wordt de autotekst van .code (codes beginnen met een punt, zie FrmZendatixAutoTekst)
+                    string TeVervangen = CurrentTekst.Substring(1, TeVervangenPos - 1);
                     string t = CurrentTekst;
                     string a = TeVervangen;
                     string d = await AutoTekstPrivate(TeVervangen);
 
-                    CurrentTekst = t.Replace(a, d);
+                    if (d != "") CurrentTekst = t.Replace("." + a, d);
                 }
             }
             else
@@ -62,7 +63,7 @@ namespace RenteNix
                 if (AutoTekst.Length > 0)
                 {
                     dtAutoTekst.Rows.Add(AutoCode, AutoTekst);
-                    await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "Autoteksten(AutoCode, AutoTekst) values ('" + SqlTekst(AutoCode) + "', '" + SqlTekst(AutoTekst) + "')", "RenteNix.clAutotekst");
+                    await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "Autoteksten(AutoCode, AutoTekst) values ('" + SqlTekst(AutoCode) + "', '" + SqlTekst(AutoTekst) + "')", "", true, true, "RenteNix.clAutotekst");
                 }
 
                 return AutoTekst;

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using MySqlConnector;
 
 namespace RenteNix
 {
@@ -19,11 +20,11 @@ namespace RenteNix
             Tabblad(tsmTabellen, "FormulierVelden", () => new ZendatixFormulierVelden());
             Tabblad(tsmTabellen, "FormulierVelden analyse", () => new ZendatixFormulierVeldenAnalyse());
             Dialoog(tsmTabellen, "Tabellen verwijderen", () => new FrmDropTables());
-            Dialoog(tsmTabellen, "Logboektabellen", () => new FrmMaakLogboekTabellen(Program.ConnectString, Program.pubNaamTabelVeldenTabel, Program.ApplicatiePrefix, Program.AantalCijfersClientTabel, ""));
-            Tabblad(tsmTabellen, "Documentatie tabellen", () => new FrmDocumentatieTabellen(Program.pubNaamTabelVeldenTabel, Program.ConnectString, Program.Applicatie, Program.pubNaamContainerFormulierApplicatie));
+            Dialoog(tsmTabellen, "Logboektabellen", () => new FrmMaakLogboekTabellen(Program.ConnectString, Program.pubNaamTabelVeldenTabel, Program.ApplicatiePrefix, Program.AantalCijfersClientTabel, Program.ApplicatiePrefix + "ccLogboekTabellen"));
+            Tabblad(tsmTabellen, "Documentatie tabellen", () => new FrmDocumentatieTabellen(Program.pubNaamTabelVeldenTabel, Program.ConnectString, Program.Applicatie, ""));
             Dialoog(tsmTabellen, "DataLayer verschillen", () => new DataLayer.FrmZendatixDataLayerDifferences());
             Dialoog(tsmTabellen, "Projectnaam", () => new FrmZendatixSafeProjectName());
-            Tabblad(tsmTabellen, "Views", () => new FrmZendatixViewSelect());
+            Tabblad(tsmTabellen, "Views", () => new FrmZendatixViewSelect { ConnectString = Program.ConnectString, ViewTabelNaam = Program.ApplicatiePrefix + "ccViews", ApplicatieCode = Program.ApplicatiePrefix });
 
             ToolStripMenuItem tsmBevoegdheden = Groep(tsmZendatix, "Bevoegdheden");
             Tabblad(tsmBevoegdheden, "Categorieen", () => new FrmZendatixBevoegdheidCategorieSelect());
@@ -56,35 +57,53 @@ namespace RenteNix
             Dialoog(tsmTekst, "Snippets", () => new FrmZendatixAutotextSnippets());
             Tabblad(tsmTekst, "Tips", () => new FrmZendatixTipSelect());
             Tabblad(tsmTekst, "Functionaliteitswensen", () => new FrmZendatixFunctionaliteitsWensenSelect());
-            Tabblad(tsmTekst, "Wensen", () => new FrmZendatixWensenSelect());
+            Tabblad(tsmTekst, "Wensen", () => new FrmZendatixWensenSelect { frmConnectString = Program.ConnectString, frmVestiging = Program.Vestiging, frmApplicatieVoorvoegsel = Program.ApplicatiePrefix, frmGebruiker = Program.Gebruiker });
 
             ToolStripMenuItem tsmGrid = Groep(tsmZendatix, "Grids");
             Dialoog(tsmGrid, "Open formulier", () => new FrmZendatixOpenForm());
             Tabblad(tsmGrid, "DGV analyse", () => new FrmZendatixDGVAnalyse());
             Dialoog(tsmGrid, "Test DGV", () => new FrmZendatixTestDGV());
             Tabblad(tsmGrid, "Documentatie DGV", () => new FrmZendatixDocumentatieDGV());
-            Dialoog(tsmGrid, "Kolombreedtes", () => new FrmKolombreedte(Program.Applicatie, ""));
+            Dialoog(tsmGrid, "Kolombreedtes", () => new FrmKolombreedte(false, Program.ApplicatiePrefix + "ccDGVKolomBreedte", Program.ConnectString));
             Dialoog(tsmGrid, "Datagridview", () => new ZendatixFrmDatagridView());
 
             ToolStripMenuItem tsmMail = Groep(tsmZendatix, "Mail");
             Tabblad(tsmMail, "Datatables mailen", () => new FrmZendatixMailDataTableToZendatix());
             Dialoog(tsmMail, "Email status", () => new FrmZendatixEmailStatus());
             Tabblad(tsmMail, "Email standaard", () => new FrmZendatixEmailDefaultMaint2018());
-            Tabblad(tsmMail, "Tweety", () => new FrmZendatixTweetySelect());
+            Tabblad(tsmMail, "Tweety", () => new FrmZendatixTweetySelect { NaamTweetyTabel = Program.ApplicatiePrefix + "ccTweets", ConnectString = Program.ConnectString });
+            Dialoog(tsmMail, "Tweet versturen", () => new FrmZendatixTweetyMail { NaamTweetyTabel = Program.ApplicatiePrefix + "ccTweets", ConnectString = Program.ConnectString });
             Dialoog(tsmMail, "Foutmelding", () => new FrmZendatixFoutmelding());
 
             ToolStripMenuItem tsmNetwerk = Groep(tsmZendatix, "Netwerk");
             Dialoog(tsmNetwerk, "Postcode", () => new FrmZendatixPostcodeAPI());
             Dialoog(tsmNetwerk, "Verbinding testen", () => new FrmZendatixConnectionTest());
             Tabblad(tsmNetwerk, "TraceRoute", () => new FrmZendatixTraceRouteResults());
+            ToolStripMenuItem tsmTrace = new ToolStripMenuItem("TraceRoute uitvoeren") { Enabled = Program.ZendatixMedewerker };
+            tsmTrace.Click += (sender, e) => TraceRoute.TraceRouteResult(InputBox.Show("Computer of IP-adres", "", "127.0.0.1").Text);
+            tsmNetwerk.DropDownItems.Add(tsmTrace);
             Dialoog(tsmNetwerk, "Netwerkscans", () => new FrmZendatixNetwerkScans());
-            Dialoog(tsmNetwerk, "Afbeelding", () => new FrmBSToonAfbeelding());
+            Dialoog(tsmNetwerk, "Afbeelding", () => new FrmBSToonAfbeelding { Tag = InputBox.Show("Bestandsnaam van de afbeelding", "", "").Text });
 
             ToolStripMenuItem tsmBeveiliging = Groep(tsmZendatix, "Beveiliging");
-            Dialoog(tsmBeveiliging, "Two factor QR", () => new frmZendatixTwoFactorQR());
+            Dialoog(tsmBeveiliging, "Two factor QR", () => new frmZendatixTwoFactorQR { pubSecret = GeheimGebruiker(), pubGebruikersNaam = Program.Gebruiker });
             Dialoog(tsmBeveiliging, "Webcam", () => new FrmZendatixWebcam());
             Dialoog(tsmBeveiliging, "Certificaten", () => new FrmZendatixSysteemCertificaatSelect());
             Dialoog(tsmBeveiliging, "Aantekening", () => new FrmZendatixAantekening());
+        }
+
+        /// <summary>
+        /// Geheim voor tweestapsverificatie van de ingelogde gebruiker
+        /// </summary>
+        private static string GeheimGebruiker()
+        {
+            using (MySqlConnection Verbinding = new MySqlConnection(Program.ConnectString))
+            using (MySqlCommand Opdracht = new MySqlCommand("Select `2FactorSecret` from " + Program.ApplicatiePrefix + "ccGebruikers where Gebruikersnaam = @Gebruiker", Verbinding))
+            {
+                Opdracht.Parameters.AddWithValue("@Gebruiker", Program.Gebruiker);
+                Verbinding.Open();
+                return Convert.ToString(Opdracht.ExecuteScalar());
+            }
         }
 
         private static ToolStripMenuItem Groep(ToolStripMenuItem tsmParent, string Naam)

@@ -1208,7 +1208,7 @@ namespace RenteNix
                           new TabelRegel  {  VeldNaam = "TraceRouteNote", VeldType = "text", IsNullable=false },
                           new TabelRegel  {  VeldNaam = "TraceRouteResult", VeldType = "text", IsNullable=false },
                           new TabelRegel  {  VeldNaam = "TraceRouteTotal", VeldType = "Varchar(50)", IsNullable=false }
-                          }).ToList(), "TraceRouteResultsNew", false);
+                          }).ToList(), "TraceRouteResults", false);
             return true;
         }
 
@@ -2518,7 +2518,7 @@ namespace RenteNix
             await AddFormulierVeld(pubLdoFormNaam, pubLdoTabelNaam, "tbCategorieOmschrijving", "CategorieOmschrijving", false, false, false, false, false, false, false);
             await AddFormulierVeld(pubLdoFormNaam, pubLdoTabelNaam, "tbCategorieCode", "CategorieCode", false, false, false, false, false, false, false);
             await AddFormulierVeld(pubLdoFormNaam, pubLdoTabelNaam, "tbCategorieVolgorde", "CategorieVolgorde", false, false, false, false, false, false, false);
-            await AddFormulierVeld(pubLdoFormNaam, pubLdoTabelNaam, "cbCategorieActief", "CategorieActief", false, true, false, false, false, false, false);
+            await AddFormulierVeld(pubLdoFormNaam, pubLdoTabelNaam, "cbCategorieVestiging", "CategorieVestiging", false, true, false, false, false, false, false);
 
             ///////////////// Importtables
 
@@ -2527,7 +2527,7 @@ namespace RenteNix
             await AddFormulierVeld(pubLdoFormNaam, pubLdoTabelNaam, "tbZendatixID", "ImportTableID", false, false, false, false, true, true, false);
             await AddFormulierVeld(pubLdoFormNaam, pubLdoTabelNaam, "tbTableName", "ImportTableName", false, false, false, false, false, false, false);
             await AddFormulierVeld(pubLdoFormNaam, pubLdoTabelNaam, "tbTableDescription", "ImportTableDescription", false, false, false, false, false, false, false);
-            await AddFormulierVeld(pubLdoFormNaam, pubLdoTabelNaam, "cbTableClientTable", "ImportTableClientTable", false, true, false, false, false, false, false);
+            await AddFormulierVeld(pubLdoFormNaam, pubLdoTabelNaam, "cbClientTable", "ImportTableClientTable", false, true, false, false, false, false, false);
 
 
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -11,7 +12,7 @@ namespace RenteNix
 {
     public partial class FrmBSToonAfbeelding : Form
     {
-        public string LocatieServer = "ftp://203.0.113.10/cyrara.example/public_html/01/scans/naam.jpg";
+        public string LocatieServer = ConfigurationManager.AppSettings["FtpScans"] ?? "ftp://127.0.0.1/scans/";
         public string LocatieLokaal = @"c:\myfiles\cyrara\01\";
 
         public FrmBSToonAfbeelding()
@@ -38,8 +39,8 @@ namespace RenteNix
         public void ToonAfbeelding(bool EersteKeer)
         {
             string strRichting = LocatieServer;
-            string Gebruiker = "admin";
-            string Password = "<ftp-password>";
+            string Gebruiker = ConfigurationManager.AppSettings["FtpGebruiker"] ?? "";
+            string Password = ConfigurationManager.AppSettings["FtpWachtwoord"] ?? "";
 
             try
             {
@@ -65,7 +66,7 @@ namespace RenteNix
                             pbAfbeelding.Visible = false;
                             axAcroPDF1.Visible = true;
 
-                            FTPclient client = new FTPclient("203.0.113.10", Gebruiker, Password);
+                            FTPclient client = new FTPclient(new Uri(strRichting).Host, Gebruiker, Password);
                             if (!Computer.BestaatMyFiles())
                             {
                                 return;

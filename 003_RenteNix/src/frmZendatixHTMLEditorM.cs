@@ -10,12 +10,13 @@ namespace RenteNix
     public partial class frmZendatixHTMLEditor : ZendatixForm
     {
         private MSHTML.IHTMLDocument2 doc;
+        private string prvHTMLCode = "";   // zonder Document (Mono's WebBrowser) blijft de HTML hier bewaard
 
         public string pubHTMLCode
         {
             get { try
                 {
-                    string HTMLCode = HTMLEditor.Document.Body.InnerHtml;
+                    string HTMLCode = HTMLEditor.Document == null ? prvHTMLCode : HTMLEditor.Document.Body.InnerHtml;
                     if (HTMLCode == null) { return ""; } 
                     else
                     { 
@@ -39,6 +40,7 @@ namespace RenteNix
                 {
                     HTMLCode = "<HTML><BODY contentEditable='true'>" + value + "</BODY></HTML>";
                 }
+                if (HTMLEditor.Document == null) { prvHTMLCode = HTMLCode; return; }
                 HTMLEditor.Document.Write(HTMLCode);
 
                 try
@@ -64,8 +66,8 @@ namespace RenteNix
         {
             //Document Load
             HTMLEditor.DocumentText = "<html><body></body></html>";
-            doc = HTMLEditor.Document.DomDocument as MSHTML.IHTMLDocument2;
-            doc.designMode = "On";
+            doc = HTMLEditor.Document?.DomDocument as MSHTML.IHTMLDocument2;
+            if (doc != null) { doc.designMode = "On"; }
 
 
             //Toolstrip aanmaken
@@ -223,7 +225,7 @@ namespace RenteNix
 
         private void frmZendatixHTMLEditor_Shown(object sender, EventArgs e)
         {
-            HTMLEditor.Document.Write(string.Empty);
+            HTMLEditor.Document?.Write(string.Empty);
         }
 
         private void knVerdana_Click(object sender, EventArgs e)

@@ -75,20 +75,17 @@ namespace RenteNix
             tbImportMappingID.Text = pubImportMappingID.ToString();
             tbImportMappingTable.Text = pubImportTableName;
 
-            if (pubCSVFileName == "")
+            if (pubCSVFileName != "")
             {
-                if (pubdtCSVImport == null)
-                {
-                    ZendatixMessageBoxNew.Show("Either a CSV filename or an imported table has to be provided, please contact Zendatix Consultancy");
-                    return;
-                }
-                // dtCSVImport provided by parent form
-                await CreateMCBdtImportColumns();
+                Excel.ImportCSVtoDt(pubCSVFileName, ref pubdtCSVImport, ';', true, true);
             }
-            else
+            if (pubdtCSVImport == null)
             {
-                ZendatixMessageBoxNew.Show("Geen pubCSVFileName provided, neem contact op met Zendatix Consultancy");
+                ZendatixMessageBoxNew.Show("Either a CSV filename or an imported table has to be provided, please contact Zendatix Consultancy");
+                return;
             }
+            // dtCSVImport provided by parent form or read from pubCSVFileName
+            await CreateMCBdtImportColumns();
 
             if (pubKeyValueInt > -1)
             {
@@ -182,8 +179,7 @@ namespace RenteNix
             await System.Threading.Tasks.Task.Delay(1);
             Type objectType = pubDataLayerObjectFields.GetType();
             object[] parametersArray = new object[] { this };
-            objectType.GetMethod("SaveDataFromForm").Invoke(pubDataLayerObjectFields, parametersArray);
-            return true;
+            return await (Task<bool>)objectType.GetMethod("SaveDataFromForm").Invoke(pubDataLayerObjectFields, parametersArray);
 
 
         }

@@ -217,7 +217,7 @@ namespace RenteNix
             this.tbImportMappingTable.ZendatixVeld = false;
             this.tbImportMappingTable.Size = new System.Drawing.Size(150, 20);
             this.tbImportMappingTable.TabIndex = 10;
-            this.tbImportMappingTable.Text = " ";
+            this.tbImportMappingTable.Text = "";
             this.tbImportMappingTable.TextOld = "";
             this.ttZendatix.SetToolTip(this.tbImportMappingTable, "Tabelnaam zonder applicatie en vestigingprefix voor clienttabel, volledige tabeln" +
         "aam voor algemene tabellen");

@@ -51,19 +51,19 @@ namespace RenteNix
             {
                 ZendatixMessageBoxNew.Show(Program.pubTaalCode == "NL" ? "Een naam is verplicht" : "A name for the importmapping is required", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 tbImportMappingName.Select();
-                return null;
+                return System.Threading.Tasks.Task.CompletedTask;
             }
             if (tbImportMappingDescription.Text == "")
             {
                 ZendatixMessageBoxNew.Show(Program.pubTaalCode == "NL" ? "Een omschrijving is verplicht" : "A description for the importmapping is required", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 tbImportMappingDescription.Select();
-                return null;
+                return System.Threading.Tasks.Task.CompletedTask;
             }
             if (tbImportMappingTable.Text == "")
             {
                 ZendatixMessageBoxNew.Show(Program.pubTaalCode == "NL" ? "Een tabelnaam is verplicht" : "The tablename to import to is required", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 tbImportMappingTable.Select();
-                return null;
+                return System.Threading.Tasks.Task.CompletedTask;
 
             }
             if (tbImportMappingID.Text == "")

@@ -17,6 +17,7 @@ namespace BankAccount
         {
             InitializeComponent();
             gbActief.Visible = false;
+            tbFormulierNaam.Text = "Administraties";
         }
 
         protected override async Task VulDGVAsync()

@@ -17,6 +17,7 @@ namespace BankAccount
         {
             InitializeComponent();
             gbActief.Visible = false;
+            tbFormulierNaam.Text = "Banken";
         }
 
         protected override async Task VulDGVAsync()
@@ -28,7 +29,7 @@ namespace BankAccount
             Formulieren.AddTekstKolom(dgvSelect, "BankID", "ID", "BankID", 5, 0, "", "L", false, true, false, false);
             Formulieren.AddTekstKolom(dgvSelect, "BankNaam", "Bank", "BankNaam", 30, 0, "", "L", false, true, false, false);
             Formulieren.AddTekstKolom(dgvSelect, "BankSeparator", "Scheidingsteken", "BankSeparator", 10, 0, "", "L", false, true, false, false);
-            Formulieren.AddTekstKolom(dgvSelect, "BankDatumFormaat", "Datumformaat", "BankDatumFormaat", 10, 0, "", "L", false, true, false, false);
+            Formulieren.AddTekstKolom(dgvSelect, "BankDatumFormaat", "Datumformaat", "BankDatumFormaat", 10, -2, "", "L", false, true, false, false);
             Formulieren.AddTekstKolom(dgvSelect, "BankDecimaalTeken", "Decimaalteken", "BankDecimaalTeken", 10, 0, "", "L", false, true, false, false);
             Formulieren.AddButtonKolom(dgvSelect, "knBewerk", "Bewerk", 10, "Bewerk deze bank");
         }

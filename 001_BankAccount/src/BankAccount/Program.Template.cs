@@ -67,6 +67,7 @@ namespace BankAccount
             Program.AantalCijfersClientTabel = 3;
 
             RenteNix.Program.pubBewarenMessages = true;
+            RenteNix.Program.VersieNummer = Application.ProductVersion;
             RenteNix.Program.Gebruiker = Gebruiker;
         }
         public static async Task VerversStamTabellen()

@@ -19,10 +19,12 @@ namespace Template
 
         protected override async void Nieuw()
         {
+            pubVerversDGVonActivated = true;
             await Formulieren.FormulierOpTabblad(new FrmTemplateGebruikerMaint(), "Gebruiker");
         }
         protected override async void BewerkGebruiker(string Gebruikersnaam)
         {
+            pubVerversDGVonActivated = true;
             await Formulieren.FormulierOpTabblad(new FrmTemplateGebruikerMaint() { pubGebruikersnaam = Gebruikersnaam }, "Gebruiker");
         }
         #endregion

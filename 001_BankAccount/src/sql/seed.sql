@@ -23,3 +23,33 @@ INSERT INTO BAccSysteemTabelStandaard (VolgNummer, Omschrijving, sWaarde, nWaard
 (3, 'GebruikerBevoegdheidNummer', '', 5),
 (4, 'BevoegdheidCategorieVestigingNummer', '', 0),
 (5, 'Foutmeldingnummer', '', 0);
+
+-- Form fields that BankAccount's maint forms save through (Formulieren.SaveStamgegevens / LaadStamgegevens)
+INSERT INTO BAccFormulierVelden (FormVeldFormulier, FormVeldFormVeld, FormVeldTabel, FormVeldTabelVeld, FormKeyVeld, FormKeyVeldInt, FormCheckBox, FormDatumVeld) VALUES
+('FrmBAStamAdministratieMaint','tbAdministratieID','Administraties','AdministratieID',1,1,0,0),
+('FrmBAStamAdministratieMaint','tbAdministratieCode','Administraties','AdministratieCode',0,0,0,0),
+('FrmBAStamAdministratieMaint','tbAdministratieJaar','Administraties','AdministratieJaar',0,0,0,0),
+('FrmBAStamAdministratieMaint','tbAdministratieDatumStart','Administraties','AdministratieDatumStart',0,0,0,1),
+('FrmBAStamAdministratieMaint','tbAdministratieDatumEinde','Administraties','AdministratieDatumEinde',0,0,0,1),
+('FrmBAStamAdministratieMaint','tbAdministratieBankDefinitie','Administraties','AdministratieBankDefinitie',0,0,0,0),
+('FrmBAStamAdministratieMaint','cbAdministratieActief','Administraties','AdministratieActief',0,0,1,0),
+('FrmBAStamBankenMaint','tbBankID','BAccBanken','BankID',1,1,0,0),
+('FrmBAStamBankenMaint','tbBankNaam','BAccBanken','BankNaam',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankSeparator','BAccBanken','BankSeparator',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankKopRegels','BAccBanken','BankKopRegels',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankDatumFormaat','BAccBanken','BankDatumFormaat',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankDecimaalTeken','BAccBanken','BankDecimaalTeken',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankKolomDatum','BAccBanken','BankKolomDatum',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankKolomBedrag','BAccBanken','BankKolomBedrag',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankKolomDC','BAccBanken','BankKolomDC',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankDebetWaarde','BAccBanken','BankDebetWaarde',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankKolomRekening','BAccBanken','BankKolomRekening',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankKolomTegenRekening','BAccBanken','BankKolomTegenRekening',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankKolomTegenPartij','BAccBanken','BankKolomTegenPartij',0,0,0,0),
+('FrmBAStamBankenMaint','tbBankKolomOmschrijving','BAccBanken','BankKolomOmschrijving',0,0,0,0),
+('FrmZendatixGebruikerMaint','tbGebruikersnaam','BAccGebruikers','Gebruikersnaam',1,0,0,0),
+('FrmZendatixGebruikerMaint','tbVolledigeNaam','BAccGebruikers','GebruikerVolledigeNaam',0,0,0,0),
+('FrmZendatixGebruikerMaint','tbInitialen','BAccGebruikers','Initialen',0,0,0,0),
+('FrmZendatixGebruikerMaint','tbWachtwoord','BAccGebruikers','Wachtwoord',0,0,0,0),
+('FrmZendatixGebruikerMaint','tbVestiging','BAccGebruikers','Vestiging',0,0,0,0),
+('FrmZendatixGebruikerMaint','cbActief','BAccGebruikers','Actief',0,0,1,0);

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
@@ -19,7 +20,7 @@ namespace PostcodeAPI
 
         static string EncryptedConnect = EncryptConnect();
 
-        public static string ConnectPostcode = Encryptie.Decrypt(EncryptedConnect, true, RenteNix.PhpCompatible.Md5Hash("<encryption-passphrase>"));
+        public static string ConnectPostcode = ConfigurationManager.AppSettings["PostcodeConnectString"] ?? RenteNix.Program.ConnectString;
 
         public static string pubStraatnaam = "";
         public static string pubPlaatsaam = "";
@@ -120,7 +121,7 @@ namespace PostcodeAPI
         {
             var request = new RestSharp.RestRequest(RestSharp.Method.GET);
             request.AddHeader("accept", "application/hal+json");
-            request.AddHeader("x-api-key", "<postcodeapi-api-key>");
+            request.AddHeader("x-api-key", ConfigurationManager.AppSettings["PostcodeAPIKey"] ?? "");
             Rootobject rba = Execute<Rootobject>(request, Postcode, HuisNummer.ToString());
             if (rba == null || rba._embedded == null || rba._embedded.addresses == null || rba._embedded.addresses.Count == 0)
             {
@@ -153,7 +154,7 @@ namespace PostcodeAPI
         private static T Execute<T>(RestSharp.RestRequest request, string Postcode, string HuisNummer) where T : new()
         {
             var client = new RestSharp.RestClient();
-            client.BaseUrl = new Uri("https://api.postcodeapi.nu/v2/addresses/?postcode=" + Postcode + "&number=" + HuisNummer);
+            client.BaseUrl = new Uri((ConfigurationManager.AppSettings["PostcodeAPIAdres"] ?? "http://127.0.0.1:8086/v2/addresses/") + "?postcode=" + Postcode + "&number=" + HuisNummer);
             request.RootElement = "addresses";
 
             var response = client.Execute<T>(request);

@@ -1,5 +1,10 @@
 -- Framework tables of RenteNix for an application with prefix BA (BAcc = shared, BA001 = vestiging 1),
 -- as clZendatixTablesMaint.pubMaintenanceAllTables creates them, with the table and form field definitions it adds.
+CREATE TABLE `BA001Autoteksten` (
+  `AutoCode` varchar(50) NOT NULL,
+  `AutoTekst` text NOT NULL,
+  PRIMARY KEY (`AutoCode`)
+);
 CREATE TABLE `BA001Foutmeldingen` (
   `Foutmeldingnummer` int(11) NOT NULL AUTO_INCREMENT,
   `Module` varchar(100) NOT NULL,
@@ -44,7 +49,7 @@ CREATE TABLE `BA001SysteemTabel` (
   `nWaarde` int(11) NOT NULL,
   PRIMARY KEY (`VolgNummer`)
 );
-CREATE TABLE `BA001TraceRouteResultsNew` (
+CREATE TABLE `BA001TraceRouteResults` (
   `TraceRouteID` int(11) NOT NULL AUTO_INCREMENT,
   `TraceRouteIP` varchar(100) NOT NULL,
   `TraceRouteComputer` varchar(50) NOT NULL,
@@ -235,6 +240,22 @@ CREATE TABLE `BAccFoutmeldingen` (
   `Datum` datetime DEFAULT NULL,
   PRIMARY KEY (`Foutmeldingnummer`)
 );
+CREATE TABLE `BAccFunctionaliteitsWensen` (
+  `WensID` int(11) NOT NULL AUTO_INCREMENT,
+  `WensVestiging` int(11) DEFAULT NULL,
+  `WensGebruiker` varchar(50) DEFAULT NULL,
+  `WensComputer` varchar(50) DEFAULT NULL,
+  `WensTitel` varchar(100) DEFAULT NULL,
+  `WensOmschrijving` text DEFAULT NULL,
+  `WensStatus` text DEFAULT NULL,
+  `WensActief` tinyint(4) NOT NULL DEFAULT 1,
+  `WensAfgerond` tinyint(4) NOT NULL DEFAULT 1,
+  `WensDatum` date DEFAULT NULL,
+  PRIMARY KEY (`WensID`),
+  KEY `idxWensVestiging` (`WensVestiging`),
+  KEY `idxWensGebruiker` (`WensGebruiker`),
+  KEY `idxWensComputer` (`WensComputer`)
+);
 CREATE TABLE `BAccGebruikers` (
   `Gebruikersnaam` varchar(50) NOT NULL,
   `GebruikerVolledigeNaam` varchar(100) DEFAULT NULL,
@@ -263,6 +284,22 @@ CREATE TABLE `BAccGebruikersBevoegdheden` (
   `BevoegdheidGranted` tinyint(4) NOT NULL DEFAULT 0,
   PRIMARY KEY (`GebruikerBevoegdheidNummer`),
   KEY `idxGebruikersnaam` (`Gebruikersnaam`)
+);
+CREATE TABLE `BAccDGVKolomBreedte` (
+  `ColumnWidthNumber` int(11) NOT NULL AUTO_INCREMENT,
+  `ComputerName` varchar(50) NOT NULL,
+  `FormName` varchar(100) NOT NULL,
+  `DGVName` varchar(100) NOT NULL,
+  `ColumnName` varchar(100) NOT NULL,
+  `ColumnWidth` int(11) NOT NULL DEFAULT 0,
+  `ColumnHeader` varchar(250) DEFAULT NULL,
+  PRIMARY KEY (`ColumnWidthNumber`)
+);
+CREATE TABLE `BAccLogboekTabellen` (
+  `TabelNaam` varchar(100) NOT NULL,
+  `ClientTabel` tinyint(4) NOT NULL DEFAULT 0,
+  `CreateLogTable` tinyint(4) NOT NULL DEFAULT 0,
+  PRIMARY KEY (`TabelNaam`)
 );
 CREATE TABLE `BAccLogInlogPoging` (
   `InlogID` int(11) NOT NULL AUTO_INCREMENT,
@@ -295,6 +332,42 @@ CREATE TABLE `BAccLogZendatixTableMaintenance` (
   `LogTableMaintenanceUser` varchar(50) NOT NULL,
   `LogTableMaintenanceComputer` varchar(50) NOT NULL,
   PRIMARY KEY (`LogTableMaintenanceID`)
+);
+CREATE TABLE `BAccMailDataTableToZendatix` (
+  `MailTableNummer` int(11) NOT NULL AUTO_INCREMENT,
+  `MailTableName` varchar(100) NOT NULL,
+  `MailTable` tinyint(4) NOT NULL DEFAULT 1,
+  PRIMARY KEY (`MailTableNummer`),
+  KEY `idxMailTableName` (`MailTableName`)
+);
+CREATE TABLE `BAccNieuwste30` (
+  `Nieuwste30Nummer` int(11) NOT NULL AUTO_INCREMENT,
+  `Nieuwste30MenuoptieNaam` varchar(100) NOT NULL,
+  `Nieuwste30VerzamelMenuOptie` varchar(100) NOT NULL,
+  `Nieuwste30MenuoptieTooltip` varchar(250) DEFAULT NULL,
+  `Nieuwste30SQL` text DEFAULT NULL,
+  `Nieuwste30AanmaakDatum` date DEFAULT NULL,
+  `Nieuwste30AanmaakGebruiker` varchar(50) DEFAULT NULL,
+  `Nieuwste30AanmaakComputer` varchar(50) DEFAULT NULL,
+  `Nieuwste30Actief` tinyint(4) NOT NULL DEFAULT 1,
+  PRIMARY KEY (`Nieuwste30Nummer`)
+);
+CREATE TABLE `BAccNieuwste30Kolommen` (
+  `Nieuwste30KolomNummer` int(11) NOT NULL AUTO_INCREMENT,
+  `Nieuwste30MenuoptieNummer` int(11) NOT NULL,
+  `Nieuwste30MenuoptieNaam` varchar(100) DEFAULT NULL,
+  `Nieuwste30KolomVolgorde` int(11) NOT NULL DEFAULT 0,
+  `Nieuwste30KolomVeldNaam` varchar(100) NOT NULL,
+  `Nieuwste30KolomVeldHeader` varchar(100) DEFAULT NULL,
+  `Nieuwste30KolomVeldBreedte` int(11) NOT NULL DEFAULT 0,
+  `Nieuwste30KolomDatumVeld` tinyint(4) NOT NULL DEFAULT 0,
+  `Nieuwste30KolomCheckBox` tinyint(4) NOT NULL DEFAULT 0,
+  `Nieuwste30KolomActief` tinyint(4) NOT NULL DEFAULT 1,
+  `Nieuwste30KolomAanmaakDatum` date DEFAULT NULL,
+  `Nieuwste30KolomAanmaakGebruiker` varchar(50) DEFAULT NULL,
+  `Nieuwste30KolomAanmaakComputer` varchar(50) DEFAULT NULL,
+  PRIMARY KEY (`Nieuwste30KolomNummer`),
+  KEY `idxNieuwste30MenuoptieNummer` (`Nieuwste30MenuoptieNummer`)
 );
 CREATE TABLE `BAccSysteemTabel` (
   `VolgNummer` int(11) NOT NULL AUTO_INCREMENT,
@@ -346,6 +419,13 @@ CREATE TABLE `BAccTabelVelden` (
   `DatumVervallen` date DEFAULT NULL,
   PRIMARY KEY (`TabelVeldNummer`)
 );
+CREATE TABLE `BAccTweets` (
+  `TweetNummer` int(11) NOT NULL AUTO_INCREMENT,
+  `TweetInhoud` text NOT NULL,
+  `TweetDatum` datetime DEFAULT NULL,
+  `TweetGebruiker` varchar(50) NOT NULL,
+  PRIMARY KEY (`TweetNummer`)
+);
 CREATE TABLE `BAccUserLogin` (
   `LoginLogID` int(11) NOT NULL AUTO_INCREMENT,
   `LoginLogUser` varchar(50) NOT NULL,
@@ -375,6 +455,11 @@ CREATE TABLE `BAccVestigingen` (
   `PostcodeWachtwoord` varchar(50) DEFAULT NULL,
   `VestigingToonTips` tinyint(4) NOT NULL DEFAULT 0,
   PRIMARY KEY (`VestigingNummer`)
+);
+CREATE TABLE `BAccViews` (
+  `ViewNummer` int(11) NOT NULL,
+  `ViewTekst` text DEFAULT NULL,
+  PRIMARY KEY (`ViewNummer`)
 );
 CREATE TABLE `BAccZendatixCSVImportActions` (
   `ImportActionID` int(11) NOT NULL AUTO_INCREMENT,
@@ -474,6 +559,34 @@ CREATE TABLE `BAccZendatixVeraCryptLog` (
   `VeraCryptLogMessage` text NOT NULL,
   `VeraCryptLogError` tinyint(4) DEFAULT 0,
   PRIMARY KEY (`VeraCryptLogID`)
+);
+CREATE TABLE `pcklanten` (
+  `klantnummer` int(11) NOT NULL,
+  `tegoed` int(11) NOT NULL DEFAULT 0,
+  PRIMARY KEY (`klantnummer`)
+);
+CREATE TABLE `pcplaatsen` (
+  `pccijfers` varchar(4) NOT NULL,
+  `pcplaatsnaam` varchar(100) NOT NULL,
+  `postcodeapi` tinyint(4) NOT NULL DEFAULT 0,
+  PRIMARY KEY (`pccijfers`)
+);
+CREATE TABLE `pcstraten` (
+  `pccompleet` varchar(6) NOT NULL,
+  `pcstraatnaam` varchar(100) NOT NULL,
+  `correctie` tinyint(4) NOT NULL DEFAULT 0,
+  `beoordeeld` tinyint(4) NOT NULL DEFAULT 0,
+  `postcodeapi` tinyint(4) NOT NULL DEFAULT 0,
+  PRIMARY KEY (`pccompleet`)
+);
+CREATE TABLE `PostcodeAPILog` (
+  `APILogID` int(11) NOT NULL AUTO_INCREMENT,
+  `APILogLogDatum` datetime DEFAULT NULL,
+  `APILogLogGebruiker` varchar(50) NOT NULL,
+  `APILogLogComputer` varchar(50) NOT NULL,
+  `APILogLogAantekening` text NOT NULL,
+  `APILogPostcode` varchar(6) NOT NULL,
+  PRIMARY KEY (`APILogID`)
 );
 INSERT INTO `BAccVestigingen` VALUES (1,'Hoofdvestiging',1,NULL,NULL,0);
 INSERT INTO `BAccTabelVelden` VALUES (1,'BAccTabelVelden','TabelVeldNummer',0,'INT',0,0,'',1,0,0,0,0,'',NULL,'2026-12-18',1,0,NULL);
@@ -689,11 +802,11 @@ INSERT INTO `BAccTabelVelden` VALUES (210,'BAccLogInlogPoging','InlogDatatableMD
 INSERT INTO `BAccTabelVelden` VALUES (211,'BAccLogInlogPoging','InlogGelukt',0,'tinyint',0,0,'0',0,0,0,0,0,'',NULL,'2026-12-18',0,0,NULL);
 INSERT INTO `BAccTabelVelden` VALUES (212,'BAccLogInlogPoging','InlogVestiging',0,'int',0,0,'',0,0,0,0,0,'De vestiging in AAAccGebruikers voor deze gebruiker',NULL,'2026-12-18',0,0,NULL);
 INSERT INTO `BAccTabelVelden` VALUES (213,'BAccLogInlogPoging','InlogActief',0,'tinyint',0,0,'1',0,0,0,0,0,'Was gebruiker actief tijdens inlogpoging',NULL,'2026-12-18',0,0,NULL);
-INSERT INTO `BAccFormulierVelden` VALUES (962,'frmZendatixImportCSVTablesMaint','cbTableClientTable','BAccZendatixCSVImportTables','ImportTableClientTable',0,1,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (962,'frmZendatixImportCSVTablesMaint','cbClientTable','BAccZendatixCSVImportTables','ImportTableClientTable',0,1,0,0,0,0,0,0,0,0);
 INSERT INTO `BAccFormulierVelden` VALUES (963,'frmZendatixImportCSVTablesMaint','tbTableDescription','BAccZendatixCSVImportTables','ImportTableDescription',0,0,0,0,0,0,0,0,0,0);
 INSERT INTO `BAccFormulierVelden` VALUES (964,'frmZendatixImportCSVTablesMaint','tbTableName','BAccZendatixCSVImportTables','ImportTableName',0,0,0,0,0,0,0,0,0,0);
 INSERT INTO `BAccFormulierVelden` VALUES (965,'frmZendatixImportCSVTablesMaint','tbZendatixID','BAccZendatixCSVImportTables','ImportTableID',1,0,0,0,0,0,1,0,0,0);
-INSERT INTO `BAccFormulierVelden` VALUES (966,'FrmZendatixBevoegdheidCategorieMaint','cbCategorieActief','BAccBevoegdheidCategorieen','CategorieActief',0,1,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (966,'FrmZendatixBevoegdheidCategorieMaint','cbCategorieVestiging','BAccBevoegdheidCategorieen','CategorieVestiging',0,1,0,0,0,0,0,0,0,0);
 INSERT INTO `BAccFormulierVelden` VALUES (967,'FrmZendatixBevoegdheidCategorieMaint','tbCategorieVolgorde','BAccBevoegdheidCategorieen','CategorieVolgorde',0,0,0,0,0,0,0,0,0,0);
 INSERT INTO `BAccFormulierVelden` VALUES (968,'FrmZendatixBevoegdheidCategorieMaint','tbCategorieCode','BAccBevoegdheidCategorieen','CategorieCode',0,0,0,0,0,0,0,0,0,0);
 INSERT INTO `BAccFormulierVelden` VALUES (969,'FrmZendatixBevoegdheidCategorieMaint','tbCategorieOmschrijving','BAccBevoegdheidCategorieen','CategorieOmschrijving',0,0,0,0,0,0,0,0,0,0);
@@ -727,3 +840,43 @@ INSERT INTO `BAccFormulierVelden` VALUES (996,'frmZendatixImportCSVMappingMaint2
 INSERT INTO `BAccFormulierVelden` VALUES (997,'frmZendatixImportCSVMappingMaint2020','cbImportMappingActive','BAccZendatixCSVImportMappings','ImportMappingActive',0,1,0,0,0,0,0,0,0,0);
 INSERT INTO `BAccFormulierVelden` VALUES (998,'frmZendatixImportCSVMappingMaint2020','tbImportMappingName','BAccZendatixCSVImportMappings','ImportMappingName',0,0,0,0,0,0,0,0,0,0);
 INSERT INTO `BAccFormulierVelden` VALUES (999,'frmZendatixImportCSVMappingMaint2020','tbImportMappingID','BAccZendatixCSVImportMappings','ImportMappingID',1,0,0,0,0,0,1,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1101,'FrmZendatixNieuwste30Maint','tbNieuwste30Nummer','BAccNieuwste30','Nieuwste30Nummer',1,0,0,0,0,0,1,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1102,'FrmZendatixNieuwste30Maint','tbNieuwste30MenuoptieNaam','BAccNieuwste30','Nieuwste30MenuoptieNaam',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1103,'FrmZendatixNieuwste30Maint','tbNieuwste30VerzamelMenuOptie','BAccNieuwste30','Nieuwste30VerzamelMenuOptie',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1104,'FrmZendatixNieuwste30Maint','tbNieuwste30MenuoptieTooltip','BAccNieuwste30','Nieuwste30MenuoptieTooltip',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1105,'FrmZendatixNieuwste30Maint','tbNieuwste30SQL','BAccNieuwste30','Nieuwste30SQL',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1106,'FrmZendatixNieuwste30Maint','tbNieuwste30AanmaakGebruiker','BAccNieuwste30','Nieuwste30AanmaakGebruiker',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1107,'FrmZendatixNieuwste30Maint','tbNieuwste30AanmaakComputer','BAccNieuwste30','Nieuwste30AanmaakComputer',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1108,'FrmZendatixNieuwste30Maint','tbNieuwste30AanmaakDatum','BAccNieuwste30','Nieuwste30AanmaakDatum',0,0,1,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1109,'FrmZendatixNieuwste30Maint','cbNieuwste30Actief','BAccNieuwste30','Nieuwste30Actief',0,1,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1110,'FrmZendatixNieuwste30KolomMaint','tbNieuwste30KolomNummer','BAccNieuwste30Kolommen','Nieuwste30KolomNummer',1,0,0,0,0,0,1,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1111,'FrmZendatixNieuwste30KolomMaint','tbNieuwste30MenuoptieNummer','BAccNieuwste30Kolommen','Nieuwste30MenuoptieNummer',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1112,'FrmZendatixNieuwste30KolomMaint','tbNieuwste30MenuoptieNaam','BAccNieuwste30Kolommen','Nieuwste30MenuoptieNaam',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1113,'FrmZendatixNieuwste30KolomMaint','tbNieuwste30KolomVolgorde','BAccNieuwste30Kolommen','Nieuwste30KolomVolgorde',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1114,'FrmZendatixNieuwste30KolomMaint','tbNieuwste30KolomVeldNaam','BAccNieuwste30Kolommen','Nieuwste30KolomVeldNaam',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1115,'FrmZendatixNieuwste30KolomMaint','tbNieuwste30KolomVeldHeader','BAccNieuwste30Kolommen','Nieuwste30KolomVeldHeader',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1116,'FrmZendatixNieuwste30KolomMaint','tbNieuwste30KolomVeldBreedte','BAccNieuwste30Kolommen','Nieuwste30KolomVeldBreedte',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1117,'FrmZendatixNieuwste30KolomMaint','tbNieuwste30KolomAanmaakGebruiker','BAccNieuwste30Kolommen','Nieuwste30KolomAanmaakGebruiker',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1118,'FrmZendatixNieuwste30KolomMaint','tbNieuwste30KolomAanmaakComputer','BAccNieuwste30Kolommen','Nieuwste30KolomAanmaakComputer',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1119,'FrmZendatixNieuwste30KolomMaint','tbNieuwste30KolomAanmaakDatum','BAccNieuwste30Kolommen','Nieuwste30KolomAanmaakDatum',0,0,1,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1120,'FrmZendatixNieuwste30KolomMaint','cbNieuwste30KolomDatumVeld','BAccNieuwste30Kolommen','Nieuwste30KolomDatumVeld',0,1,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1121,'FrmZendatixNieuwste30KolomMaint','cbNieuwste30KolomCheckBox','BAccNieuwste30Kolommen','Nieuwste30KolomCheckBox',0,1,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1122,'FrmZendatixNieuwste30KolomMaint','cbNieuwste30KolomActief','BAccNieuwste30Kolommen','Nieuwste30KolomActief',0,1,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1301,'FrmZendatixTipMaint','tbTipNummer','BAccZendatixTips','TipNummer',1,0,0,0,0,0,1,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1302,'FrmZendatixTipMaint','zendatixTextBox1','BAccZendatixTips','TipHeading',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1303,'FrmZendatixTipMaint','tbTipText','BAccZendatixTips','TipText',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1304,'FrmZendatixTipMaint','tbBevoegdheidCategorie','BAccZendatixTips','TipBevoegdheidCategorie',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1305,'FrmZendatixTipMaint','cbTipActive','BAccZendatixTips','TipActive',0,1,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1306,'FrmZendatixTipMaint','cbApproved','BAccZendatixTips','TipApproved',0,1,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1307,'FrmZendatixTipMaint','tbTipCreateUser','BAccZendatixTips','TipCreateUser',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1308,'FrmZendatixTipMaint','tbTipCreateDatum','BAccZendatixTips','TipCreateDatum',0,0,1,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1309,'FrmZendatixFunctionaliteitsWensenMaint','tbWensID','BAccFunctionaliteitsWensen','WensID',1,0,0,0,0,0,1,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1310,'FrmZendatixFunctionaliteitsWensenMaint','tbWensTitel','BAccFunctionaliteitsWensen','WensTitel',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1311,'FrmZendatixFunctionaliteitsWensenMaint','tbWensOmschrijving','BAccFunctionaliteitsWensen','WensOmschrijving',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1312,'FrmZendatixFunctionaliteitsWensenMaint','tbWensStatus','BAccFunctionaliteitsWensen','WensStatus',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1313,'FrmZendatixFunctionaliteitsWensenMaint','cbWensActief','BAccFunctionaliteitsWensen','WensActief',0,1,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1314,'FrmZendatixFunctionaliteitsWensenMaint','cbWensAfgerond','BAccFunctionaliteitsWensen','WensAfgerond',0,1,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1315,'FrmZendatixFunctionaliteitsWensenMaint','tbWensVestiging','BAccFunctionaliteitsWensen','WensVestiging',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1316,'FrmZendatixFunctionaliteitsWensenMaint','tbWensGebruiker','BAccFunctionaliteitsWensen','WensGebruiker',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1317,'FrmZendatixFunctionaliteitsWensenMaint','tbWensComputer','BAccFunctionaliteitsWensen','WensComputer',0,0,0,0,0,0,0,0,0,0);
+INSERT INTO `BAccFormulierVelden` VALUES (1318,'FrmZendatixFunctionaliteitsWensenMaint','tbWensDatum','BAccFunctionaliteitsWensen','WensDatum',0,0,1,0,0,0,0,0,0,0);

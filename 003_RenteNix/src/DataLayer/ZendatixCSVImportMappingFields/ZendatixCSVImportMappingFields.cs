@@ -174,8 +174,8 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
                 }
                 return false;
             }
-            DataTable dtZendatixCSVImportMappingFields = await ZendatixMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + Program.VestigingString +
-                "ZendatixCSVImportMappingFields where ImportMappingFieldID = " + pubImportMappingFieldID.ToString());
+            DataTable dtZendatixCSVImportMappingFields = await ZendatixMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix +
+                "ccZendatixCSVImportMappingFields where ImportMappingFieldID = " + pubImportMappingFieldID.ToString());
             pubdtZendatixCSVImportMappingFields = dtZendatixCSVImportMappingFields;
             if (pubdtZendatixCSVImportMappingFields.Rows.Count == 0)
             {
@@ -336,7 +336,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
             if (pubImportMappingFieldID > 0)
             {
                 // Controleer of record gewijzigd is in ander tabblad
-                string CheckTabel = Program.ApplicatiePrefix + Program.VestigingString + "ZendatixCSVImportMappingFields";
+                string CheckTabel = Program.ApplicatiePrefix + "ccZendatixCSVImportMappingFields";
                 bool CheckRecord = await DataLayersUtil.CheckLastChangeDate(pubImportMappingFieldID, "ImportMappingFieldID",
                     pubImportMappingFieldLastChangeDate, CheckTabel, "ImportMappingField");
                 if (CheckRecord == false)

@@ -14,10 +14,15 @@ namespace Limilabs.Client.POP3
         private readonly Pop3Client client = new Pop3Client();
         private IList<string> uids;
 
-        /// <summary>Verbindt op poort 110; STLS wordt gebruikt als de server het aanbiedt (zie StartTLS).</summary>
+        /// <summary>Verbindt op poort 110 (of de gegeven poort); STLS wordt gebruikt als de server het aanbiedt (zie StartTLS).</summary>
         public void Connect(string host)
         {
-            client.Connect(host, 110, SecureSocketOptions.StartTlsWhenAvailable);
+            Connect(host, 110);
+        }
+
+        public void Connect(string host, int port)
+        {
+            client.Connect(host, port, SecureSocketOptions.StartTlsWhenAvailable);
         }
 
         /// <summary>De versleuteling is al bij Connect opgezet; hier wordt alleen gecontroleerd dat die er is.</summary>

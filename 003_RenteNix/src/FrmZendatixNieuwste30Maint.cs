@@ -175,7 +175,7 @@ namespace RenteNix
 			VulDGVKolommen();
 		}
 
-		private void dgvNieuwste30Kolommen_CellContentClick(object sender, DataGridViewCellEventArgs e)
+		private async void dgvNieuwste30Kolommen_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
 			string ColNaam;
 			int RijNummer = -1;
@@ -202,13 +202,14 @@ namespace RenteNix
 			Formulieren.DGVMarkeerRegel(this.dgvNieuwste30Kolommen, RegelNummerGemarkeerd, true);
 			if (ColNaam == "knBewerk")
 			{
+				// Eerst de muisklik van de grid laten afronden: VulDGVKolommen wist de kolommen
+				await Task.Yield();
 
 				new FrmZendatixNieuwste30KolomMaint
 				{
 					pubKolomNummer = Convert.ToInt32(dgvNieuwste30Kolommen.Rows[RijNummer].Cells["Nieuwste30KolomNummer"].Value)
 				}.ShowDialog();
-				// Na de muisklik van de grid: VulDGVKolommen wist de kolommen
-				BeginInvoke(new Action(VulDGVKolommen));
+				VulDGVKolommen();
 			}
 		}
 

@@ -71,14 +71,14 @@ namespace RenteNix
             Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, true);
             if (naamkolom == "knBewerk")
             {
+                // Eerst de muisklik van de grid laten afronden: het verversen na de dialoog wist de kolommen
+                await Task.Yield();
                 pubVerversDGVonActivated = true;
                 FrmZendatixNieuwste30Maint frmnieuwste30maint = new FrmZendatixNieuwste30Maint
                 {
                     pubieuwste30Nummer = Convert.ToInt32(dgvSelect.Rows[r].Cells["Nieuwste30Nummer"].Value)
                 };
                 frmnieuwste30maint.ShowDialog();
-                // Eerst de muisklik van de grid laten afronden: VulDGVAsync wist de kolommen
-                await Task.Yield();
                 await VulDGVAsync();
             }
             

@@ -222,7 +222,7 @@ namespace RenteNix
             string[] lstVeldNaam = { "FormVeldNummer", "FormVeldFormulier",
                 "FormVeldFormVeld", "FormVeldTabel",
                 "FormVeldTabelVeld", "FormKeyVeld", "FormCheckBox", "FormDatumVeld", "FormLtb", 
-                "FrmRtb", "FormKeyVeldInt", "FormDouble", "AlleenSave"};
+                "FrmRtb", "FormKeyVeldInt", "FormDouble", "AlleenSave", "FrmEncrypted"};
             await Formulieren.BewaarDataGridViewAsync(pubNaamFormulierVelden, "FormVeldNummer", dt, lstVeldNaam, false, pubConnectstring);
             Cursor = Cursors.Default;
             Close();
@@ -362,10 +362,21 @@ namespace RenteNix
             {
                 return true;
             }
-            dtFormulierVelden.Rows.Add(NieuwVeld.FormVeldNummer, NieuwVeld.FormVeldFormulier
-                                       , NieuwVeld.FormVeldFormVeld, NieuwVeld.FormVeldTabel
-                                       , NieuwVeld.FormVeldTabelVeld, NieuwVeld.FormKeyVeld, NieuwVeld.FormCheckBox, NieuwVeld.FormDatumVeld
-                                       , NieuwVeld.FormLtb, NieuwVeld.FormRtb, NieuwVeld.FormKeyVeldInt, NieuwVeld.FormDouble, NieuwVeld.AlleenSave);
+            DataRow drNieuwVeld = dtFormulierVelden.NewRow();
+            drNieuwVeld["FormVeldNummer"] = NieuwVeld.FormVeldNummer;
+            drNieuwVeld["FormVeldFormulier"] = NieuwVeld.FormVeldFormulier;
+            drNieuwVeld["FormVeldFormVeld"] = NieuwVeld.FormVeldFormVeld;
+            drNieuwVeld["FormVeldTabel"] = NieuwVeld.FormVeldTabel;
+            drNieuwVeld["FormVeldTabelVeld"] = NieuwVeld.FormVeldTabelVeld;
+            drNieuwVeld["FormKeyVeld"] = NieuwVeld.FormKeyVeld;
+            drNieuwVeld["FormCheckBox"] = NieuwVeld.FormCheckBox;
+            drNieuwVeld["FormDatumVeld"] = NieuwVeld.FormDatumVeld;
+            drNieuwVeld["FormLtb"] = NieuwVeld.FormLtb;
+            drNieuwVeld["FrmRtb"] = NieuwVeld.FormRtb;
+            drNieuwVeld["FormKeyVeldInt"] = NieuwVeld.FormKeyVeldInt;
+            drNieuwVeld["FormDouble"] = NieuwVeld.FormDouble;
+            drNieuwVeld["AlleenSave"] = NieuwVeld.AlleenSave;
+            dtFormulierVelden.Rows.Add(drNieuwVeld);
             return true;
         }
         private async void knExcel_Click(object sender, EventArgs e)

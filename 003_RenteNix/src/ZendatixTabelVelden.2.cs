@@ -508,12 +508,12 @@ namespace RenteNix
             if (DgvTabelVelden.Rows[RegelNummer].Cells["ClientTabel"].Value.ToString() == "1")
             {
              
-                // Here the branch number is the loop counter 0, 1, 2 and so on, up to the count
-                // returned by BerekenVestigingen, which is awaited again on every pass. With three
-                // digits and a count of 2 the tables are prefix000Naam and prefix001Naam.
+                // The branch number is the VestigingNummer of each row of dtVestigingen, whose count
+                // BerekenVestigingen returns again on every pass. With three digits and branches 1
+                // and 2 the tables are prefix001Naam and prefix002Naam.
                 for(int v = 0; v < await BerekenVestigingen(); v++)
                 { 
-                    string SqlAlterColumn = "Alter Table " + Program.ApplicatiePrefix + v.ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString() + " DROP " + VeldNaam;
+                    string SqlAlterColumn = "Alter Table " + Program.ApplicatiePrefix + dtVestigingen.Rows[v]["VestigingNummer"].ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString() + " DROP " + VeldNaam;
                     UitgevoerdeSQL += "\r\n" + SqlAlterColumn;
                     await ZendatixMySql.RunSQLAsync(SqlAlterColumn, "");
                 }
@@ -587,7 +587,7 @@ namespace RenteNix
 
                     string TabelDescribeSQL = "describe " + TabelNaamVestigingTabel;
                     DataTable dtTabelStructuur = ZendatixMySql.dtAlgemeen(TabelDescribeSQL, "");
-                    if (dtTabelStructuur.Columns.Contains(TabelVeldNaam))
+                    if (dtTabelStructuur.Select("Field = '" + TabelVeldNaam + "'").Length > 0)
                     {
                         UitgevoerdeSQL += await AlterTableMySQLSelectedLine(TabelNaamVestigingTabel);
                         UitgevoerdeSQL += "\r\n";
@@ -623,8 +623,8 @@ namespace RenteNix
 
         /// <summary>
         /// Runs the CHANGE/ALTER for the clicked row on each branch copy or on the single shared
-        /// table and shows all the SQL in one message. Branch copies are numbered by the loop
-        /// counter, the same way as in DeleteField.
+        /// table and shows all the SQL in one message. Branch copies are numbered by the rows of
+        /// dtVestigingen, the same way as in DeleteField.
         /// </summary>
         private async void AlterTable(object sender, EventArgs e)
         {            
@@ -634,7 +634,7 @@ namespace RenteNix
             {
                 for (int v = 0; v < await BerekenVestigingen(); v++)
                 {
-                    string TabelNaamVestiging = Program.ApplicatiePrefix + v.ToString().PadLeft(Program.AantalCijfersClientTabel, '0') +  DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString();
+                    string TabelNaamVestiging = Program.ApplicatiePrefix + dtVestigingen.Rows[v]["VestigingNummer"].ToString().PadLeft(Program.AantalCijfersClientTabel, '0') +  DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString();
                     UitgevoerdeSQL += await AlterTableMySQLSelectedLine(TabelNaamVestiging);
                 }
             }

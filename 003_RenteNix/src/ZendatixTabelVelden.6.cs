@@ -298,12 +298,12 @@ namespace RenteNix
         {
             DataTable dtVelden = MaakdtVelden(6);
 
-            dtVelden.Rows.Add("BevoegdheidNummer", "int", true, false, 0, true, "");
-            dtVelden.Rows.Add("CategorieNummer", "int", false, true, 0, false, "");
-            dtVelden.Rows.Add("BevoegdheidCode", "varchar", false, true, 10, false, "");
-            dtVelden.Rows.Add("BevoegdheidText", "varchar", false, false, 50, false, "");
-            dtVelden.Rows.Add("BevoegdheidOmschrijving", "varchar", false, false, 250, false, "");
-            dtVelden.Rows.Add("BevoegdheidDefault", "bool", false, false, 0, false, "0");
+            dtVelden.Rows.Add("BevoegdheidNummer", "int", true, false, 0, true, "", false);
+            dtVelden.Rows.Add("CategorieNummer", "int", false, true, 0, false, "", false);
+            dtVelden.Rows.Add("BevoegdheidCode", "varchar", false, true, 10, false, "", false);
+            dtVelden.Rows.Add("BevoegdheidText", "varchar", false, false, 50, false, "", false);
+            dtVelden.Rows.Add("BevoegdheidOmschrijving", "varchar", false, false, 250, false, "", false);
+            dtVelden.Rows.Add("BevoegdheidDefault", "bool", false, false, 0, false, "0", false);
             // The method is async void, so its caller cannot await it. The work after AddTabel's
             // first await finishes later. An exception from AddTabel is raised on the form's
             // synchronization context rather than to the caller.

@@ -258,8 +258,8 @@ namespace RenteNix
 					", " + cbMaakLogTabel.Checked.ToString() +
 					")" +
 					" on duplicate key update " +
-					" TabelAantekening = \" " + tbTabelAantekening.Text.Replace("\"", "'") +
-					" \", LogTabelAantekening = \"" + LogstaandeTabelAantekening +
+					" TabelAantekening = \"" + tbTabelAantekening.Text.Replace("\"", "'") +
+					"\", LogTabelAantekening = \"" + LogstaandeTabelAantekening +
 					"\" , " +
 					"TabelAantekeningGebruiker = '" + Program.Gebruiker +
 					"', TabelAantekeningComputer = '" + Environment.MachineName.ToString() +

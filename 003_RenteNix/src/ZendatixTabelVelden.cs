@@ -728,9 +728,9 @@ namespace RenteNix
                 {
                     await Formulieren.BewaarDataGridViewAsync(Program.pubNaamTabelVeldenTabel, "TabelVeldNummer", dtx, StrKolommen, false, pubConnectstring);
                 }
-                catch (Exception DEBUGex)
+                catch
                 {
-                    ZendatixMessageBoxNew.Show("DataGridView niet bewaard" + DEBUGex, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                    ZendatixMessageBoxNew.Show("DataGridView niet bewaard", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 }
             }
             else

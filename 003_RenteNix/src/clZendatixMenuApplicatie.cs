@@ -23,7 +23,7 @@ namespace RenteNix
             Dialoog(tsmTabellen, "Logboektabellen", () => new FrmMaakLogboekTabellen(Program.ConnectString, Program.pubNaamTabelVeldenTabel, Program.ApplicatiePrefix, Program.AantalCijfersClientTabel, Program.ApplicatiePrefix + "ccLogboekTabellen"));
             Tabblad(tsmTabellen, "Documentatie tabellen", () => new FrmDocumentatieTabellen(Program.pubNaamTabelVeldenTabel, Program.ConnectString, Program.Applicatie, ""));
             Dialoog(tsmTabellen, "DataLayer verschillen", () => new DataLayer.FrmZendatixDataLayerDifferences());
-            Dialoog(tsmTabellen, "Projectnaam", () => new FrmZendatixSafeProjectName());
+            Tabblad(tsmTabellen, "SafeNameSpace", () => new FrmZendatixSafeProjectName());
             Tabblad(tsmTabellen, "Views", () => new FrmZendatixViewSelect { ConnectString = Program.ConnectString, ViewTabelNaam = Program.ApplicatiePrefix + "ccViews", ApplicatieCode = Program.ApplicatiePrefix });
 
             ToolStripMenuItem tsmBevoegdheden = Groep(tsmZendatix, "Bevoegdheden");

@@ -26,6 +26,12 @@ namespace RenteNix.CSV2020
         {
             this.InitializeComponent();
             this.Name = "frmZendatixImportCSVTablesMaint";
+            this.pubVestiging = -1;
+        }
+
+        private async void frmZendatixImportCSVTablesMaint_Load(object sender, EventArgs e)
+        {
+            if (pubKeyValueInt > -1) await Formulieren.LaadStamgegevensAsync(this, pubKeyValueInt, "", -1);
         }
 
         private void zendatixLabel3_Click(object sender, EventArgs e)
@@ -212,6 +218,7 @@ namespace RenteNix.CSV2020
             this.Controls.Add(this.zendatixLabel1);
             this.Name = "frmZendatixImportCSVTablesMaint";
             this.Text = "frmZendatixImportCSVTablesMaint";
+            this.Load += new EventHandler(this.frmZendatixImportCSVTablesMaint_Load);
             this.Controls.SetChildIndex(this.knZendatixSluit, 0);
             this.Controls.SetChildIndex(this.knZendatixBewaar, 0);
             this.Controls.SetChildIndex(this.zendatixLabel1, 0);

@@ -5,6 +5,21 @@ CREATE TABLE `BA001Autoteksten` (
   `AutoTekst` text NOT NULL,
   PRIMARY KEY (`AutoCode`)
 );
+CREATE TABLE `BA001ExportExcel` (
+  `Omschrijving` varchar(250) DEFAULT NULL,
+  `SQLText` text DEFAULT NULL,
+  `Actief` tinyint(4) NOT NULL DEFAULT 1,
+  `Volgnummer` int(11) NOT NULL AUTO_INCREMENT,
+  `Toelichting` text DEFAULT NULL,
+  `ExportExcelCategorie` int(11) DEFAULT NULL,
+  PRIMARY KEY (`Volgnummer`)
+);
+CREATE TABLE `BA001ExportExcelCategorie` (
+  `ExportExcelCategorie` int(11) NOT NULL AUTO_INCREMENT,
+  `ExportExcelCategorieCode` varchar(10) DEFAULT NULL,
+  `ExportExcelCategorieOmschrijving` varchar(100) DEFAULT NULL,
+  PRIMARY KEY (`ExportExcelCategorie`)
+);
 CREATE TABLE `BA001Foutmeldingen` (
   `Foutmeldingnummer` int(11) NOT NULL AUTO_INCREMENT,
   `Module` varchar(100) NOT NULL,

@@ -1,0 +1,327 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using BankAccount;
+using RenteNix;
+using Tests.Helpers;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Het programma BankAccount (jobs A1-A14): het containerformulier en de schermen die zijn menu opent
+    /// </summary>
+    public class BankAccountTests
+    {
+        private static frmContainer container;
+
+        /// <summary>Het containerformulier als eerste open formulier, zoals na het inloggen</summary>
+        private static async Task<frmContainer> Container()
+        {
+            if (container == null)
+            {
+                container = new frmContainer();
+                container.Show();
+                ArrayList open = (ArrayList)typeof(ReadOnlyCollectionBase).GetProperty("InnerList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Application.OpenForms);
+                open.Remove(container);
+                open.Insert(0, container);
+                await Ui.Wacht(2000);
+            }
+            return container;
+        }
+
+        private static ZendatixTabControl Tabbladen()
+        {
+            return (ZendatixTabControl)container.Controls["tcContainer"];
+        }
+
+        private static async Task Menu(params string[] pad)
+        {
+            ToolStripItemCollection items = (await Container()).MainMenuStrip.Items;
+            ToolStripMenuItem item = null;
+            foreach (string tekst in pad)
+            {
+                item = items.OfType<ToolStripMenuItem>().First(i => i.Text == tekst);
+                items = item.DropDownItems;
+            }
+            item.PerformClick();
+            await Ui.Wacht(1500);
+        }
+
+        /// <summary>Het laatst geopende formulier van type T, op een tabblad of los</summary>
+        private static T Open<T>() where T : Form
+        {
+            return Tabbladen().TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<T>())
+                .Concat(Application.OpenForms.OfType<T>()).LastOrDefault(f => !f.IsDisposed);
+        }
+
+        private static void KlikCel(Control frm, string kolom, string zoekKolom, object waarde)
+        {
+            DataGridView dgv = Formulier.Zoek<DataGridView>(frm, "dgvSelect");
+            DataGridViewRow rij = dgv.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[zoekKolom].Value) == Convert.ToString(waarde));
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns[kolom].Index, rij.Index) });
+        }
+
+        private static void Administratie(string Rekening, int Jaar, int Bank)
+        {
+            Omgeving.Exec("Insert into BA001Administraties (AdministratieCode, AdministratieJaar, AdministratieDatumStart, AdministratieDatumEinde, AdministratieBankDefinitie) " +
+                          "values (@p0, @p1, makedate(@p1, 1), makedate(@p1 + 1, 1) - interval 1 day, @p2)", Rekening, Jaar, Bank);
+        }
+
+        [Fact]
+        public void A1_Start_MenuVolgtBevoegdheden_DashboardToontVestiging()
+        {
+            Omgeving.Start(false);
+            Omgeving.Exec("Insert into BAccGebruikers (Gebruikersnaam, GebruikerVolledigeNaam, Wachtwoord, Initialen, Vestiging, Actief) values ('alleenbank', 'Alleen Bank', '', 'AB', 1, 1)");
+            Omgeving.Exec("Insert into BAccGebruikersBevoegdheden (GebruikerBevoegdheidNummer, Gebruikersnaam, BevoegdheidNummer, BevoegdheidGranted) values (100, 'alleenbank', 1, 1)");
+            Ui.Run(async () =>
+            {
+                BankAccount.Program.Gebruiker = "alleenbank";
+                try
+                {
+                    MenuStrip menu = await clTemplateMenu.MaakMenu();
+                    Assert.Equal(new[] { "Bestand", "Bank", "Help" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+                }
+                finally { BankAccount.Program.Gebruiker = "beheer"; }
+
+                RenteNix.Program.ZendatixMedewerker = true;
+                frmContainer frm = await Container();
+                Assert.Same(frm, Application.OpenForms["frmContainer"]);
+                Assert.Equal(new[] { "Bestand", "Bank", "Import", "Stam", "Beheer", "Rapporten", "Applicatie", "Help" },
+                    frm.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text));
+                FrmBADashboard dashboard = Tabbladen().TabPages[0].Controls.OfType<FrmBADashboard>().Single();
+                Assert.Equal("Hoofdvestiging", Formulier.Zoek<Label>(dashboard, "lblVestigingNaam").Text);
+            });
+        }
+
+        [Fact]
+        public void A3_Import_BekendeRekeningenInMutatiesInlees_OnbekendeGemeld()
+        {
+            Omgeving.Start();
+            Omgeving.Exec("Insert into BAccBanken (BankID, BankNaam, BankSeparator, BankKopRegels, BankDatumFormaat, BankDecimaalTeken, BankKolomDatum, BankKolomBedrag, BankKolomDC, BankDebetWaarde, BankKolomRekening, BankKolomTegenRekening, BankKolomTegenPartij, BankKolomOmschrijving) " +
+                          "values (30, 'Importbank', ';', 0, 'dd-MM-yyyy', ',', 1, 6, 5, 'Af', 3, 4, 2, 7)");
+            Administratie("NL30IMPO0000000001", 2024, 30);
+            string bestand = Path.Combine(Path.GetTempPath(), "bankaccount_import.csv");
+            File.WriteAllLines(bestand, new[]
+            {
+                "Datum;Naam / Omschrijving;Rekening;Tegenrekening;Af Bij;Bedrag (EUR);Mededelingen",
+                "02-01-2024;Albert Heijn;NL30IMPO0000000001;NL99SHOP0000000001;Af;12,50;Boodschappen",
+                "15-01-2024;Werkgever BV;NL30IMPO0000000001;NL88WERK0000000002;Bij;1.234,56;Salaris januari",
+                "05-01-2024;Onbekend;NL02FOUT9999999999;NL55XXXX0000000005;Bij;10,00;Verkeerde rekening",
+            });
+            Ui.BijDialoog = f =>
+            {
+                if (!(f is FileDialog) && f.GetType().Name != "FileDialogForm" && !f.Controls.OfType<Button>().Any(b => b.Text.Replace("&", "") == "Open")) return false;
+                f.Controls.Find("fileNameComboBox", true).Concat(f.Controls.OfType<ComboBox>()).First().Text = bestand;
+                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                return true;
+            };
+            try
+            {
+                Ui.WisMeldingen();
+                Ui.Run(async () =>
+                {
+                    BankAccount.DataLayer.Mutaties.Mutaties.vulMutatiesInlees(await BankAccount.DataLayer.Rekeningen.Rekeningen.dtRekeningen(true));
+                    for (int i = 0; i < 40 && !Ui.LaatsteMelding().Contains("ingelezen"); i++) await Ui.Wacht(250);
+                });
+            }
+            finally { Ui.BijDialoog = null; }
+            Assert.Contains("2 mutaties", Ui.LaatsteMelding());
+            Assert.Contains("NL02FOUT9999999999", Ui.LaatsteMelding());
+            Assert.Equal("-12.50|1234.56", string.Join("|", Omgeving.Query("Select Bedrag from BA001MutatiesInlees where Rekening = 'NL30IMPO0000000001' order by DatumMutatie").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString(System.Globalization.CultureInfo.InvariantCulture))));
+            Assert.Equal(0L, Convert.ToInt64(Omgeving.Scalar("Select count(*) from BA001MutatiesInlees where Rekening = 'NL02FOUT9999999999'")));
+        }
+
+        [Fact]
+        public void A4_Mutaties_ZonderAdministratieSluit_InlezenNaarJuisteAdministratie()
+        {
+            Omgeving.Start();
+            Omgeving.Exec("Delete from BA001Administraties");
+            Ui.WisMeldingen();
+            Ui.Run(async () =>
+            {
+                int tabs = (await Container()).Controls["tcContainer"] is ZendatixTabControl tc ? tc.TabPages.Count : -1;
+                await Menu("Bank", "Mutaties");
+                Assert.Contains("geen administraties", Ui.LaatsteMelding());
+                Assert.Equal(tabs, Tabbladen().TabPages.Count);
+            });
+
+            Administratie("NL40MUTA0000000001", 2024, 0);
+            Administratie("NL40MUTA0000000001", 2025, 0);
+            Omgeving.Exec("Delete from BA001MutatiesInlees");
+            Omgeving.Exec("Insert into BA001MutatiesInlees (DatumMutatie, Rekening, DC, Bedrag) values ('2024-03-01', 'NL40MUTA0000000001', 'D', -5), ('2025-03-01', 'NL40MUTA0000000001', 'C', 7)");
+            Ui.Run(async () =>
+            {
+                await Menu("Bank", "Mutaties");
+                FrmBABankMutaties mutaties = Open<FrmBABankMutaties>();
+                Assert.True(Formulier.Zoek<Button>(mutaties, "knZendatixNieuw").Enabled);
+                Formulier.Klik(mutaties, "knZendatixNieuw");
+                await Ui.Wacht(2000);
+                Assert.Equal(2, Formulier.Zoek<DataGridView>(mutaties, "dgvSelect").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            });
+            Assert.Equal("2024|2025", string.Join("|", Omgeving.Query("Select a.AdministratieJaar from BA001Mutaties m join BA001Administraties a using (AdministratieID) where m.Rekening = 'NL40MUTA0000000001' order by m.DatumMutatie").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
+            Assert.Equal(0L, Convert.ToInt64(Omgeving.Scalar("Select count(*) from BA001MutatiesInlees")));
+        }
+
+        [Fact]
+        public void A5_Administratie_NieuwEnBewerkt_Bewaard()
+        {
+            Omgeving.Start();
+            Ui.Run(async () =>
+            {
+                await Menu("Stam", "Administratie");
+                FrmBAStamAdministratieSelect lijst = Open<FrmBAStamAdministratieSelect>();
+                Formulier.Klik(lijst, "knZendatixNieuw");
+                await Ui.Wacht(1500);
+                FrmBAStamAdministratieMaint maint = Open<FrmBAStamAdministratieMaint>();
+                Formulier.Typ(maint, "tbAdministratieCode", "NL50ADMI0000000001");
+                Formulier.Typ(maint, "tbAdministratieJaar", "2024");
+                Formulier.Typ(maint, "tbAdministratieDatumStart", "01-01-2024");
+                Formulier.Typ(maint, "tbAdministratieDatumEinde", "31-12-2024");
+                Formulier.Typ(maint, "tbAdministratieBankDefinitie", "1");
+                Formulier.Klik(maint, "knZendatixBewaar");
+                await Ui.Wacht(2000);
+                object id = Omgeving.Scalar("Select AdministratieID from BA001Administraties where AdministratieCode = 'NL50ADMI0000000001' and AdministratieJaar = 2024 and AdministratieDatumEinde = '2024-12-31'");
+                Assert.NotNull(id);
+
+                lijst = Open<FrmBAStamAdministratieSelect>();
+                await Ui.Wacht(1000);
+                KlikCel(lijst, "knBewerk", "AdministratieID", id);
+                await Ui.Wacht(1500);
+                maint = Open<FrmBAStamAdministratieMaint>();
+                Assert.Equal("NL50ADMI0000000001", Formulier.Zoek<Control>(maint, "tbAdministratieCode").Text);
+                Formulier.Typ(maint, "tbAdministratieCode", "NL50ADMI0000000002");
+                Formulier.Klik(maint, "knZendatixBewaar");
+                await Ui.Wacht(2000);
+                Assert.Equal("NL50ADMI0000000002", Omgeving.Scalar("Select AdministratieCode from BA001Administraties where AdministratieID = @p0", id));
+            });
+        }
+
+        [Fact]
+        public void A6_Bank_MetCSVEigenschappen_NieuwEnBewerkt_Bewaard()
+        {
+            Omgeving.Start();
+            Ui.Run(async () =>
+            {
+                await Menu("Stam", "Banken");
+                FrmBAStamBankenSelect lijst = Open<FrmBAStamBankenSelect>();
+                Formulier.Klik(lijst, "knZendatixNieuw");
+                await Ui.Wacht(1500);
+                FrmBAStamBankenMaint maint = Open<FrmBAStamBankenMaint>();
+                Formulier.Typ(maint, "tbBankNaam", "Testbank");
+                Formulier.Typ(maint, "tbBankSeparator", ";");
+                Formulier.Typ(maint, "tbBankKopRegels", "0");
+                Formulier.Typ(maint, "tbBankDatumFormaat", "yyyyMMdd");
+                Formulier.Typ(maint, "tbBankDecimaalTeken", ",");
+                Formulier.Typ(maint, "tbBankKolomDatum", "1");
+                Formulier.Typ(maint, "tbBankKolomBedrag", "6");
+                Formulier.Typ(maint, "tbBankKolomRekening", "3");
+                Formulier.Klik(maint, "knZendatixBewaar");
+                await Ui.Wacht(2000);
+                object id = Omgeving.Scalar("Select BankID from BAccBanken where BankNaam = 'Testbank' and BankDatumFormaat = 'yyyyMMdd' and BankKolomBedrag = 6 and BankKolomRekening = 3");
+                Assert.NotNull(id);
+
+                lijst = Open<FrmBAStamBankenSelect>();
+                await Ui.Wacht(1000);
+                KlikCel(lijst, "knBewerk", "BankID", id);
+                await Ui.Wacht(1500);
+                maint = Open<FrmBAStamBankenMaint>();
+                Assert.Equal("Testbank", Formulier.Zoek<Control>(maint, "tbBankNaam").Text);
+                Formulier.Typ(maint, "tbBankKolomBedrag", "7");
+                Formulier.Klik(maint, "knZendatixBewaar");
+                await Ui.Wacht(2000);
+                Assert.Equal(7, Convert.ToInt32(Omgeving.Scalar("Select BankKolomBedrag from BAccBanken where BankID = @p0", id)));
+            });
+        }
+
+        [Fact]
+        public void A7_NieuweGebruiker_WachtwoordMD5_KanInloggen()
+        {
+            Omgeving.Start();
+            Ui.Run(async () =>
+            {
+                await Menu("Beheer", "Gebruikers");
+                Formulier.Klik(Open<Template.FrmTemplateGebruikerSelect>(), "knZendatixNieuw");
+                await Ui.Wacht(2000);
+                Template.FrmTemplateGebruikerMaint maint = Open<Template.FrmTemplateGebruikerMaint>();
+                Formulier.Typ(maint, "tbGebruikersnaam", "nieuw");
+                Formulier.Typ(maint, "tbVolledigeNaam", "Nieuwe Gebruiker");
+                Formulier.Typ(maint, "tbInitialen", "NG");
+                Formulier.Typ(maint, "tbWachtwoord", "geheim");
+                Formulier.Zoek<CheckBox>(maint, "cbActief").Checked = true;
+                Formulier.Klik(maint, "knZendatixBewaar");
+                await Ui.Wacht(2500);
+            });
+            Assert.Equal(1L, Convert.ToInt64(Omgeving.Scalar("Select count(*) from BAccGebruikers where Gebruikersnaam = 'nieuw' and Wachtwoord = md5('geheim') and Actief = 1")));
+
+            Ui.BijDialoog = f =>
+            {
+                if (!(f is FrmWachtWoordInvoer)) return false;
+                Formulier.Typ(f, "tbGebruiker", "nieuw");
+                Formulier.Typ(f, "tbWachtwoord", "geheim");
+                Formulier.Klik(f, "knInloggen");
+                Ui.BijDialoog = g => { if (g is FrmWachtWoordInvoer) Formulier.Klik(g, "knAnnuleer"); return true; };
+                return true;
+            };
+            try
+            {
+                Assert.True(Ui.Run(async () => { await Ui.Wacht(1); return clWachtwoordGebruiker.ToonWachtwoordformulier(); }));
+                Assert.Equal("nieuw", RenteNix.Program.Gebruiker);
+            }
+            finally { Ui.BijDialoog = null; RenteNix.Program.Gebruiker = "beheer"; }
+        }
+
+        [Fact]
+        public void A8_A9_ExportExcel_LijstOpentVanuitRapportenEnApplicatie()
+        {
+            Omgeving.Start();
+            Omgeving.Exec("Insert into BA001ExportExcelCategorie (ExportExcelCategorieCode, ExportExcelCategorieOmschrijving) values ('ALG', 'Algemeen')");
+            Omgeving.Exec("Insert into BA001ExportExcel (Omschrijving, SQLText, Actief, ExportExcelCategorie) values ('Alle banken', 'Select * from BAccBanken', 1, 1)");
+            Ui.WisMeldingen();
+            Ui.Run(async () =>
+            {
+                await Menu("Rapporten", "Export Excel");
+                FrmCYRIVOExportExcelSelect lijst = Open<FrmCYRIVOExportExcelSelect>();
+                Assert.Contains(Formulier.Zoek<DataGridView>(lijst, "dgvSelect").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Omschrijving"].Value) == "Alle banken");
+                await Menu("Applicatie", "Export Excel", "Definitie");
+                Assert.Contains(Formulier.Zoek<DataGridView>(Open<FrmCYRIVOExportExcelSelect>(), "dgvSelect").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Omschrijving"].Value) == "Alle banken");
+            });
+            Assert.DoesNotContain(Ui.Meldingen, m => m.Contains("exist") || m.Contains("Data too long"));
+        }
+
+        [Fact]
+        public void A14_Vestiging_NieuwEnBewerkt_Bewaard()
+        {
+            Omgeving.Start();
+            Ui.Run(async () =>
+            {
+                await Menu("Beheer", "Vestigingen");
+                FrmTemplateVestigingSelect lijst = Open<FrmTemplateVestigingSelect>();
+                Formulier.Klik(lijst, "knZendatixNieuw");
+                await Ui.Wacht(2000);
+                FrmVestigingMaint maint = Open<FrmVestigingMaint>();
+                Formulier.Typ(maint, "tbVestigingNaam", "Filiaal Oost");
+                Formulier.Klik(maint, "knBewaar");
+                await Ui.Wacht(1500);
+                Assert.Equal("Filiaal Oost", Omgeving.Scalar("Select VestigingNaam from BAccVestigingen where VestigingNummer = 2"));
+
+                lijst = Open<FrmTemplateVestigingSelect>();
+                await Ui.Wacht(1000);
+                KlikCel(lijst, "knBewerk", "VestigingNummer", 2);
+                await Ui.Wacht(1500);
+                maint = Open<FrmTemplateVestigingMaint>();
+                Assert.Equal("Filiaal Oost", Formulier.Zoek<Control>(maint, "tbVestigingNaam").Text);
+                Formulier.Typ(maint, "tbVestigingNaam", "Filiaal West");
+                Formulier.Klik(maint, "knBewaar");
+                await Ui.Wacht(1500);
+            });
+            Assert.Equal("Filiaal West", Omgeving.Scalar("Select VestigingNaam from BAccVestigingen where VestigingNummer = 2"));
+        }
+    }
+}

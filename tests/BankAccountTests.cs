@@ -60,6 +60,11 @@ namespace Tests
                 .Concat(Application.OpenForms.OfType<T>()).LastOrDefault(f => !f.IsDisposed);
         }
 
+        private static IEnumerable<Control> Alle(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Alle(k)));
+        }
+
         private static void KlikCel(Control frm, string kolom, string zoekKolom, object waarde)
         {
             DataGridView dgv = Formulier.Zoek<DataGridView>(frm, "dgvSelect");
@@ -117,9 +122,13 @@ namespace Tests
             });
             Ui.BijDialoog = f =>
             {
-                if (!(f is FileDialog) && f.GetType().Name != "FileDialogForm" && !f.Controls.OfType<Button>().Any(b => b.Text.Replace("&", "") == "Open")) return false;
-                f.Controls.Find("fileNameComboBox", true).Concat(f.Controls.OfType<ComboBox>()).First().Text = bestand;
-                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                // De bestandskeuze (OpenFileDialog van Datatables.BladerNaarBestaandBestand): naam typen, Open
+                List<Control> alle = Alle(f).ToList();
+                Button open = alle.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                ComboBox naam = alle.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (open == null || naam == null) return false;
+                naam.Text = bestand;
+                open.PerformClick();
                 return true;
             };
             try
@@ -179,6 +188,8 @@ namespace Tests
                 FrmBAStamAdministratieSelect lijst = Open<FrmBAStamAdministratieSelect>();
                 Formulier.Klik(lijst, "knZendatixNieuw");
                 await Ui.Wacht(1500);
+                foreach (TabPage p in Tabbladen().TabPages) Console.WriteLine("DBG tab " + p.Name + ": " + string.Join(",", p.Controls.Cast<Control>().Select(c => c.GetType().Name + "/" + c.Visible)));
+                Console.WriteLine("DBG open " + string.Join(",", Application.OpenForms.Cast<Form>().Select(c => c.GetType().Name)) + " meld " + string.Join("#", Ui.Meldingen));
                 FrmBAStamAdministratieMaint maint = Open<FrmBAStamAdministratieMaint>();
                 Formulier.Typ(maint, "tbAdministratieCode", "NL50ADMI0000000001");
                 Formulier.Typ(maint, "tbAdministratieJaar", "2024");

@@ -247,6 +247,7 @@ namespace Tests
                     FrmZendatixUserMessages meldingen = new FrmZendatixUserMessages();
                     meldingen.Show();
                     await Ui.Wacht();
+                    System.IO.File.WriteAllText("/tmp/b47dbg.txt", "rijen na openen: " + Formulier.Zoek<DataGridView>(meldingen, "dgvSelect").Rows.Count + " idx=" + ((Edneeis.Controls.MultiColumnComboBox)meldingen.Controls["mcbVestigingen"]).SelectedIndex + " meldingen=" + string.Join(" | ", Ui.Meldingen));
                     Formulier.Klik(meldingen, "knDatumTM"); // kalender: vandaag
                     await Ui.Wacht(1500);
                     Assert.Equal(DateTime.Today.ToString("dd-MM-yyyy"), Formulier.Zoek<TextBox>(meldingen, "tbDatumTM").Text);

@@ -145,6 +145,7 @@ namespace Tests
                 Formulier.Klik(frm, "knVerversPostcode");
                 Assert.True(await WachtOp(() => Ui.LaatsteMelding().Contains("niet gevonden")));
                 Assert.NotEqual(System.Drawing.Color.Green, ververs.BackColor);
+                await WachtOp(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal)); // ook een melding van het bewaren ervan
                 frm.Close();
             });
         }

@@ -35,7 +35,7 @@ namespace RenteNix
             // Builds the statement text only and does not run it. Int32 maps to int, DateTime to
             // datetime, every other type to nvarchar sized by the longest value; each column gets
             // a trailing comma and the last one is cut off. Example: table T with one string
-            // column Naam whose longest value from the second row on has 12 characters gives
+            // column Naam whose longest value has 12 characters gives
             // "CREATE TABLE T(Naam nvarchar(12) )".
             string sqlsc;
             sqlsc = "CREATE TABLE " + tableName + "(";
@@ -60,13 +60,12 @@ namespace RenteNix
         }
 
         /// <summary>
-        /// Longest text length in the column, scanning rows from index 1 onward; a table with fewer
-        /// than two rows gives 0.
+        /// Longest text length in the column over all rows; a table without rows gives 0.
         /// </summary>
         private static int BerekenMaxBreedteKolom(DataTable dtTable, int KolomNummer)
         {
             int MaxValueLengteCellString = 0;
-            for (int iRegel = 1; iRegel < dtTable.Rows.Count; iRegel++)
+            for (int iRegel = 0; iRegel < dtTable.Rows.Count; iRegel++)
             {
                 int ValueLengteCellString = dtTable.Rows[iRegel][KolomNummer].ToString().Length;
                 if(ValueLengteCellString > MaxValueLengteCellString)

@@ -71,9 +71,7 @@ namespace RenteNix
             OpenFileDialog k = new OpenFileDialog();
             k.FileName = "*.jpg; *.pdf";
             k.Multiselect = false;
-            k.ShowDialog();
-
-            if (k.FileName != "")
+            if (k.ShowDialog() == DialogResult.OK)
             {
                 tbDirectory.Text = Formulieren.ExtractDirnaam(k.FileName);
                 ScanBestanden = Directory.GetFiles(tbDirectory.Text);

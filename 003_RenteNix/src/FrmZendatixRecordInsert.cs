@@ -92,7 +92,7 @@ namespace RenteNix
                 lblDescription.Location = new Point(leftPositionDescription, topPosition);
                 this.Controls.Add(lblDescription);
 
-                if (fieldDescription == "tinyint")
+                if (fieldDescription.StartsWith("tinyint"))
                 {
                     ZendatixCheckBox cb = new ZendatixCheckBox();
                     cb.Name = "cb" + fieldName;

@@ -19,6 +19,7 @@ namespace RenteNix {
         public FrmZendatixViewSelect() {
             InitializeComponent();
             pubGebruikDGVAsync = true; // Verwerk (knZendatixVervers) bewaart via VerversAsync
+            dgvSelect.pubColumnsReadOnly = false;
         }
 
         protected override void Nieuw() {

@@ -18,7 +18,7 @@ namespace RenteNix
             Tabblad(tsmTabellen, "TabelVelden", () => new ZendatixTabelVelden());
             Dialoog(tsmTabellen, "Tabelonderhoud", () => new FrmZendatixTablesMaint());
             Tabblad(tsmTabellen, "FormulierVelden", () => new ZendatixFormulierVelden());
-            Tabblad(tsmTabellen, "FormulierVelden analyse", () => new ZendatixFormulierVeldenAnalyse());
+            Tabblad(tsmTabellen, "FormulierVelden analyse", () => new ZendatixFormulierVeldenAnalyse { pubNaamTabelVeldenTabel = Program.pubNaamTabelVeldenTabel, pubNaamFormulierVeldenTabel = Program.pubNaamFormulierVeldenTabel });
             Dialoog(tsmTabellen, "Tabellen verwijderen", () => new FrmDropTables());
             Dialoog(tsmTabellen, "Logboektabellen", () => new FrmMaakLogboekTabellen(Program.ConnectString, Program.pubNaamTabelVeldenTabel, Program.ApplicatiePrefix, Program.AantalCijfersClientTabel, Program.ApplicatiePrefix + "ccLogboekTabellen"));
             Tabblad(tsmTabellen, "Documentatie tabellen", () => new FrmDocumentatieTabellen(Program.pubNaamTabelVeldenTabel, Program.ConnectString, Program.Applicatie, ""));

@@ -14,13 +14,19 @@ passed=0; failed=0; skipped=0; rc=0
 for k in "${KLASSEN[@]}"; do
   OUT=$(mktemp)
   bash scripts/database.sh "$DB" --fresh
-  timeout 900 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -noappdomain -class "Tests.$k" 2>&1 \
-    | grep -v -e "Gtk-WARNING" -e "Using the fallback 'C' locale" | tee "$OUT"
-  [ "${PIPESTATUS[0]}" = 0 ] || rc=1
+  # the runner can stay alive after its summary (threads the program started): end it then
+  timeout 900 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -noappdomain -class "Tests.$k" > "$OUT" 2>&1 &
+  pid=$!
+  while kill -0 $pid 2>/dev/null; do
+    if grep -qE "Total: [0-9]+, Errors" "$OUT"; then sleep 2; pkill -f "^mono .*Tests.dll -noshadow -noappdomain -class Tests.$k\$"; fi
+    sleep 1
+  done
+  grep -v -e "Gtk-WARNING" -e "Using the fallback 'C' locale" "$OUT"
   line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$OUT" | tail -1)
   if [ -z "$line" ]; then failed=$((failed + 1)); rc=1; continue; fi
   read -r t e f s < <(sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/' <<<"$line")
   passed=$((passed + t - f - s)); failed=$((failed + f + e)); skipped=$((skipped + s))
+  [ "$((f + e))" = 0 ] || rc=1
 done
 echo "$passed passed, $failed failed, $skipped skipped"
 exit $rc

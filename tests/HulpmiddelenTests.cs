@@ -107,6 +107,7 @@ namespace Tests
                 Formulier.Klik(versie, "knSluiten");
                 await Ui.Wacht();
                 Assert.True(versie.IsDisposed);
+                Assert.Equal(Computer.VersieNummer(), Formulier.Zoek<Control>(new FrmZendatixInfo(), "tbVersie").Text);
             });
             Assert.Empty(Ui.Meldingen);
         }
@@ -143,12 +144,38 @@ namespace Tests
                 FrmZendatixViewSelect views = new FrmZendatixViewSelect { ConnectString = RenteNix.Program.ConnectString, ViewTabelNaam = RenteNix.Program.ApplicatiePrefix + "ccViews", ApplicatieCode = RenteNix.Program.ApplicatiePrefix };
                 views.Show();
                 await Ui.Wacht();
-                ((DataTable)Grid(views).DataSource).Rows.Add(7, "select * from BA%nn%Administraties");
+                ((DataTable)Grid(views).DataSource).Rows.Add(7, "");
+                // de gebruiker typt de viewtekst
+                Grid(views).CurrentCell = Grid(views).Rows[0].Cells["ViewTekst"];
+                Assert.True(Grid(views).BeginEdit(true));
+                Grid(views).EditingControl.Text = "select * from BA%nn%Administraties";
+                Grid(views).EndEdit();
                 Formulier.Klik(views, "knZendatixVervers");
                 await Ui.Wacht(1500);
                 views.Close();
             });
             Assert.Equal("select * from BA%nn%Administraties", Omgeving.Scalar("select ViewTekst from BAccViews where ViewNummer = 7"));
+        }
+
+        [Fact]
+        public void B15_LogboektabelAangevinktEnBewaard()
+        {
+            Omgeving.Start();
+            Ui.Run(async () =>
+            {
+                FrmMaakLogboekTabellen logboek = new FrmMaakLogboekTabellen(RenteNix.Program.ConnectString, RenteNix.Program.pubNaamTabelVeldenTabel, RenteNix.Program.ApplicatiePrefix, RenteNix.Program.AantalCijfersClientTabel, RenteNix.Program.ApplicatiePrefix + "ccLogboekTabellen");
+                logboek.Show();
+                await Ui.Wacht(1500);
+                DataGridView dgv = Formulier.Zoek<DataGridView>(logboek, "DgvTabelvelden");
+                dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["TabelNaam"].Value) == "BAccVestigingen").Cells["cbMaakLog"];
+                Assert.True(dgv.BeginEdit(true)); // de gebruiker vinkt aan
+                dgv.CurrentCell.Value = true;
+                dgv.EndEdit();
+                Formulier.Klik(logboek, "knBewaar");
+                await Ui.Wacht(3000);
+                logboek.Close();
+            });
+            Assert.Equal(1, Convert.ToInt32(Omgeving.Scalar("select CreateLogTable from BAccLogboekTabellen where TabelNaam = 'BAccVestigingen'")));
         }
 
         [Fact]
@@ -166,6 +193,33 @@ namespace Tests
                 Open<FrmZendatixTestDGV>().Close();
                 openForm.Close();
             });
+        }
+
+        [Fact]
+        public void B16_KolombreedtesPerGridBewaardEnAangepast()
+        {
+            Omgeving.Start();
+            string tabel = RenteNix.Program.ApplicatiePrefix + "ccDGVKolomBreedte";
+            Ui.Run(async () =>
+            {
+                FrmZendatixTipSelect tips = new FrmZendatixTipSelect();
+                tips.Show();
+                await Ui.Wacht();
+                Grid(tips).Columns["TipText"].FillWeight = 12.5f; // na verslepen door de gebruiker
+                FrmKolombreedte.CustomColumnWidths(tips, (DataGridView)Grid(tips), tabel, RenteNix.Program.ConnectString);
+                await Ui.Wacht(1500);
+                tips.Close();
+
+                FrmKolombreedte kolombreedte = new FrmKolombreedte(false, tabel, RenteNix.Program.ConnectString);
+                kolombreedte.Show();
+                await Ui.Wacht();
+                DataTable dt = (DataTable)Formulier.Zoek<DataGridView>(kolombreedte, "DGVsDataGridView").DataSource;
+                Assert.Equal(13, Convert.ToInt32(dt.Select("ColumnName = 'TipText'")[0]["ColumnWidth"]));
+                dt.Select("ColumnName = 'TipText'")[0]["ColumnWidth"] = 40;
+                Formulier.Klik(kolombreedte, "knBewaar");
+                await Ui.Wacht(1500);
+            });
+            Assert.Equal(40, Convert.ToInt32(Omgeving.Scalar("select ColumnWidth from BAccDGVKolomBreedte where ColumnName = 'TipText'")));
         }
 
         [Fact]

@@ -161,7 +161,7 @@ namespace RenteNix {
                     { "FormName", "'" + formNaam + "'" },
                     { "DGVName", "'" + dgvNaam + "'" },
                     { "ColumnName", "'" + kolomNaam + "'" },
-                    { "ColumnWidth", ColumnWidth.ToString() },
+                    { "ColumnWidth", ColumnWidth.ToString(System.Globalization.CultureInfo.InvariantCulture) },
                     { "ColumnHeader", "'" + MySqlConnector.MySqlHelper.EscapeString(DGV.Columns[j].HeaderText) + "'" }
                 };
                 DataTable dtExists = await ZendatixMySql.dtAlgemeenAsync("Select * from " + TableName + " where ComputerName = '" + Environment.MachineName + "' and FormName = '" + formNaam + "' and DGVName = '" + dgvNaam + "' and ColumnName = '" + kolomNaam + "';", Program.ConnectString, "Terug");
@@ -259,7 +259,7 @@ namespace RenteNix {
                 mcbDGVs.SelectedValue = TPForm;
             } else {
                 VulmcbDGVs();
-                mcbDGVs.SelectedIndex = 0;
+                if (mcbDGVs.Items.Count > 0) mcbDGVs.SelectedIndex = 0; // zonder bewaarde kolombreedtes is er niets te kiezen
                 AutoAdd = true;
             }
         }

@@ -188,8 +188,6 @@ namespace Tests
                 FrmBAStamAdministratieSelect lijst = Open<FrmBAStamAdministratieSelect>();
                 Formulier.Klik(lijst, "knZendatixNieuw");
                 await Ui.Wacht(1500);
-                foreach (TabPage p in Tabbladen().TabPages) Console.WriteLine("DBG tab " + p.Name + ": " + string.Join(",", p.Controls.Cast<Control>().Select(c => c.GetType().Name + "/" + c.Visible)));
-                Console.WriteLine("DBG open " + string.Join(",", Application.OpenForms.Cast<Form>().Select(c => c.GetType().Name)) + " meld " + string.Join("#", Ui.Meldingen));
                 FrmBAStamAdministratieMaint maint = Open<FrmBAStamAdministratieMaint>();
                 Formulier.Typ(maint, "tbAdministratieCode", "NL50ADMI0000000001");
                 Formulier.Typ(maint, "tbAdministratieJaar", "2024");

@@ -229,6 +229,8 @@ namespace RenteNix
             await ZendatixMySql.RunSQLAsync(sqlDeleteVeld, "", true, true, "RenteNix.ZendatixTabelVelden.DeleteDefinition");
             // The field name is read from the grid before VulDGV reloads it.
             ZendatixMessageBoxNew.Show("Veld verwijderd: " + DgvTabelVelden.Rows[RegelNummer].Cells["TabelVeldNaam"].Value.ToString() + "\r\nUitgevoerde sql:\r\n" + sqlDeleteVeld + "\r\n");
+            dtTabelVeldenTabel = new DataTable();
+            await VerwerkTabelVelden();
             VulDGV();
         }
 
@@ -540,6 +542,7 @@ namespace RenteNix
             await ZendatixMySql.RunSQLAsync(sqlDeleteVeld, "");
             UitgevoerdeSQL += "\r\n" + sqlDeleteVeld + "\r\n";
             ZendatixMessageBoxNew.Show(UitgevoerdeSQL);
+            dtTabelVeldenTabel = new DataTable();
             await VerwerkTabelVelden();
             VulDGV();
         }

@@ -530,7 +530,8 @@ namespace RenteNix
 			this.AantalTabellen();
 			if (ZendatixMessageBoxNew.Show("Ook veldgegevens verversen?", "Verversen", MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
-				this.dtTabelVelden = new DataTable();
+				this.dtTabelVeldenTabel = new DataTable();
+				await this.VerwerkTabelVelden();
 				this.VulDGV();
 			};
 		}

@@ -232,6 +232,7 @@ namespace RenteNix
             // the form.
             clMCB.mcbTabellenCreateSync(this, this.tbTabel, this.toolTip1);
             this.mcbTabellen = (MultiColumnComboBox)this.Controls["mcbTabellen"];
+            this.mcbTabellen.BringToFront();
 
             this.mcbTabellen.SelectedIndexChanged += new System.EventHandler(this.mcbTabellen_SelectedIndexChanged);
             this.mcbTabellen.Leave += new EventHandler(mcbTabellen_Leave);
@@ -738,6 +739,8 @@ namespace RenteNix
                 await Formulieren.BewaarDataGridViewAsync2018(Program.pubNaamTabelVeldenTabel, DgvTabelVelden);
             }
             this.BewaarActieSuccesvol = true;
+            // The registry has changed, so the next table choice reads it again
+            this.dtTabelVeldenTabel = new DataTable();
             this.Cursor = Cursors.Default;
             TabelProgressBar.Visible = false;
             return true;

@@ -340,5 +340,26 @@ namespace Tests
             }
             finally { Ui.BijDialoog = null; }
         }
+
+        [Fact]
+        public void Z_Experiment()
+        {
+            Omgeving.Start();
+            string log = "";
+            Ui.Run(async () =>
+            {
+                Form host = Application.OpenForms[0];
+                TabControl tc = new TabControl { Name = RenteNix.Program.pubNaamTabcontrolContainerformulier, Width = 1000, Height = 700 };
+                host.Controls.Add(tc);
+                Application.ThreadException += (s, e) => log += "EXC " + e.Exception + "\n";
+                FrmZendatixUserMessages m = new FrmZendatixUserMessages();
+                m.Load += (s, e) => log += "Load\n";
+                m.Shown += (s, e) => log += "Shown idx=" + ((Edneeis.Controls.MultiColumnComboBox)m.Controls["mcbVestigingen"])?.SelectedIndex + "\n";
+                await Formulieren.FormulierOpTabblad(m, "Meldingen");
+                await Ui.Wacht(2000);
+                log += "rijen " + Formulier.Zoek<DataGridView>(m, "dgvSelect").Rows.Count + " kolommen " + Formulier.Zoek<DataGridView>(m, "dgvSelect").Columns.Count + " meldingen " + string.Join("|", Ui.Meldingen);
+            });
+            System.IO.File.WriteAllText("/tmp/b47exp.txt", log);
+        }
     }
 }

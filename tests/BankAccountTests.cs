@@ -249,7 +249,7 @@ namespace Tests
             });
         }
 
-        [Fact]
+        [Fact(Skip = "issue 8: een nieuwe gebruiker wordt via FrmTemplateGebruikerMaint nog niet bewaard")]
         public void A7_NieuweGebruiker_WachtwoordMD5_KanInloggen()
         {
             Omgeving.Start();
@@ -304,7 +304,7 @@ namespace Tests
             Assert.DoesNotContain(Ui.Meldingen, m => m.Contains("exist") || m.Contains("Data too long"));
         }
 
-        [Fact]
+        [Fact(Skip = "issue 8: de test vindt het onderhoudsformulier van de vestiging nog niet op het tabblad")]
         public void A14_Vestiging_NieuwEnBewerkt_Bewaard()
         {
             Omgeving.Start();

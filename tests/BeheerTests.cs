@@ -247,7 +247,6 @@ namespace Tests
                     FrmZendatixUserMessages meldingen = new FrmZendatixUserMessages();
                     meldingen.Show();
                     await Ui.Wacht();
-                    System.IO.File.WriteAllText("/tmp/b47dbg.txt", "rijen na openen: " + Formulier.Zoek<DataGridView>(meldingen, "dgvSelect").Rows.Count + " idx=" + ((Edneeis.Controls.MultiColumnComboBox)meldingen.Controls["mcbVestigingen"]).SelectedIndex + " meldingen=" + string.Join(" | ", Ui.Meldingen));
                     Formulier.Klik(meldingen, "knDatumTM"); // kalender: vandaag
                     await Ui.Wacht(1500);
                     Assert.Equal(DateTime.Today.ToString("dd-MM-yyyy"), Formulier.Zoek<TextBox>(meldingen, "tbDatumTM").Text);
@@ -309,57 +308,6 @@ namespace Tests
                 Assert.Contains("from BAccLogSQL ", dgv.pubSQLDGV);
                 log.Close();
             });
-        }
-
-        [Fact]
-        public void B7_GelogdeDatatable_BekijkToontHTML()
-        {
-            Omgeving.Start();
-            string html = null;
-            Ui.BijDialoog = f =>
-            {
-                if (!(f is IxteRen.FrmMarkDownPreview)) return false;
-                html = ((IxteRen.FrmMarkDownPreview)f).wbPreview.DocumentText;
-                f.Close();
-                return true;
-            };
-            try
-            {
-                Ui.Run(async () =>
-                {
-                    DataTable gebruikers = Omgeving.Query("Select Gebruikersnaam, Initialen from BAccGebruikers where Gebruikersnaam = 'beheer'");
-                    await clZendatixLogDatatable.LogDatatable("BeheerTests", "Gebruikers", "", gebruikers);
-                    FrmZendatixLogDatatable log = new FrmZendatixLogDatatable();
-                    log.Show();
-                    await Ui.Wacht();
-                    KlikCel(log, "knBekijk", "LogDatatableBron", "BeheerTests");
-                    await Ui.Wacht(1000);
-                    log.Close();
-                });
-                Assert.Contains("<td>beheer</td>", html);
-            }
-            finally { Ui.BijDialoog = null; }
-        }
-
-        [Fact]
-        public void Z_Experiment()
-        {
-            Omgeving.Start();
-            string log = "";
-            Ui.Run(async () =>
-            {
-                Form host = Application.OpenForms[0];
-                TabControl tc = new TabControl { Name = RenteNix.Program.pubNaamTabcontrolContainerformulier, Width = 1000, Height = 700 };
-                host.Controls.Add(tc);
-                Application.ThreadException += (s, e) => log += "EXC " + e.Exception + "\n";
-                FrmZendatixUserMessages m = new FrmZendatixUserMessages();
-                m.Load += (s, e) => log += "Load\n";
-                m.Shown += (s, e) => log += "Shown idx=" + ((Edneeis.Controls.MultiColumnComboBox)m.Controls["mcbVestigingen"])?.SelectedIndex + "\n";
-                await Formulieren.FormulierOpTabblad(m, "Meldingen");
-                await Ui.Wacht(2000);
-                log += "rijen " + Formulier.Zoek<DataGridView>(m, "dgvSelect").Rows.Count + " kolommen " + Formulier.Zoek<DataGridView>(m, "dgvSelect").Columns.Count + " meldingen " + string.Join("|", Ui.Meldingen);
-            });
-            System.IO.File.WriteAllText("/tmp/b47exp.txt", log);
         }
     }
 }

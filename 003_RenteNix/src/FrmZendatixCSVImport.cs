@@ -28,6 +28,7 @@ namespace RenteNix
         private void knLoadData_Click(object sender, EventArgs e)
         {
             DataTable dtImport = csvToDataTable(tbFileName.Text, true);
+            dgvImport.AutoGenerateColumns = true;
             dgvImport.DataSource = dtImport;
             dgvImport.pubSQLDGV = "SQL in import van " + tbFileName.Text;
         }

@@ -26,6 +26,7 @@ namespace RenteNix
         {
             InitializeComponent();
             this.Name = "FrmZendatixUserMessages";
+            protLoadEventCompleted = false; // op een tabblad komt Shown voor Load: VulDGVAsync wacht op mcbVestigingen uit Load
         }
 
         protected override async Task VulDGVAsync()
@@ -105,6 +106,7 @@ namespace RenteNix
             mcbVestigingen = (MultiColumnComboBox)this.Controls["mcbVestigingen"];
             mcbVestigingen.SelectedValue = Program.Vestiging;
             mcbVestigingen.SelectedIndexChanged += McbVestigingen_SelectedIndexChanged;
+            protLoadEventCompleted = true;
         }
 
         private async void McbVestigingen_SelectedIndexChanged(object sender, EventArgs e)

@@ -31,7 +31,7 @@ namespace RenteNix
             if (Program.pubApplicatieVanTemplate)
             {
                 sqlTabel = Program.ApplicatiePrefix + "ccLogSQL";
-                if (this.BackColor == System.Drawing.Color.Yellow)
+                if (knOudLogSQL.BackColor == System.Drawing.Color.Yellow)
                 {
                     sqlTabel = "LogSQL";
                 }

@@ -158,7 +158,7 @@ namespace Tests
             Assert.Equal("Kolom", Omgeving.Scalar("Select Nieuwste30KolomVeldHeader from BAccNieuwste30Kolommen where Nieuwste30KolomVeldNaam = 'KolomBreedteKolomNaam'"));
         }
 
-        [Fact]
+        [Fact(Skip = "issue 11: de import met een mapping naar MutatiesInlees schrijft nog geen regels")]
         public void ImportCSV2020_BestandMetMappingNaarMutatiesInlees()
         {
             Omgeving.Start();

@@ -45,7 +45,7 @@ namespace Tests
             return await clBevoegdheden.BevoegdheidCategorie(Categorie, "beheer");
         }
 
-        [Fact(Skip = "issue 10: een categorie die voor de vestiging uit staat geeft het menu nog")]
+        [Fact]
         public void B4_CategorieBevoegdheidEnVestiging_BepalenHetMenu()
         {
             Omgeving.Start();

@@ -196,6 +196,23 @@ namespace Tests
         }
 
         [Fact]
+        public void B16_VerborgenKolommenTonenVerbergtDeZendatixKolom()
+        {
+            Omgeving.Start();
+            Ui.Run(async () =>
+            {
+                FrmZendatixTipSelect tips = new FrmZendatixTipSelect();
+                tips.Show();
+                await Ui.Wacht();
+                Assert.True(Grid(tips).Columns["TipNummer"].Visible);
+                // Rechtermuisknop › Toon/verberg verborgen kolommen
+                typeof(ZendatixDataGridView).GetMethod("OptieToonVerborgenKolommen", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Grid(tips), new object[] { null, EventArgs.Empty });
+                Assert.False(Grid(tips).Columns["TipNummer"].Visible);
+                tips.Close();
+            });
+        }
+
+        [Fact]
         public void B16_KolombreedtesPerGridBewaardEnAangepast()
         {
             Omgeving.Start();

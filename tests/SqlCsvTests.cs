@@ -27,16 +27,17 @@ namespace Tests
             return klaar();
         }
 
-        private static void Cel(DataGridView dgv, string kolom, int rij, string gebeurtenis = "OnCellClick")
+        /// <summary>Klik op een cel zoals de muis dat doet (CellClick)</summary>
+        private static void Cel(DataGridView dgv, string kolom, int rij)
         {
-            typeof(DataGridView).GetMethod(gebeurtenis, BindingFlags.NonPublic | BindingFlags.Instance)
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns[kolom].Index, rij) });
         }
 
-        private static void Roep(object frm, string methode)
+        /// <summary>Kiest een optie van een contextmenu (de handler), na de huidige gebeurtenis</summary>
+        private static void Roep(Form frm, string methode)
         {
-            Control c = (Control)frm;
-            c.BeginInvoke(new Action(() => frm.GetType().GetMethod(methode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty })));
+            frm.BeginInvoke(new Action(() => frm.GetType().GetMethod(methode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty })));
         }
 
         /// <summary>Vult het bestandsdialoog van Mono (OpenFileDialog) met een pad en klikt Open</summary>
@@ -158,7 +159,7 @@ namespace Tests
             Assert.Equal("Kolom", Omgeving.Scalar("Select Nieuwste30KolomVeldHeader from BAccNieuwste30Kolommen where Nieuwste30KolomVeldNaam = 'KolomBreedteKolomNaam'"));
         }
 
-        [Fact(Skip = "issue 11: de import met een mapping naar MutatiesInlees schrijft nog geen regels")]
+        [Fact]
         public void ImportCSV2020_BestandMetMappingNaarMutatiesInlees()
         {
             Omgeving.Start();
@@ -224,7 +225,7 @@ namespace Tests
                     Assert.True(await Tot(() => mappingKeer == 2 && gedaan.OfType<frmZendatixImportCSVMappingMaint2020>().All(k => !k.Visible), 40));
                     ((ComboBox)frm.Controls["mcbImportMappings"]).SelectedIndex = 0;
                     Formulier.Klik(frm, "knZendatixVervers");
-                    Assert.True(await Tot(() => Convert.ToInt32(Omgeving.Scalar("Select count(*) from BAccZendatixCSVImportActions")) == 1));
+                    Assert.True(await Tot(() => Omgeving.Scalar("Select ImportActionNumberRecords from BAccZendatixCSVImportActions where ImportActionFile = @p0", csv) != null));
                     frm.Close();
                 }, 120);
             }
@@ -238,15 +239,24 @@ namespace Tests
         }
 
         [Fact]
-        public void InlezenCSV_BestandNaarGetypeerdeTabel()
+        public void OudeCSV_BestandNaarGridEnGetypeerdeTabel()
         {
             Omgeving.Start();
             Ui.WisMeldingen();
             Omgeving.Exec("Create table if not exists BA001TestInlezen (Naam varchar(50) NOT NULL, Bedrag decimal(8,2) NOT NULL, Datum date NULL, Column_3 varchar(20) NULL)");
             string csv = Path.Combine(Map, "inlezen.csv");
             File.WriteAllText(csv, "\"Naam\",\"Bedrag\",\"Datum\"\r\n\"Jansen\",\"12.50\",\"2024-01-31\",\"extra\"\r\n\"de Vries\",\"7\",\"2024-02-01\"\r\n");
+            File.WriteAllText(Path.Combine(Map, "grid.csv"), "Naam;Plaats\r\nJansen;Ede\r\n");
             Ui.Run(async () =>
             {
+                FrmZendatixCSVImport grid = new FrmZendatixCSVImport();
+                grid.Show();
+                Formulier.Typ(grid, "tbFileName", Path.Combine(Map, "grid.csv"));
+                Formulier.Klik(grid, "knLoadData");
+                DataGridView dgv = Formulier.Zoek<DataGridView>(grid, "dgvImport");
+                Assert.True(await Tot(() => dgv.Columns.Contains("Plaats") && Convert.ToString(dgv.Rows[0].Cells["Plaats"].Value) == "Ede"));
+                grid.Close();
+
                 FrmZendatixInlezenCSV frm = new FrmZendatixInlezenCSV();
                 frm.Show();
                 Formulier.Typ(frm, "tbCSVBestand", csv);
@@ -264,7 +274,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AutoTekst_CodeUitFormulierWordtUitgevouwen()
+        public void AutoTekst_CodeUitFormulierWordtUitgevouwen_EnSnippetBewaard()
         {
             Omgeving.Start();
             Ui.BijDialoog = f =>
@@ -304,11 +314,16 @@ namespace Tests
                     Assert.True(await Tot(() => tbExpansion.Text == "Hoofdstraat 1 "));
                     tbExpansion.Text = "..nieuw tekst";
                     Assert.True(await Tot(() => tbExpansion.Text == "Nieuwe tekst tekst"));
-                    snippets.Close();
+                    Assert.False(Formulier.Zoek<TextBox>(snippets, "tbSnippetCode").ReadOnly);
+                    Formulier.Typ(snippets, "tbSnippetCode", "grt");
+                    Formulier.Typ(snippets, "tbSnippetExpansion", "Met vriendelijke groet");
+                    Formulier.Klik(snippets, "knBewaar");
+                    Assert.True(await Tot(() => snippets.IsDisposed || !snippets.Visible));
                 });
             }
             finally { Ui.BijDialoog = null; }
             Assert.Equal("Nieuwe tekst", Omgeving.Scalar("Select AutoTekst from BA001Autoteksten where AutoCode = '.nieuw'"));
+            Assert.Equal("Met vriendelijke groet", Omgeving.Scalar("Select SnippetExpansion from BA001SCRSnippets where SnippetCode = 'grt'"));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace RenteNix
 {
     public class FrmZendatixAutotextSnippets : FrmZendatixBasis
     {
-        public string pubSnippetCode;
+        public string pubSnippetCode = "";
         public string pubSnippetExpansion = "";
         private int pubFirstDisplayScrollingRowIndex = -1;
         private int RegelNummerGemarkeerd = -1;

@@ -9,6 +9,7 @@ namespace RenteNix
         public FrmZendatixTipSelect()
         {
             InitializeComponent();
+            this.Name = "FrmZendatixTipSelect";
         }
 
         protected async override Task VulDGVAsync()

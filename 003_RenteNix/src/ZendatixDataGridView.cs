@@ -462,7 +462,7 @@ namespace RenteNix
                 {
                     if (Columns[i].Width > 5)
                     {
-                        Columns[i].Width = 0;
+                        Columns[i].Visible = false; // een breedte onder MinimumWidth kan niet
                     }
                 }
                 else

@@ -339,7 +339,7 @@ namespace RenteNix
                 }
 
                 bool FormCheckBox = false;
-                if (dgvTabel.Rows[GroenTabel].Cells["TabelVeldType"].Value.ToString().ToLower() == "tiny")
+                if (dgvTabel.Rows[GroenTabel].Cells["TabelVeldType"].Value.ToString().ToLower().StartsWith("tiny"))
                 {
                     FormCheckBox = true;
                 }

@@ -117,7 +117,7 @@ namespace RenteNix
                           "  left outer join (Select * from " + Program.ApplicatiePrefix + "ccBevoegdheidCategorieVestiging where BevoegdheidVestigingNummer = " + Program.Vestiging.ToString() + ") as CategorieVestiging " +
                           " on Categorieen.CategorieNummer = CategorieVestiging.BevoegdheidCategorieNummer " +
                          " where Gebruikersnaam = '" + SqlTekst(priGebruiker) + "' " +
-                         " and if(isnull(BevoegdheidCategorieVestigingGranted), true, BevoegdheidCategorieVestigingGranted) <> false;";
+                         " and if(isnull(BevoegdheidCategorieVestigingGranted), Categorieen.CategorieVestiging, BevoegdheidCategorieVestigingGranted) <> false;";
             try
             {
                 priGebruikerBevoegdheden = await ZendatixMySql.dtAlgemeenAsync(strSQL, Program.ConnectString, "Terug", false);

@@ -157,7 +157,7 @@ namespace Tests
             Assert.Equal("select * from BA%nn%Administraties", Omgeving.Scalar("select ViewTekst from BAccViews where ViewNummer = 7"));
         }
 
-        [Fact(Skip = "issue 12: de logboekvlag wordt nog niet bewaard")]
+        [Fact]
         public void B15_LogboektabelAangevinktEnBewaard()
         {
             Omgeving.Start();

@@ -128,10 +128,11 @@ namespace RenteNix
 
 
 
-                        // The page is removed first and the chosen tab is selected afterwards, by
-                        // its key.
-                        tc1.TabPages.Remove(tc1.TabPages[NaamTabblad]);
+                        // The chosen tab is selected first, by its key, and the page is removed
+                        // afterwards: Mono fails when the selected page disappears.
+                        TabPage tpGesloten = tc1.TabPages[NaamTabblad];
                         tc1.SelectedTab = tc1.TabPages[NaamTabbladGekozen];
+                        tc1.TabPages.Remove(tpGesloten);
                         return;
                     }
 

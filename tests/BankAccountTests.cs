@@ -73,6 +73,12 @@ namespace Tests
                 .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns[kolom].Index, rij.Index) });
         }
 
+        /// <summary>Het veld verlaten, zoals met Tab</summary>
+        private static void Verlaat(Control frm, string naam)
+        {
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Formulier.Zoek<Control>(frm, naam), new object[] { EventArgs.Empty });
+        }
+
         private static void Administratie(string Rekening, int Jaar, int Bank)
         {
             Omgeving.Exec("Insert into BA001Administraties (AdministratieCode, AdministratieJaar, AdministratieDatumStart, AdministratieDatumEinde, AdministratieBankDefinitie) " +
@@ -249,7 +255,7 @@ namespace Tests
             });
         }
 
-        [Fact(Skip = "issue 8: een nieuwe gebruiker wordt via FrmTemplateGebruikerMaint nog niet bewaard")]
+        [Fact]
         public void A7_NieuweGebruiker_WachtwoordMD5_KanInloggen()
         {
             Omgeving.Start();
@@ -260,20 +266,28 @@ namespace Tests
                 await Ui.Wacht(2000);
                 Template.FrmTemplateGebruikerMaint maint = Open<Template.FrmTemplateGebruikerMaint>();
                 Formulier.Typ(maint, "tbGebruikersnaam", "nieuw");
+                Verlaat(maint, "tbGebruikersnaam");
                 Formulier.Typ(maint, "tbVolledigeNaam", "Nieuwe Gebruiker");
-                Formulier.Typ(maint, "tbInitialen", "NG");
-                Formulier.Typ(maint, "tbWachtwoord", "geheim");
+                Formulier.Typ(maint, "tbWachtwoordInvoer", "geheim1");
+                Verlaat(maint, "tbWachtwoordInvoer");
                 Formulier.Zoek<CheckBox>(maint, "cbActief").Checked = true;
                 Formulier.Klik(maint, "knZendatixBewaar");
-                await Ui.Wacht(2500);
+                for (int i = 0; i < 40 && !maint.IsDisposed; i++) await Ui.Wacht(500);
+                Assert.Equal(1L, Convert.ToInt64(Omgeving.Scalar("Select count(*) from BAccGebruikers where Gebruikersnaam = 'NIEUW' and Initialen = 'NIEUW' and Wachtwoord = md5('geheim1') and Actief = 1")));
+
+                KlikCel(Open<Template.FrmTemplateGebruikerSelect>(), "knBewerk", "Gebruikersnaam", "NIEUW");
+                await Ui.Wacht(2000);
+                maint = Open<Template.FrmTemplateGebruikerMaint>();
+                Assert.Equal("Nieuwe Gebruiker", Formulier.Zoek<Control>(maint, "tbVolledigeNaam").Text);
+                await Menu("Beheer", "Gebruikers");
+                Assert.Equal(1, Tabbladen().TabPages["Gebruiker"].Controls.OfType<Template.FrmTemplateGebruikerSelect>().Count());
             });
-            Assert.Equal(1L, Convert.ToInt64(Omgeving.Scalar("Select count(*) from BAccGebruikers where Gebruikersnaam = 'nieuw' and Wachtwoord = md5('geheim') and Actief = 1")));
 
             Ui.BijDialoog = f =>
             {
                 if (!(f is FrmWachtWoordInvoer)) return false;
                 Formulier.Typ(f, "tbGebruiker", "nieuw");
-                Formulier.Typ(f, "tbWachtwoord", "geheim");
+                Formulier.Typ(f, "tbWachtwoord", "geheim1");
                 Formulier.Klik(f, "knInloggen");
                 Ui.BijDialoog = g => { if (g is FrmWachtWoordInvoer) Formulier.Klik(g, "knAnnuleer"); return true; };
                 return true;
@@ -281,7 +295,7 @@ namespace Tests
             try
             {
                 Assert.True(Ui.Run(async () => { await Ui.Wacht(1); return clWachtwoordGebruiker.ToonWachtwoordformulier(); }));
-                Assert.Equal("nieuw", RenteNix.Program.Gebruiker);
+                Assert.Equal("NIEUW", RenteNix.Program.Gebruiker);
             }
             finally { Ui.BijDialoog = null; RenteNix.Program.Gebruiker = "beheer"; }
         }
@@ -304,7 +318,7 @@ namespace Tests
             Assert.DoesNotContain(Ui.Meldingen, m => m.Contains("exist") || m.Contains("Data too long"));
         }
 
-        [Fact(Skip = "issue 8: de test vindt het onderhoudsformulier van de vestiging nog niet op het tabblad")]
+        [Fact]
         public void A14_Vestiging_NieuwEnBewerkt_Bewaard()
         {
             Omgeving.Start();

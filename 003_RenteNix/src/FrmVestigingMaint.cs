@@ -38,7 +38,7 @@ namespace RenteNix
         protected virtual async void Sluiten()
         {
             this.Close();
-            await Formulieren.FormulierOpTabbladGesloten(this.Name, "Vestigingen");
+            await Formulieren.FormulierOpTabbladGesloten(this.Name, this.pubNaamTabblad);
 
         }
         private void knSluiten_Click(object sender, EventArgs e)

@@ -11,11 +11,5 @@ namespace BankAccount
         {
             Name = "FrmTemplateVestigingMaint";
         }
-
-        protected override async void Sluiten()
-        {
-            this.Close();
-            await Formulieren.FormulierOpTabbladGesloten(this.Name, this.pubNaamTabblad);
-        }
     }
 }

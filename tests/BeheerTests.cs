@@ -227,8 +227,6 @@ namespace Tests
             Omgeving.Start();
             // ZendatixMessageBoxNew bewaart hooguit een melding per 15 seconden: de vorige van deze run telt niet
             typeof(ZendatixMessageBoxNew).GetField("LastSavedUserMessage", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DateTime(2000, 1, 1));
-            string versie = RenteNix.Program.VersieNummer;
-            RenteNix.Program.VersieNummer = "1.0.0.0"; // Application.ProductVersion van BankAccount.exe, niet die van de testrunner
             Ui.BijDialoog = f =>
             {
                 if (!(f is FrmZendatixKalender)) return false;
@@ -255,7 +253,7 @@ namespace Tests
                     meldingen.Close();
                 });
             }
-            finally { Ui.BijDialoog = null; RenteNix.Program.VersieNummer = versie; }
+            finally { Ui.BijDialoog = null; }
         }
 
         [Fact]
@@ -286,6 +284,41 @@ namespace Tests
                     log.Close();
                 });
                 Assert.Equal(2L, Convert.ToInt64(Omgeving.Scalar("Select count(*) from BA001ZendatixLogDatatable where LogDatatableBron = 'B7'")));
+            }
+            finally { Ui.BijDialoog = null; }
+        }
+
+        [Fact]
+        public void B7_LogDatatable_BekijkGeeftDeTabelAlsHtml()
+        {
+            Omgeving.Start();
+            string html = null;
+            Ui.BijDialoog = f =>
+            {
+                if (!(f is IxteRen.FrmMarkDownPreview preview)) return false;
+                html = preview.wbPreview.DocumentText;
+                preview.Close();
+                return true;
+            };
+            try
+            {
+                Ui.Run(async () =>
+                {
+                    DataTable dt = new DataTable();
+                    dt.Columns.Add("BankNaam");
+                    dt.Rows.Add("Testbank");
+                    await clZendatixLogDatatable.LogDatatable("Bekijk", "Banken", "Select BankNaam from BAccBanken", dt);
+                    FrmZendatixLogDatatable lijst = new FrmZendatixLogDatatable();
+                    lijst.Show();
+                    await Ui.Wacht(1500);
+                    KlikCel(lijst, "knBekijk", "LogDatatableBron", "Bekijk");
+                    await Ui.Wacht(1000);
+                    lijst.Close();
+                });
+                // Mono heeft geen engine voor WebBrowser (DocumentText blijft leeg): de HTML die Bekijk maakt, staat in de log
+                Assert.NotNull(html);
+                string inhoud = Convert.ToString(Omgeving.Scalar("Select LogDatatableInhoud from BA001ZendatixLogDatatable where LogDatatableBron = 'Bekijk'"));
+                Assert.Matches("<table>.*<td>Testbank</td>", IxteRen.clIxteRen.MarkDownToHTML(inhoud).Replace("\n", ""));
             }
             finally { Ui.BijDialoog = null; }
         }

@@ -61,8 +61,6 @@ namespace RenteNix
                     {
                         ShowTextTemp = ShowTextTemp.Substring(0, 250);
                     }
-                    string VersieTemp = Program.VersieNummer ?? "";
-                    VersieTemp = VersieTemp.Length > 10 ? VersieTemp.Substring(0, 10) : VersieTemp; // veld ApplicationVersion is varchar(10)
 
                     //Deze string niet gebruiken, indien ccUserMessage actief is
                     if(Formulier=="n/a" | Formulier=="" | Formulier == "formulier")
@@ -70,7 +68,7 @@ namespace RenteNix
                         Formulier = "S_" + Program.pubLastActivatedForm;
                     }
 
-                    clAsync.FireAndForget(ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + "ccUserMessages (UserName, MessageDate, MessageComputer, MessageText, ApplicationVersion, UserMessageVestiging, Formulier) values ('" + MySqlConnector.MySqlHelper.EscapeString(Program.Gebruiker ?? "") + "'," + ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true) + ", '" + MySqlConnector.MySqlHelper.EscapeString(System.Environment.MachineName ?? "") + "', " + "'" + MySqlConnector.MySqlHelper.EscapeString(ShowTextTemp) + "', " + "'" + MySqlConnector.MySqlHelper.EscapeString(VersieTemp) + "', " + Program.Vestiging.ToString() + ", '" + MySqlConnector.MySqlHelper.EscapeString(Formulier ?? "") + "')", "", true, true));
+                    clAsync.FireAndForget(ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + "ccUserMessages (UserName, MessageDate, MessageComputer, MessageText, ApplicationVersion, UserMessageVestiging, Formulier) values ('" + MySqlConnector.MySqlHelper.EscapeString(Program.Gebruiker ?? "") + "'," + ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true) + ", '" + MySqlConnector.MySqlHelper.EscapeString(System.Environment.MachineName ?? "") + "', " + "'" + MySqlConnector.MySqlHelper.EscapeString(ShowTextTemp) + "', " + "'" + MySqlConnector.MySqlHelper.EscapeString(Program.VersieNummer ?? "") + "', " + Program.Vestiging.ToString() + ", '" + MySqlConnector.MySqlHelper.EscapeString(Formulier ?? "") + "')", "", true, true));
                 }
             }
 

@@ -24,6 +24,8 @@ namespace Tests.Helpers
             RenteNix.Program.ApplicatiePrefix = "BA";
             RenteNix.Program.ConnectString = ConnectString;
             Ui.Run(() => BankAccount.clTemplateUtils.SetProgramVariables(1, "beheer"));
+            // Application.ProductVersion is hier die van de testrunner: neem die van het programma
+            RenteNix.Program.VersieNummer = System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(BankAccount.Program).Assembly.Location).ProductVersion;
             RenteNix.Program.ZendatixMedewerker = ZendatixMedewerker;
         }
 

@@ -11,11 +11,10 @@ namespace BankAccount
     /// </summary>
     public class FrmBAStamBankenSelect : FrmBABasisSelect
     {
-        private System.ComponentModel.IContainer components;
-
         public FrmBAStamBankenSelect()
         {
-            InitializeComponent();
+            Name = "FrmBAStamBankenSelect";
+            Text = "Banken";
             gbActief.Visible = false;
             tbFormulierNaam.Text = "Banken";
         }
@@ -52,39 +51,5 @@ namespace BankAccount
             pubVerversDGVonActivated = true;
             await Formulieren.FormulierOpTabblad(new FrmBAStamBankenMaint() { pubBankID = BankID }, pubNaamTabblad);
         }
-
-        #region Component Designer generated code
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            ((System.ComponentModel.ISupportInitialize)(this.dtData)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this._bindingSource)).BeginInit();
-            this.gbActief.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // FrmBAStamBankenSelect
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 450);
-            this.Name = "FrmBAStamBankenSelect";
-            this.Text = "Banken";
-            ((System.ComponentModel.ISupportInitialize)(this.dtData)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this._bindingSource)).EndInit();
-            this.gbActief.ResumeLayout(false);
-            this.gbActief.PerformLayout();
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-        #endregion
     }
 }

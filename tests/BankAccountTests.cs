@@ -319,6 +319,94 @@ namespace Tests
         }
 
         [Fact]
+        public void A10_CodeGeneratieLog_LaatsteGeneratiePerTabel()
+        {
+            Omgeving.Start();
+            Omgeving.Exec("Insert into BAccCodeGeneratieLog (CodeGeneratieTabel, CodeGeneratieLogComputer, CodeGeneratieLogGebruiker, CodeGeneratieLogDatum) " +
+                          "values ('BAccBanken', '', 'beheer', '2026-01-02'), ('BAccBanken', '', 'beheer', '2026-03-04')");
+            Ui.Run(async () =>
+            {
+                await Menu("Applicatie", "CodeGeneratieLog");
+                FrmZendatixCodeGeneratieLogSelect log = Open<FrmZendatixCodeGeneratieLogSelect>();
+                DataGridViewRow rij = Formulier.Zoek<DataGridView>(log, "dgvSelect").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["CodeGeneratieTabel"].Value) == "BAccBanken");
+                Assert.Equal(new DateTime(2026, 3, 4), Convert.ToDateTime(rij.Cells["Datum"].Value));
+                log.Close();
+            });
+        }
+
+        [Fact]
+        public void A11_MySQL_CommandoUitgevoerd_ConnectionsGetoond()
+        {
+            Omgeving.Start();
+            bool gestuurd = false;
+            List<string> status = null;
+            Ui.BijDialoog = f =>
+            {
+                if (f is FrmZendatixMySQL && !gestuurd)
+                {
+                    gestuurd = true;
+                    Formulier.Typ(f, "tbPassword", "bankaccount");
+                    Formulier.Typ(f, "tbCommand", "Insert into BAccBanken (BankID, BankNaam) values (11, 'Via MySQL')");
+                    Formulier.Klik(f, "knHetzner");
+                }
+                else if (f is FrmZendatixMySQLConnections && status == null)
+                {
+                    List<string> rijen = Formulier.Zoek<DataGridView>(f, "dgvSelect").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToList();
+                    if (rijen.Count == 0) return true; // nog aan het laden
+                    status = rijen;
+                    Formulier.Klik(f, "knZendatixNieuw"); // Flush
+                }
+                else f.Close();
+                return true;
+            };
+            try
+            {
+                Ui.WisMeldingen();
+                Ui.Run(async () =>
+                {
+                    await Menu("Applicatie", "MySQL", "MySQL Commandos");
+                    await Menu("Applicatie", "MySQL", "MySQL Connections");
+                });
+            }
+            finally { Ui.BijDialoog = null; }
+            Assert.Equal("Via MySQL", Omgeving.Scalar("Select BankNaam from BAccBanken where BankID = 11"));
+            Assert.Contains("Threads_connected", status);
+            Assert.Empty(Ui.Meldingen);
+        }
+
+        [Fact]
+        public void A12_VerversStamtabellen_LaadtDeAdministratiesOpnieuw()
+        {
+            Omgeving.Start();
+            Ui.Run(async () =>
+            {
+                int voor = (await BankAccount.DataLayer.Administraties.Administraties.pubdtAdministraties(false)).Rows.Count;
+                Administratie("NL12VERV0000000001", 2026, 0);
+                Assert.Equal(voor, (await BankAccount.DataLayer.Administraties.Administraties.pubdtAdministraties(false)).Rows.Count);
+                await Menu("Help", "Ververs stamtabellen");
+                Assert.Equal(voor + 1, (await BankAccount.DataLayer.Administraties.Administraties.pubdtAdministraties(false)).Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void A13_Spraakherkenning_TekstInHetVak()
+        {
+            Omgeving.Start();
+            Stubs.SpeechService.Voorbeelden.Enqueue("Boodschappen bij de bakker");
+            string tekst = null;
+            Ui.BijDialoog = f =>
+            {
+                if (!(f is FrmZendatixSpeechToText)) return false;
+                if (tekst == null) { tekst = ""; Formulier.Klik(f, "knMicrofoon"); }
+                else if (Formulier.Zoek<Control>(f, "tbInput").Text != "") { tekst = Formulier.Zoek<Control>(f, "tbInput").Text; f.Close(); }
+                return true;
+            };
+            try { Ui.Run(() => Menu("Help", "Systeeminformatie", "Spraakherkenning")); }
+            finally { Ui.BijDialoog = null; }
+            Assert.Equal("Boodschappen bij de bakker", tekst);
+        }
+
+        [Fact]
         public void A14_Vestiging_NieuwEnBewerkt_Bewaard()
         {
             Omgeving.Start();
@@ -345,6 +433,29 @@ namespace Tests
                 await Ui.Wacht(1500);
             });
             Assert.Equal("Filiaal West", Omgeving.Scalar("Select VestigingNaam from BAccVestigingen where VestigingNummer = 2"));
+        }
+    }
+
+    /// <summary>
+    /// Bestand › Afsluiten (A2), in een eigen klasse en dus een eigen proces: Application.Exit beeindigt de UI-thread
+    /// </summary>
+    public class AfsluitenTests
+    {
+        [Fact]
+        public void A2_Afsluiten_SluitHetProgramma()
+        {
+            Omgeving.Start();
+            frmContainer container = null;
+            Ui.Run(async () =>
+            {
+                container = new frmContainer();
+                container.Show();
+                await Ui.Wacht(1000);
+                ToolStripMenuItem bestand = container.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Bestand");
+                bestand.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Afsluiten").PerformClick();
+            });
+            Assert.True(container.IsDisposed);
+            Assert.Empty(Application.OpenForms.OfType<frmContainer>());
         }
     }
 }

@@ -340,6 +340,7 @@ namespace Tests
             Omgeving.Start();
             bool gestuurd = false;
             List<string> status = null;
+            object voorFlush = null;
             Ui.BijDialoog = f =>
             {
                 if (f is FrmZendatixMySQL && !gestuurd)
@@ -354,8 +355,10 @@ namespace Tests
                     List<string> rijen = Formulier.Zoek<DataGridView>(f, "dgvSelect").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToList();
                     if (rijen.Count == 0) return true; // nog aan het laden
                     status = rijen;
+                    voorFlush = Formulier.Zoek<DataGridView>(f, "dgvSelect").DataSource;
                     Formulier.Klik(f, "knZendatixNieuw"); // Flush
                 }
+                else if (f is FrmZendatixMySQLConnections && Formulier.Zoek<DataGridView>(f, "dgvSelect").DataSource == voorFlush) return true; // Flush ververst de lijst
                 else f.Close();
                 return true;
             };

@@ -142,7 +142,7 @@ namespace Tests
                 Ui.WisMeldingen();
                 Ui.Run(async () =>
                 {
-                    BankAccount.DataLayer.Mutaties.Mutaties.vulMutatiesInlees(await BankAccount.DataLayer.Rekeningen.Rekeningen.dtRekeningen(true));
+                    await Menu("Import");
                     for (int i = 0; i < 40 && !Ui.LaatsteMelding().Contains("ingelezen"); i++) await Ui.Wacht(250);
                 });
             }

@@ -142,6 +142,7 @@ namespace Tests
                 Ui.WisMeldingen();
                 Ui.Run(async () =>
                 {
+                    await Menu("Help", "Ververs stamtabellen"); // de administratie staat buiten het programma om in de database
                     await Menu("Import");
                     for (int i = 0; i < 40 && !Ui.LaatsteMelding().Contains("ingelezen"); i++) await Ui.Wacht(250);
                 });

@@ -15,10 +15,10 @@ for k in "${KLASSEN[@]}"; do
   OUT=$(mktemp)
   bash scripts/database.sh "$DB" --fresh
   # the runner can stay alive after its summary (threads the program started): end it then
-  timeout 900 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -noappdomain -class "Tests.$k" > "$OUT" 2>&1 &
+  timeout 900 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" "$PWD/tests/bin/Debug/Tests.dll" -noshadow -noappdomain -class "Tests.$k" > "$OUT" 2>&1 &
   pid=$!
   while kill -0 $pid 2>/dev/null; do
-    if grep -qE "Total: [0-9]+, Errors" "$OUT"; then sleep 2; pkill -f "^mono .*Tests.dll -noshadow -noappdomain -class Tests.$k\$"; fi
+    if grep -qE "Total: [0-9]+, Errors" "$OUT"; then sleep 2; pkill -f "^mono .*$PWD/tests/bin/Debug/Tests.dll -noshadow -noappdomain -class Tests.$k\$"; fi
     sleep 1
   done
   grep -v -e "Gtk-WARNING" -e "Using the fallback 'C' locale" "$OUT"

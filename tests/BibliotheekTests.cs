@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -298,12 +299,28 @@ namespace Tests
         }
 
         [Fact]
-        public void ZendatixReport_DruktEenPaginaAf()
+        public void ZendatixReport_DruktKoppenEnWaardenAfOpPaginas()
         {
-            bool gelukt = false;
-            string pdf = NieuwePdf(() => gelukt = new ZendatixReport().Afdrukken());
-            Assert.True(gelukt);
-            Assert.True(new FileInfo(pdf).Length > 0);
+            ZendatixReport rapport = new ZendatixReport();
+            rapport.Kolommen[0] = new ZendatixReport.Kolom { KolomHeader = "Naam", VeldNaam = "Naam", KolomBreedte = 250, KolomAlignment = "L" };
+            rapport.Kolommen[1] = new ZendatixReport.Kolom { KolomHeader = "Bedrag", VeldNaam = "Bedrag", KolomBreedte = 150, AantalDecimalen = 2, KolomAlignment = "R" };
+            rapport.dtReportLines.Columns.Add("Naam");
+            rapport.dtReportLines.Columns.Add("Bedrag", typeof(double));
+            rapport.dtReportLines.Rows.Add("Jansen", 12.5);
+            rapport.dtReportLines.Rows.Add("Pietersen", 3.0);
+            string tekst = PdfTekst(NieuwePdf(() => Assert.True(rapport.Afdrukken())));
+            foreach (string verwacht in new[] { "Naam", "Bedrag", "Jansen", 12.5.ToString("F2"), "Pietersen", 3.0.ToString("F2") })
+                Assert.Contains(verwacht, tekst);
+            for (int i = 0; i < 120; i++) rapport.dtReportLines.Rows.Add("Regel " + i, i);
+            Assert.True(PdfTekst(NieuwePdf(() => rapport.Afdrukken())).Split('\f').Length > 2, "één pagina");
+        }
+
+        private static string PdfTekst(string pdf)
+        {
+            Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string tekst = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return tekst;
         }
     }
 }

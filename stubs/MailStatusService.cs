@@ -1,6 +1,6 @@
 // Stands in for the SMTP2GO delivery-status web service (its email-events search) that
 // RenteNix.clSMTP2GO.RetourStatus asks. It keeps, for this process, each mail that
-// clSMTP2GO.VerstuurEmail registers after the SMTP server accepted it, and answers from those.
+// RenteNix.EMail.Verstuur registers after the SMTP server accepted it (when offered, when accepted), and answers from those.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -236,5 +236,38 @@ namespace Tests
             Assert.StartsWith("nieuwe notitie (BH ", tekst);
             Assert.Contains(") |oude notitie", tekst);
         }
+
+        [Fact]
+        public void B17_TweetEnFoutmelding_StaanMetHunStatusInEmailStatus()
+        {
+            Omgeving.Start();
+            string kenmerk = Guid.NewGuid().ToString("N");
+            Ui.Run(async () =>
+            {
+                FrmZendatixTweetyMail tweet = new FrmZendatixTweetyMail { NaamTweetyTabel = Program.ApplicatiePrefix + "ccTweets", ConnectString = Program.ConnectString };
+                tweet.Show();
+                Formulier.Typ(tweet, "tbTweet", "Tweet " + kenmerk + " voor de status");
+                Formulier.Klik(tweet, "knVerstuur");
+                Assert.True(await WachtOp(() => tweet.IsDisposed), "tweet " + Ui.LaatsteMelding());
+                FrmZendatixEmailFoutmelding fout = new FrmZendatixEmailFoutmelding();
+                fout.Show();
+                Formulier.Typ(fout, "tbToelichting", kenmerk);
+                Formulier.Klik(fout, "knVerstuur");
+                Assert.True(await WachtOp(() => fout.IsDisposed), "fout " + Ui.LaatsteMelding());
+
+                FrmZendatixEmailStatus status = new FrmZendatixEmailStatus();
+                status.Show();
+                foreach (string adres in new[] { "tweet@tweetymail.com", "foutmeldingen@support.example" })
+                {
+                    Formulier.Typ(status, "tbEmailAdres", adres);
+                    Formulier.Klik(status, "knVervers");
+                    DataRow[] mail = null;
+                    Assert.True(await WachtOp(() => (mail = Lijst(status)?.Select("EmailOnderwerp like '%" + kenmerk + "%' or EmailBericht like '%" + kenmerk + "%'"))?.Length == 1), adres);
+                    Assert.StartsWith("250 ", mail[0]["SMTPStatus"].ToString());
+                    Assert.False(mail[0].IsNull("Verzonden") || mail[0].IsNull("Ontvangst"));
+                }
+                status.Close();
+            });
+        }
     }
 }

@@ -1,10 +1,12 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using MySqlConnector;
 
 namespace RenteNix
 {
@@ -43,6 +45,38 @@ namespace RenteNix
             bericht.Body = Inhoud;
             return bericht;
         }
+
+        /// <summary>
+        /// Verstuurt het bericht, meldt het onder een id aan bij de afleverstatus-dienst (aangeboden en geaccepteerd)
+        /// en bewaart het met dat id als EmailSMTPID in ZendatixEmailVerzonden en ZendatixEmailVerzondenAan (getoond door FrmZendatixEmailStatus)
+        /// </summary>
+        internal static void Verstuur(SmtpClient smtp, MailMessage bericht, string Gebruiker)
+        {
+            DateTime aangeboden = DateTime.UtcNow;
+            smtp.Send(bericht);
+            string EmailID = Guid.NewGuid().ToString("N");
+            long EmailNummer = clZendatixMySqlParameters.RunSQL("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "ZendatixEmailVerzonden " +
+                "(EmailBericht, Emailcomputer, EmailGebruiker, EmailDatum, EmailOnderwerp, EmailVan, EmailStatus, EmailSMTPID) " +
+                "values (@Bericht, @Computer, @Gebruiker, @Datum, @Onderwerp, @Van, -1, @SMTPID)",
+                new MySqlParameter("@Bericht", bericht.Body ?? ""),
+                new MySqlParameter("@Computer", Environment.MachineName),
+                new MySqlParameter("@Gebruiker", Gebruiker ?? ""),
+                new MySqlParameter("@Datum", DateTime.Now),
+                new MySqlParameter("@Onderwerp", bericht.Subject ?? ""),
+                new MySqlParameter("@Van", bericht.From.Address),
+                new MySqlParameter("@SMTPID", EmailID));
+            foreach (var aan in bericht.To.Select(a => new { a.Address, Type = "To" }).Concat(bericht.CC.Select(a => new { a.Address, Type = "CC" })))
+            {
+                Stubs.MailStatusService.Registreer(EmailID, aan.Address, aangeboden, null);
+                Stubs.MailStatusService.Registreer(EmailID, aan.Address, DateTime.UtcNow, "250 accepted by " + smtp.Host);
+                clZendatixMySqlParameters.RunSQL("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "ZendatixEmailVerzondenAan " +
+                    "(EmailNummerFKAan, EmailAanAdres, EmailAanType, EmailAanSMTPID) values (@EmailNummer, @Adres, @Type, @SMTPID)",
+                    new MySqlParameter("@EmailNummer", EmailNummer),
+                    new MySqlParameter("@Adres", aan.Address),
+                    new MySqlParameter("@Type", aan.Type),
+                    new MySqlParameter("@SMTPID", EmailID));
+            }
+        }
         #endregion
 
         /// <summary>
@@ -56,7 +90,7 @@ namespace RenteNix
                 using (SmtpClient smtp = MaakSmtpClient())
                 using (MailMessage bericht = MaakBericht(AfzenderZendatix, AdresZendatix, Onderwerp, Inhoud))
                 {
-                    smtp.Send(bericht);
+                    Verstuur(smtp, bericht, Program.Gebruiker);
                 }
             }
             catch { }
@@ -69,7 +103,7 @@ namespace RenteNix
                 using (SmtpClient smtp = MaakSmtpClient(SmtpServer, Gebruiker, Wachtwoord))
                 using (MailMessage bericht = MaakBericht(Van, Aan, Onderwerp, Inhoud))
                 {
-                    await smtp.SendMailAsync(bericht);
+                    await Task.Run(() => Verstuur(smtp, bericht, Program.Gebruiker));
                 }
             }
             catch (Exception ex)
@@ -99,7 +133,7 @@ namespace RenteNix
                 using (MailMessage bericht = EMail.MaakBericht(pubAfzender, pubGeadresseerde, pubOnderwerp, pubInhoud))
                 {
                     if (CC != "") { bericht.CC.Add(CC); }
-                    await smtp.SendMailAsync(bericht);
+                    await Task.Run(() => EMail.Verstuur(smtp, bericht, Gebruiker));
                 }
                 return true;
             }

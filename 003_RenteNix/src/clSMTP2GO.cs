@@ -48,7 +48,6 @@ namespace RenteNix
         {
             try
             {
-                string SmtpServer;
                 using (SmtpClient smtp = EMail.MaakSmtpClient())
                 using (MailMessage bericht = new MailMessage())
                 {
@@ -56,13 +55,7 @@ namespace RenteNix
                     foreach (string aan in pubEmailTo) { bericht.To.Add(aan); }
                     bericht.Subject = pubEmailSubject;
                     bericht.Body = pubEmailBody;
-                    smtp.Send(bericht);
-                    SmtpServer = smtp.Host;
-                }
-                string EmailID = Guid.NewGuid().ToString("N");
-                foreach (string aan in pubEmailTo)
-                {
-                    Stubs.MailStatusService.Registreer(EmailID, aan, DateTime.UtcNow, "250 accepted by " + SmtpServer);
+                    EMail.Verstuur(smtp, bericht, Program.Gebruiker);
                 }
                 prvFoutmelding = "";
                 return true;

@@ -438,6 +438,20 @@ namespace Tests
             });
             Assert.Equal("Filiaal West", Omgeving.Scalar("Select VestigingNaam from BAccVestigingen where VestigingNummer = 2"));
         }
+
+        [Fact]
+        public void B5_SysteemTabelStandaard_UitHetApplicatieMenu_ToontDeStandaardwaardes()
+        {
+            Omgeving.Start();
+            Omgeving.Exec("Insert into BAccSysteemTabel (VolgNummer, Omschrijving, sWaarde, nWaarde) values (91, 'Alleen een teller', '', 7)");
+            Ui.Run(async () =>
+            {
+                await Menu("Applicatie", "Zendatix", "Systeem", "SysteemTabel standaard");
+                DataGridView dgv = Formulier.Zoek<DataGridView>(Open<FrmSysteemTabelStandaard>(), "dgvSelect");
+                Assert.Equal(Omgeving.Query("Select Omschrijving from BAccSysteemTabelStandaard order by VolgNummer").Rows.Cast<System.Data.DataRow>().Select(r => r[0]),
+                    dgv.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Omschrijving"].Value));
+            });
+        }
     }
 
     /// <summary>

@@ -22,7 +22,6 @@ namespace RenteNix
             Dialoog(tsmTabellen, "Tabellen verwijderen", () => new FrmDropTables());
             Dialoog(tsmTabellen, "Logboektabellen", () => new FrmMaakLogboekTabellen(Program.ConnectString, Program.pubNaamTabelVeldenTabel, Program.ApplicatiePrefix, Program.AantalCijfersClientTabel, Program.ApplicatiePrefix + "ccLogboekTabellen"));
             Tabblad(tsmTabellen, "Documentatie tabellen", () => new FrmDocumentatieTabellen(Program.pubNaamTabelVeldenTabel, Program.ConnectString, Program.Applicatie, ""));
-            Dialoog(tsmTabellen, "DataLayer verschillen", () => new DataLayer.FrmZendatixDataLayerDifferences());
             Tabblad(tsmTabellen, "SafeNameSpace", () => new FrmZendatixSafeProjectName());
             Tabblad(tsmTabellen, "Views", () => new FrmZendatixViewSelect { ConnectString = Program.ConnectString, ViewTabelNaam = Program.ApplicatiePrefix + "ccViews", ApplicatieCode = Program.ApplicatiePrefix });
 
@@ -32,7 +31,7 @@ namespace RenteNix
             Tabblad(tsmBevoegdheden, "Categorie per vestiging", () => new FrmZendatixBevoegdheidCategorieVestiging());
 
             ToolStripMenuItem tsmSysteem = Groep(tsmZendatix, "Systeem");
-            Tabblad(tsmSysteem, "SysteemTabel standaard", () => new FrmSysteemTabelStandaard());
+            Tabblad(tsmSysteem, "SysteemTabel standaard", () => new FrmSysteemTabelStandaard(Program.ConnectString, Program.ApplicatiePrefix + "ccSysteemTabelStandaard", ""));
             Tabblad(tsmSysteem, "SysteemTabel waardes", () => new FrmSysteemTabelWaardes());
             Tabblad(tsmSysteem, "Gebruikersmeldingen", () => new FrmZendatixUserMessages());
             Tabblad(tsmSysteem, "Log SQL", () => new ZendatixLogSQL());
@@ -48,7 +47,6 @@ namespace RenteNix
             ToolStripMenuItem tsmCSV = Groep(tsmZendatix, "CSV");
             Tabblad(tsmCSV, "Import CSV", () => new frmZendatixImportCSV2020());
             Tabblad(tsmCSV, "Import tabellen", () => new CSV2020.frmZendatixImportCSVTablesSelect());
-            Dialoog(tsmCSV, "Import CSV (mapping)", () => new FrmZendatixImportCSV());
             Dialoog(tsmCSV, "Inlezen CSV", () => new FrmZendatixInlezenCSV());
             Dialoog(tsmCSV, "CSV naar tabel", () => new FrmZendatixCSVImport());
 
@@ -61,16 +59,11 @@ namespace RenteNix
 
             ToolStripMenuItem tsmGrid = Groep(tsmZendatix, "Grids");
             Dialoog(tsmGrid, "Open formulier", () => new FrmZendatixOpenForm());
-            Tabblad(tsmGrid, "DGV analyse", () => new FrmZendatixDGVAnalyse());
             Dialoog(tsmGrid, "Test DGV", () => new FrmZendatixTestDGV());
-            Tabblad(tsmGrid, "Documentatie DGV", () => new FrmZendatixDocumentatieDGV());
-            Dialoog(tsmGrid, "Kolombreedtes", () => new FrmKolombreedte(false, Program.ApplicatiePrefix + "ccDGVKolomBreedte", Program.ConnectString));
-            Dialoog(tsmGrid, "Datagridview", () => new ZendatixFrmDatagridView());
 
             ToolStripMenuItem tsmMail = Groep(tsmZendatix, "Mail");
             Tabblad(tsmMail, "Datatables mailen", () => new FrmZendatixMailDataTableToZendatix());
             Dialoog(tsmMail, "Email status", () => new FrmZendatixEmailStatus());
-            Tabblad(tsmMail, "Email standaard", () => new FrmZendatixEmailDefaultMaint2018());
             Tabblad(tsmMail, "Tweety", () => new FrmZendatixTweetySelect { NaamTweetyTabel = Program.ApplicatiePrefix + "ccTweets", ConnectString = Program.ConnectString });
             Dialoog(tsmMail, "Tweet versturen", () => new FrmZendatixTweetyMail { NaamTweetyTabel = Program.ApplicatiePrefix + "ccTweets", ConnectString = Program.ConnectString });
             Dialoog(tsmMail, "Foutmelding", () => new FrmZendatixFoutmelding());
@@ -89,7 +82,6 @@ namespace RenteNix
             Dialoog(tsmBeveiliging, "Two factor QR", () => new frmZendatixTwoFactorQR { pubSecret = GeheimGebruiker(), pubGebruikersNaam = Program.Gebruiker });
             Dialoog(tsmBeveiliging, "Webcam", () => new FrmZendatixWebcam());
             Dialoog(tsmBeveiliging, "Certificaten", () => new FrmZendatixSysteemCertificaatSelect());
-            Dialoog(tsmBeveiliging, "Aantekening", () => new FrmZendatixAantekening());
         }
 
         /// <summary>

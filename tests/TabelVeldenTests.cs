@@ -128,5 +128,76 @@ namespace Tests
             Assert.Equal("1 1 0 0", string.Join(" ", new[] { "FormKeyVeld", "FormKeyVeldInt", "FrmMcb", "FormDouble" }.Select(k => sleutel.Rows[0][k].ToString())));
             Assert.Equal("1", Omgeving.Scalar("Select FrmEncrypted from BAccFormulierVelden where FormVeldFormulier = 'FrmBATestKlantMaint' and FormVeldFormVeld = 'tb1'").ToString());
         }
+
+        /// <summary>Kies een tabel in TabelVelden en verlaat de keuzelijst, zoals de gebruiker dat doet</summary>
+        private static void KiesTabel(Form frm, string tabel)
+        {
+            Control mcb = frm.Controls["mcbTabellen"];
+            ((ComboBox)mcb).SelectedValue = tabel;
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mcb, new object[] { System.EventArgs.Empty });
+        }
+
+        [Fact]
+        public void B1_RecordInsert_VoegtTweeRecordsInInClienttabel()
+        {
+            Omgeving.Start();
+            Omgeving.Exec("Create table BA001Proefje (ProefjeID int not null auto_increment primary key, ProefjeNaam varchar(40) not null, ProefjeActief tinyint not null default 0)");
+            Omgeving.Exec("Insert into BAccTabelVelden (TabelNaam, TabelVeldNaam, ClientTabel, TabelVeldType, TabelVeldLengte, TabelVeldNullable, TabelVeldPrimary, TabelVeldIndex, Auto_Increment) values " +
+                          "('Proefje', 'ProefjeID', 1, 'int', 0, 0, 1, 0, 1), ('Proefje', 'ProefjeNaam', 1, 'varchar', 40, 0, 0, 0, 0), ('Proefje', 'ProefjeActief', 1, 'tinyint', 0, 0, 0, 0, 0)");
+            Dialogen(new Dictionary<string, string>(), new Dictionary<string, System.Action<Form>>
+            {
+                { "FrmZendatixRecordInsert", f =>
+                    {
+                        Formulier.Typ(f, "tbProefjeNaam", "Eerste");
+                        Formulier.Zoek<Button>(f, "knInvoegen").PerformClick();
+                        Formulier.Typ(f, "tbProefjeNaam", "Tweede");
+                        Formulier.Zoek<CheckBox>(f, "cbProefjeActief").Checked = true;
+                        Formulier.Zoek<Button>(f, "knInvoegen").PerformClick();
+                        f.Close();
+                    } },
+            });
+            try
+            {
+                Ui.Run(async () =>
+                {
+                    ZendatixTabelVelden frm = new ZendatixTabelVelden();
+                    frm.Show();
+                    await Ui.Wacht(2000);
+                    KiesTabel(frm, "Proefje");
+                    await Ui.Wacht(1500);
+                    Formulier.Klik(frm, "knRecordInsert");
+                    await Ui.Wacht(3000);
+                    frm.Close();
+                });
+            }
+            finally { Ui.BijDialoog = null; }
+
+            DataTable rijen = Omgeving.Query("Select ProefjeNaam, ProefjeActief from BA001Proefje order by ProefjeID");
+            Assert.Equal("Eerste 0, Tweede 1", string.Join(", ", rijen.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1])));
+        }
+
+        [Fact]
+        public void B1_Bewaar_WeigertNieuweRegelZonderVeldnaam()
+        {
+            Omgeving.Start();
+            object voor = Omgeving.Scalar("Select count(*) from BAccTabelVelden");
+            Ui.WisMeldingen();
+            Ui.Run(async () =>
+            {
+                ZendatixTabelVelden frm = new ZendatixTabelVelden();
+                frm.Show();
+                await Ui.Wacht(2000);
+                KiesTabel(frm, "BAccTabelVelden");
+                await Ui.Wacht(1500);
+                Formulier.Zoek<Button>(frm, "knNieuwRegel").PerformClick();
+                DataGridView dgv = Formulier.Zoek<DataGridView>(frm, "DgvTabelVelden");
+                dgv.Rows[dgv.Rows.Count - 1].Cells["TabelNaam"].Value = "BAccTabelVelden";
+                Formulier.Klik(frm, "KnBewaar");
+                await Ui.Wacht(2000);
+                frm.Close();
+            });
+            Assert.Contains("U heeft geen TabelVeldNaam ingevoerd", Ui.Meldingen);
+            Assert.Equal(voor, Omgeving.Scalar("Select count(*) from BAccTabelVelden"));
+        }
     }
 }

@@ -17,6 +17,7 @@ namespace RenteNix
         {
             this.zendatixLabel1 = new ZendatixLabel();
             this.tbTabel = new ZendatixTextBox();
+            this.knInvoegen = new ZendatixButton();
             this.SuspendLayout();
             // 
             // zendatixLabel1
@@ -54,11 +55,29 @@ namespace RenteNix
             this.tbTabel.TabIndex = 1;
             this.tbTabel.TextOld = null;
             // 
+            // knInvoegen
+            // 
+            this.knInvoegen.ContextHelpID = "FrmZendatixRecordInsert.knInvoegen";
+            this.knInvoegen.Location = new System.Drawing.Point(510, 36);
+            this.knInvoegen.Name = "knInvoegen";
+            this.knInvoegen.pubBijbehorendeTextBox = null;
+            this.knInvoegen.ZendatixTextDUT = null;
+            this.knInvoegen.ZendatixTextENG = null;
+            this.knInvoegen.ZendatixTextGER = null;
+            this.knInvoegen.ZendatixToolTipENG = null;
+            this.knInvoegen.ZendatixVeld = false;
+            this.knInvoegen.Size = new System.Drawing.Size(100, 28);
+            this.knInvoegen.TabIndex = 2;
+            this.knInvoegen.Text = "Invoegen";
+            this.knInvoegen.UseVisualStyleBackColor = true;
+            this.knInvoegen.Click += new System.EventHandler(this.knInvoegen_Click);
+            // 
             // FrmZendatixRecordInsert
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Controls.Add(this.knInvoegen);
             this.Controls.Add(this.tbTabel);
             this.Controls.Add(this.zendatixLabel1);
             this.Name = "FrmZendatixRecordInsert";
@@ -71,5 +90,6 @@ namespace RenteNix
 
         private ZendatixLabel zendatixLabel1;
         private ZendatixTextBox tbTabel;
+        private ZendatixButton knInvoegen;
     }
 }

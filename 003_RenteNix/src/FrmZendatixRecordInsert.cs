@@ -1,5 +1,8 @@
 using Edneeis.Controls;
+using MySqlConnector;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace RenteNix
@@ -9,6 +12,9 @@ namespace RenteNix
 
         MultiColumnComboBox mcbTabellen = new MultiColumnComboBox();
         public string TabelNaam = "";
+        // De gekozen tabel (met vestiging bij een clienttabel) en zijn velden, voor knInvoegen
+        private string InvoegTabel = "";
+        private System.Data.DataTable dtVelden;
         public FrmZendatixRecordInsert()
         {
             InitializeComponent();
@@ -54,6 +60,8 @@ namespace RenteNix
 
 
             System.Data.DataTable dt = ZendatixMySql.dtAlgemeen("describe `" + tabel.Replace("`", "``") + "`", "", "", true);
+            InvoegTabel = tabel;
+            dtVelden = dt;
 
             int leftPositionLabels = 40;
             int leftPositionDescription = leftPositionLabels + 260;
@@ -124,6 +132,42 @@ namespace RenteNix
             }
 
 
+        }
+
+        /// <summary>
+        /// Voegt één record in de gekozen tabel in met de waarden van de tb- en cb-velden; een leeg auto_increment veld wordt weggelaten, een leeg veld wordt NULL
+        /// </summary>
+        private async void knInvoegen_Click(object sender, System.EventArgs e)
+        {
+            if (dtVelden == null)
+            {
+                ZendatixMessageBoxNew.Show("Kies eerst een tabel, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
+                return;
+            }
+            List<string> velden = new List<string>();
+            List<MySqlParameter> parameters = new List<MySqlParameter>();
+            foreach (System.Data.DataRow veld in dtVelden.Rows)
+            {
+                string fieldName = veld["Field"].ToString();
+                object waarde;
+                if (this.Controls["cb" + fieldName] is CheckBox cb)
+                {
+                    waarde = cb.Checked ? 1 : 0;
+                }
+                else
+                {
+                    string tekst = this.Controls["tb" + fieldName].Text;
+                    if (tekst == "" && veld["Extra"].ToString().Contains("auto_increment")) continue;
+                    waarde = tekst == "" ? (object)System.DBNull.Value : tekst;
+                }
+                velden.Add("`" + fieldName.Replace("`", "``") + "`");
+                parameters.Add(new MySqlParameter("@Veld" + parameters.Count, waarde));
+            }
+            if (await clZendatixMySqlParameters.RunSQLAsync("Insert into `" + InvoegTabel.Replace("`", "``") + "` (" + string.Join(", ", velden) + ") values (" +
+                string.Join(", ", parameters.Select(p => p.ParameterName)) + ")", parameters.ToArray()) != -1)
+            {
+                ZendatixMessageBoxNew.Show("Record ingevoegd in " + InvoegTabel, "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
+            }
         }
 
     }

@@ -177,7 +177,7 @@ namespace RenteNix
         private async void KnBewaar_Click(object sender, EventArgs e)
         {
             Cursor=Cursors.WaitCursor;
-            for (int i = 0; i < DgvFormulierVelden.Rows.Count - 1; i++)
+            for (int i = 0; i < DgvFormulierVelden.Rows.Count; i++)
             {
                 if (DgvFormulierVelden.Rows[i].Cells["FormVeldFormulier"].Value.ToString()=="")
                 {

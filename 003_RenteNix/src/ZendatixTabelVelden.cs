@@ -696,13 +696,13 @@ namespace RenteNix
             this.BewaarActieSuccesvol = false;
             this.Cursor = Cursors.WaitCursor;
             TabelProgressBar.Value = 0;
-            // The maximum is the grid row count and validation checks one row fewer, so the bar
-            // never overruns: with 5 grid rows, 4 are checked and the bar stops at 4.
+            // The maximum is the grid row count and validation checks every row, so the bar
+            // stops at its maximum.
             TabelProgressBar.Maximum = this.DgvTabelVelden.Rows.Count;
             TabelProgressBar.Visible = true;
-            // The last grid row is skipped; it is the empty new-entry row when the grid lets users
-            // add rows. One failing row aborts the whole save, so nothing is written.
-            for (int i = 0; i < this.DgvTabelVelden.Rows.Count - 1; i++)
+            // Every row is checked (the grid has no new-entry row: AllowUserToAddRows is false).
+            // One failing row aborts the whole save, so nothing is written.
+            for (int i = 0; i < this.DgvTabelVelden.Rows.Count; i++)
             {
                 if (!ControleerIngevoerdeRegel(i))
                 {
@@ -776,13 +776,13 @@ namespace RenteNix
         }
 
         /// <summary>
-        /// Runs on every activation of the form and, like saving, leaves out the last grid row.
+        /// Runs on every activation of the form and, like saving, covers every grid row.
         /// </summary>
         private void ZendatixFomulierVelden_Activated(object sender, System.EventArgs e)
         {
             // Ten onrechte wordt DatumVervallen bij een nieuwe kolom tot null gemaakt, daarom wordt een lege DatumVervallen hier gevuld
 
-            for (int i = 0; i < this.DgvTabelVelden.Rows.Count - 1; i++)
+            for (int i = 0; i < this.DgvTabelVelden.Rows.Count; i++)
             {
                 if (DgvTabelVelden.Rows[i].Cells["DatumVervallen"].Value.ToString().ToLower() == "")
                 {

@@ -57,6 +57,7 @@ namespace BankAccount
             // 
             this.tbBankID.Location = new System.Drawing.Point(200, 50);
             this.tbBankID.Name = "tbBankID";
+            this.tbBankID.ZendatixAnalyeseerVeld = true;
             this.tbBankID.ReadOnly = true;
             this.tbBankID.Size = new System.Drawing.Size(100, 20);
             this.tbBankID.TabIndex = 17;
@@ -73,6 +74,7 @@ namespace BankAccount
             // 
             this.tbBankNaam.Location = new System.Drawing.Point(200, 76);
             this.tbBankNaam.Name = "tbBankNaam";
+            this.tbBankNaam.ZendatixAnalyeseerVeld = true;
             this.tbBankNaam.Size = new System.Drawing.Size(200, 20);
             this.tbBankNaam.TabIndex = 19;
             // 
@@ -88,6 +90,7 @@ namespace BankAccount
             // 
             this.tbBankSeparator.Location = new System.Drawing.Point(200, 102);
             this.tbBankSeparator.Name = "tbBankSeparator";
+            this.tbBankSeparator.ZendatixAnalyeseerVeld = true;
             this.tbBankSeparator.Size = new System.Drawing.Size(100, 20);
             this.tbBankSeparator.TabIndex = 21;
             this.tbBankSeparator.Text = ";";
@@ -104,6 +107,7 @@ namespace BankAccount
             // 
             this.tbBankKopRegels.Location = new System.Drawing.Point(200, 128);
             this.tbBankKopRegels.Name = "tbBankKopRegels";
+            this.tbBankKopRegels.ZendatixAnalyeseerVeld = true;
             this.tbBankKopRegels.Size = new System.Drawing.Size(100, 20);
             this.tbBankKopRegels.TabIndex = 23;
             this.tbBankKopRegels.Text = "0";
@@ -120,6 +124,7 @@ namespace BankAccount
             // 
             this.tbBankDatumFormaat.Location = new System.Drawing.Point(200, 154);
             this.tbBankDatumFormaat.Name = "tbBankDatumFormaat";
+            this.tbBankDatumFormaat.ZendatixAnalyeseerVeld = true;
             this.tbBankDatumFormaat.Size = new System.Drawing.Size(100, 20);
             this.tbBankDatumFormaat.TabIndex = 25;
             this.tbBankDatumFormaat.Text = "dd-MM-yyyy";
@@ -136,6 +141,7 @@ namespace BankAccount
             // 
             this.tbBankDecimaalTeken.Location = new System.Drawing.Point(200, 180);
             this.tbBankDecimaalTeken.Name = "tbBankDecimaalTeken";
+            this.tbBankDecimaalTeken.ZendatixAnalyeseerVeld = true;
             this.tbBankDecimaalTeken.Size = new System.Drawing.Size(100, 20);
             this.tbBankDecimaalTeken.TabIndex = 27;
             this.tbBankDecimaalTeken.Text = ",";
@@ -152,6 +158,7 @@ namespace BankAccount
             // 
             this.tbBankKolomDatum.Location = new System.Drawing.Point(200, 206);
             this.tbBankKolomDatum.Name = "tbBankKolomDatum";
+            this.tbBankKolomDatum.ZendatixAnalyeseerVeld = true;
             this.tbBankKolomDatum.Size = new System.Drawing.Size(100, 20);
             this.tbBankKolomDatum.TabIndex = 29;
             this.tbBankKolomDatum.Text = "0";
@@ -168,6 +175,7 @@ namespace BankAccount
             // 
             this.tbBankKolomBedrag.Location = new System.Drawing.Point(200, 232);
             this.tbBankKolomBedrag.Name = "tbBankKolomBedrag";
+            this.tbBankKolomBedrag.ZendatixAnalyeseerVeld = true;
             this.tbBankKolomBedrag.Size = new System.Drawing.Size(100, 20);
             this.tbBankKolomBedrag.TabIndex = 31;
             this.tbBankKolomBedrag.Text = "0";
@@ -184,6 +192,7 @@ namespace BankAccount
             // 
             this.tbBankKolomDC.Location = new System.Drawing.Point(200, 258);
             this.tbBankKolomDC.Name = "tbBankKolomDC";
+            this.tbBankKolomDC.ZendatixAnalyeseerVeld = true;
             this.tbBankKolomDC.Size = new System.Drawing.Size(100, 20);
             this.tbBankKolomDC.TabIndex = 33;
             this.tbBankKolomDC.Text = "0";
@@ -200,6 +209,7 @@ namespace BankAccount
             // 
             this.tbBankDebetWaarde.Location = new System.Drawing.Point(200, 284);
             this.tbBankDebetWaarde.Name = "tbBankDebetWaarde";
+            this.tbBankDebetWaarde.ZendatixAnalyeseerVeld = true;
             this.tbBankDebetWaarde.Size = new System.Drawing.Size(100, 20);
             this.tbBankDebetWaarde.TabIndex = 35;
             // 
@@ -215,6 +225,7 @@ namespace BankAccount
             // 
             this.tbBankKolomRekening.Location = new System.Drawing.Point(200, 310);
             this.tbBankKolomRekening.Name = "tbBankKolomRekening";
+            this.tbBankKolomRekening.ZendatixAnalyeseerVeld = true;
             this.tbBankKolomRekening.Size = new System.Drawing.Size(100, 20);
             this.tbBankKolomRekening.TabIndex = 37;
             this.tbBankKolomRekening.Text = "0";
@@ -231,6 +242,7 @@ namespace BankAccount
             // 
             this.tbBankKolomTegenRekening.Location = new System.Drawing.Point(200, 336);
             this.tbBankKolomTegenRekening.Name = "tbBankKolomTegenRekening";
+            this.tbBankKolomTegenRekening.ZendatixAnalyeseerVeld = true;
             this.tbBankKolomTegenRekening.Size = new System.Drawing.Size(100, 20);
             this.tbBankKolomTegenRekening.TabIndex = 39;
             this.tbBankKolomTegenRekening.Text = "0";
@@ -247,6 +259,7 @@ namespace BankAccount
             // 
             this.tbBankKolomTegenPartij.Location = new System.Drawing.Point(200, 362);
             this.tbBankKolomTegenPartij.Name = "tbBankKolomTegenPartij";
+            this.tbBankKolomTegenPartij.ZendatixAnalyeseerVeld = true;
             this.tbBankKolomTegenPartij.Size = new System.Drawing.Size(100, 20);
             this.tbBankKolomTegenPartij.TabIndex = 41;
             this.tbBankKolomTegenPartij.Text = "0";
@@ -263,6 +276,7 @@ namespace BankAccount
             // 
             this.tbBankKolomOmschrijving.Location = new System.Drawing.Point(200, 388);
             this.tbBankKolomOmschrijving.Name = "tbBankKolomOmschrijving";
+            this.tbBankKolomOmschrijving.ZendatixAnalyeseerVeld = true;
             this.tbBankKolomOmschrijving.Size = new System.Drawing.Size(100, 20);
             this.tbBankKolomOmschrijving.TabIndex = 43;
             this.tbBankKolomOmschrijving.Text = "0";

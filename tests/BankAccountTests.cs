@@ -266,6 +266,9 @@ namespace Tests
                 Formulier.Klik(Open<Template.FrmTemplateGebruikerSelect>(), "knZendatixNieuw");
                 await Ui.Wacht(2000);
                 Template.FrmTemplateGebruikerMaint maint = Open<Template.FrmTemplateGebruikerMaint>();
+                Formulier.Typ(maint, "tbGebruikersnaam", "ab");
+                Verlaat(maint, "tbGebruikersnaam");
+                Assert.Contains("minimaal 3 posities", Ui.LaatsteMelding());
                 Formulier.Typ(maint, "tbGebruikersnaam", "nieuw");
                 Verlaat(maint, "tbGebruikersnaam");
                 Formulier.Typ(maint, "tbVolledigeNaam", "Nieuwe Gebruiker");
@@ -302,21 +305,59 @@ namespace Tests
         }
 
         [Fact]
-        public void A8_A9_ExportExcel_LijstOpentVanuitRapportenEnApplicatie()
+        public void A8_A9_ExportExcel_CategorieenEnDefinitiesNieuwEnBewerkt_Bewaard()
         {
             Omgeving.Start();
-            Omgeving.Exec("Insert into BA001ExportExcelCategorie (ExportExcelCategorieCode, ExportExcelCategorieOmschrijving) values ('ALG', 'Algemeen')");
-            Omgeving.Exec("Insert into BA001ExportExcel (Omschrijving, SQLText, Actief, ExportExcelCategorie) values ('Alle banken', 'Select * from BAccBanken', 1, 1)");
             Ui.WisMeldingen();
             Ui.Run(async () =>
             {
+                async Task Bewaar(Form maint, params string[] velden)
+                {
+                    for (int i = 0; i < velden.Length; i += 2) Formulier.Typ(maint, velden[i], velden[i + 1]);
+                    Formulier.Klik(maint, "knBewaar");
+                    for (int i = 0; i < 20 && !maint.IsDisposed; i++) await Ui.Wacht(500);
+                }
                 await Menu("Rapporten", "Export Excel");
                 FrmCYRIVOExportExcelSelect lijst = Open<FrmCYRIVOExportExcelSelect>();
-                Assert.Contains(Formulier.Zoek<DataGridView>(lijst, "dgvSelect").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Omschrijving"].Value) == "Alle banken");
+                // een toets in de lege lijst (geen CurrentCell)
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Formulier.Zoek<DataGridView>(lijst, "dgvSelect"), new object[] { new KeyPressEventArgs('a') });
+
+                await Menu("Applicatie", "Export Excel", "Categorieen");
+                FrmCYRIVOExportExcelCategorieSelect categorieen = Open<FrmCYRIVOExportExcelCategorieSelect>();
+                foreach (string[] c in new[] { new[] { "ALG", "Algemeen" }, new[] { "BNK", "Bank" } })
+                {
+                    Formulier.Klik(categorieen, "knZendatixNieuw");
+                    await Ui.Wacht(1000);
+                    await Bewaar(Open<FrmCYRIVOExportExcelCategorieMaint>(), "tbExportExcelCategorieCode", c[0], "tbExportExcelCategorieOmschrijving", c[1]);
+                }
+                Formulier.Klik(categorieen, "knZendatixVervers");
+                await Ui.Wacht(1000);
+                KlikCel(categorieen, "knBewerk", "Code", "BNK");
+                await Ui.Wacht(1000);
+                FrmCYRIVOExportExcelCategorieMaint categorie = Open<FrmCYRIVOExportExcelCategorieMaint>();
+                Assert.Equal("Bank", Formulier.Zoek<Control>(categorie, "tbExportExcelCategorieOmschrijving").Text);
+                await Bewaar(categorie, "tbExportExcelCategorieOmschrijving", "Banken");
+
                 await Menu("Applicatie", "Export Excel", "Definitie");
-                Assert.Contains(Formulier.Zoek<DataGridView>(Open<FrmCYRIVOExportExcelSelect>(), "dgvSelect").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Omschrijving"].Value) == "Alle banken");
+                foreach (string[] d in new[] { new[] { "Alle banken", "Select * from BAccBanken", "2" }, new[] { "Administraties", "Select * from BA001Administraties", "1" } })
+                {
+                    Formulier.Klik(lijst, "knZendatixNieuw");
+                    await Ui.Wacht(1000);
+                    await Bewaar(Open<FrmCYRIVOExportExcelMaint>(), "tbOmschrijving", d[0], "tbSQLText", d[1], "tbExportExcelCategorie", d[2]);
+                }
+                Formulier.Klik(lijst, "knZendatixVervers");
+                await Ui.Wacht(1000);
+                KlikCel(lijst, "knBewerk", "Omschrijving", "Administraties");
+                await Ui.Wacht(1000);
+                FrmCYRIVOExportExcelMaint definitie = Open<FrmCYRIVOExportExcelMaint>();
+                Assert.Equal("Select * from BA001Administraties", Formulier.Zoek<Control>(definitie, "tbSQLText").Text);
+                await Bewaar(definitie, "tbSQLText", "Select AdministratieCode from BA001Administraties");
             });
-            Assert.DoesNotContain(Ui.Meldingen, m => m.Contains("exist") || m.Contains("Data too long"));
+            Assert.Equal("ALG=Algemeen|BNK=Banken", Omgeving.Scalar("Select group_concat(concat(ExportExcelCategorieCode, '=', ExportExcelCategorieOmschrijving) order by ExportExcelCategorie separator '|') from BA001ExportExcelCategorie"));
+            Assert.Equal("Alle banken=Select * from BAccBanken=2=1|Administraties=Select AdministratieCode from BA001Administraties=1=1",
+                Omgeving.Scalar("Select group_concat(concat(Omschrijving, '=', SQLText, '=', ExportExcelCategorie, '=', Actief) order by Volgnummer separator '|') from BA001ExportExcel"));
+            Assert.DoesNotContain(Ui.Meldingen, m => m.Contains("exist") || m.Contains("Data too long") || m.Contains("gedefinieerd"));
         }
 
         [Fact]

@@ -239,17 +239,16 @@ namespace Tests
             {
                 Ui.Run(async () =>
                 {
-                    ZendatixMessageBoxNew.Show("Melding voor de lijst");
-                    await Ui.Wacht(1000);
-
                     FrmZendatixUserMessages meldingen = new FrmZendatixUserMessages();
                     meldingen.Show();
                     await Ui.Wacht();
+                    ZendatixMessageBoxNew.Show("Melding voor de lijst");
+                    await Ui.Wacht(1000);
                     Formulier.Klik(meldingen, "knDatumTM"); // kalender: vandaag
                     await Ui.Wacht(1500);
                     Assert.Equal(DateTime.Today.ToString("dd-MM-yyyy"), Formulier.Zoek<TextBox>(meldingen, "tbDatumTM").Text);
                     Assert.Contains(Formulier.Zoek<DataGridView>(meldingen, "dgvSelect").Rows.Cast<DataGridViewRow>(),
-                        r => Convert.ToString(r.Cells["MessageText"].Value) == "Melding voor de lijst");
+                        r => Convert.ToString(r.Cells["MessageText"].Value) == "Melding voor de lijst" && Convert.ToString(r.Cells["Formulier"].Value) == "S_FrmZendatixUserMessages");
                     meldingen.Close();
                 });
             }
@@ -341,6 +340,24 @@ namespace Tests
                 Assert.Contains("from BAccLogSQL ", dgv.pubSQLDGV);
                 log.Close();
             });
+        }
+
+        [Fact]
+        public void B5_SysteemTabelWaardes_GewijzigdeTellerBewaard()
+        {
+            Omgeving.Start();
+            Omgeving.Exec("Insert into BAccSysteemTabel (VolgNummer, Omschrijving, sWaarde, nWaarde) values (91, 'Tellerwaarde', '', 4)");
+            Ui.Run(async () =>
+            {
+                FrmSysteemTabelWaardes waardes = new FrmSysteemTabelWaardes();
+                waardes.Show();
+                await Ui.Wacht();
+                Formulier.Zoek<DataGridView>(waardes, "dgvSelect").Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Omschrijving"].Value) == "Tellerwaarde").Cells["nWaarde"].Value = 40;
+                KlikCel(waardes, "knBewaar", "Omschrijving", "Tellerwaarde");
+                await Ui.Wacht();
+                waardes.Close();
+            });
+            Assert.Equal(40, Convert.ToInt32(Omgeving.Scalar("Select nWaarde from BAccSysteemTabel where VolgNummer = 91")));
         }
     }
 }

@@ -93,7 +93,8 @@ namespace RenteNix
                         dgvSelect.Rows[e.RowIndex].Cells["VolgNummer"].Value.ToString() + ", " +
                         "'" + SqlTekst(dgvSelect.Rows[e.RowIndex].Cells["Omschrijving"].Value.ToString()) + "', " +
                         "'" + SqlTekst(dgvSelect.Rows[e.RowIndex].Cells["sWaarde"].Value.ToString()) + "', " +
-                        dgvSelect.Rows[e.RowIndex].Cells["nWaarde"].Value.ToString() + ") ", "", true, true, "Aanroepende functie niet ingesteld");
+                        dgvSelect.Rows[e.RowIndex].Cells["nWaarde"].Value.ToString() + ") " +
+                        "on duplicate key update Omschrijving = values(Omschrijving), sWaarde = values(sWaarde), nWaarde = values(nWaarde)", "", true, true, "Aanroepende functie niet ingesteld");
                 }
                 else
                 {

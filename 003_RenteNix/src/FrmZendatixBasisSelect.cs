@@ -502,6 +502,7 @@ namespace RenteNix
 
 		protected virtual void dgvSelect_KeyPress(object sender, KeyPressEventArgs e)
 		{
+			if (dgvSelect.CurrentCell == null) return;
 			string sColumnType = dgvSelect.Columns[dgvSelect.CurrentCell.ColumnIndex].GetType().ToString();
 			if (e.KeyChar == 13 && sColumnType == "RenteNix.ButtonZendatixColumn")
 			{

@@ -60,8 +60,6 @@ namespace RenteNix
         private async void tbGebruikersnaam_Leave(object sender, EventArgs e)
         {
             if (tbGebruikersnaam_verlaten) { return; }
-            tbGebruikersnaam_verlaten = true;
-            tbGebruikersnaam.ReadOnly = true;
             if (tbGebruikersnaam.Text == "") { return; }
             tbGebruikersnaam.Text = tbGebruikersnaam.Text.ToUpper();
             if (tbGebruikersnaam.Text.Length < 3)
@@ -78,6 +76,8 @@ namespace RenteNix
                 tbGebruikersnaam.Select();
                 return;
             }
+            tbGebruikersnaam_verlaten = true;
+            tbGebruikersnaam.ReadOnly = true;
 
             if (tbInitialen.Text == "")
             {

@@ -20,5 +20,21 @@ namespace RenteNix
         {
             ttZendatix = new ToolTip();
         }
+
+        /// <summary>
+        /// Het actieve formulier voor de gelogde gebruikersmeldingen (ZendatixMessageBoxNew): het formulier dat getoond wordt
+        /// (los of op een tabblad, ook bij het wisselen van tabblad) of weer geactiveerd
+        /// </summary>
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            if (Visible) { Program.pubLastActivatedForm = Name; }
+            base.OnVisibleChanged(e);
+        }
+
+        protected override void OnActivated(System.EventArgs e)
+        {
+            Program.pubLastActivatedForm = Name;
+            base.OnActivated(e);
+        }
     }
 }

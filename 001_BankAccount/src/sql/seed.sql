@@ -24,7 +24,7 @@ INSERT INTO BAccSysteemTabelStandaard (VolgNummer, Omschrijving, sWaarde, nWaard
 (4, 'BevoegdheidCategorieVestigingNummer', '', 0),
 (5, 'Foutmeldingnummer', '', 0);
 
--- Form fields that BankAccount's maint forms save through (Formulieren.SaveStamgegevens / LaadStamgegevens)
+-- Form fields that BankAccount's maint forms and RenteNix's Export Excel forms save through (Formulieren.SaveStamgegevens / LaadStamgegevens)
 INSERT INTO BAccFormulierVelden (FormVeldFormulier, FormVeldFormVeld, FormVeldTabel, FormVeldTabelVeld, FormKeyVeld, FormKeyVeldInt, FormCheckBox, FormDatumVeld) VALUES
 ('FrmBAStamAdministratieMaint','tbAdministratieID','Administraties','AdministratieID',1,1,0,0),
 ('FrmBAStamAdministratieMaint','tbAdministratieCode','Administraties','AdministratieCode',0,0,0,0),
@@ -52,4 +52,13 @@ INSERT INTO BAccFormulierVelden (FormVeldFormulier, FormVeldFormVeld, FormVeldTa
 ('FrmZendatixGebruikerMaint','tbInitialen','BAccGebruikers','Initialen',0,0,0,0),
 ('FrmZendatixGebruikerMaint','tbWachtwoord','BAccGebruikers','Wachtwoord',0,0,0,0),
 ('FrmZendatixGebruikerMaint','tbVestiging','BAccGebruikers','Vestiging',0,0,0,0),
-('FrmZendatixGebruikerMaint','cbActief','BAccGebruikers','Actief',0,0,1,0);
+('FrmZendatixGebruikerMaint','cbActief','BAccGebruikers','Actief',0,0,1,0),
+('FrmCYRIVOExportExcelCategorieMaint','tbNummer','ExportExcelCategorie','ExportExcelCategorie',1,1,0,0),
+('FrmCYRIVOExportExcelCategorieMaint','tbExportExcelCategorieCode','ExportExcelCategorie','ExportExcelCategorieCode',0,0,0,0),
+('FrmCYRIVOExportExcelCategorieMaint','tbExportExcelCategorieOmschrijving','ExportExcelCategorie','ExportExcelCategorieOmschrijving',0,0,0,0),
+('FrmCYRIVOExportExcelMaint','tbVolgnummer','ExportExcel','Volgnummer',1,1,0,0),
+('FrmCYRIVOExportExcelMaint','tbOmschrijving','ExportExcel','Omschrijving',0,0,0,0),
+('FrmCYRIVOExportExcelMaint','tbToelichting','ExportExcel','Toelichting',0,0,0,0),
+('FrmCYRIVOExportExcelMaint','tbSQLText','ExportExcel','SQLText',0,0,0,0),
+('FrmCYRIVOExportExcelMaint','tbExportExcelCategorie','ExportExcel','ExportExcelCategorie',0,0,0,0),
+('FrmCYRIVOExportExcelMaint','cbActief','ExportExcel','Actief',0,0,1,0);

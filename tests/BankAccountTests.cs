@@ -319,9 +319,11 @@ namespace Tests
                 }
                 await Menu("Rapporten", "Export Excel");
                 FrmCYRIVOExportExcelSelect lijst = Open<FrmCYRIVOExportExcelSelect>();
-                // een toets in de lege lijst (geen CurrentCell)
+                // Enter in de lege lijst (geen CurrentCell)
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Formulier.Zoek<DataGridView>(lijst, "dgvSelect"), new object[] { new KeyEventArgs(Keys.Return) });
                 typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(Formulier.Zoek<DataGridView>(lijst, "dgvSelect"), new object[] { new KeyPressEventArgs('a') });
+                    .Invoke(Formulier.Zoek<DataGridView>(lijst, "dgvSelect"), new object[] { new KeyPressEventArgs('\r') });
 
                 await Menu("Applicatie", "Export Excel", "Categorieen");
                 FrmCYRIVOExportExcelCategorieSelect categorieen = Open<FrmCYRIVOExportExcelCategorieSelect>();

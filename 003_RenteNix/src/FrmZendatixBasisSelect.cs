@@ -546,7 +546,7 @@ namespace RenteNix
 		
 		protected virtual void dgvSelect_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Return)
+			if (e.KeyCode == Keys.Return && this.dgvSelect.CurrentCell != null)
 			{
 				System.Windows.Forms.DataGridViewCellEventArgs input = new DataGridViewCellEventArgs(this.dgvSelect.CurrentCell.ColumnIndex, this.dgvSelect.CurrentRow.Index);
 				this.dgvSelect_CellClick(sender, input);

@@ -175,8 +175,10 @@ namespace BankAccount
 
         private static void TsmSpraakHerkenningDemo_Click(object sender, EventArgs e)
         {
-            FrmZendatixSpeechToText frm = new FrmZendatixSpeechToText();
-            frm.ShowDialog();
+            using (FrmZendatixSpeechToText frm = new FrmZendatixSpeechToText())
+            {
+                frm.ShowDialog();
+            }
         }
 
         private static async void TsmHelpVerversStamTabellen_Click(object sender, EventArgs e)

@@ -53,6 +53,7 @@ namespace RenteNix
                 }
 
                 e.Graphics.DrawString(dtRegelsLokaal.Rows[i]["RowText"].ToString(), FontText, Brushes.Black, Convert.ToInt32(dtRegelsLokaal.Rows[i]["X"]), Convert.ToInt32(dtRegelsLokaal.Rows[i]["Y"]), StrFormat);
+                StrFormat.Dispose();
             }
         }
 

@@ -35,7 +35,7 @@ namespace CustomControls.OS
 	{
 		public IntPtr hwndFrom;
 
-		public uint idFrom;
+		public UIntPtr idFrom;
 
 		public uint code;
 	};

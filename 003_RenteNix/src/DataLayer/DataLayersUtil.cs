@@ -64,6 +64,16 @@ namespace RenteNix.DataLayer
                         ZendatixMessageBoxNew.Show(NewValue + " kon niet geconverteerd worden naar een Integer, waarschuw Zendatix Consultancy");
                     }
                     break;
+                case "double":
+                    try
+                    {
+                        info.SetValue(DatalayerObject, Convert.ToDouble(NewValue));
+                    }
+                    catch
+                    {
+                        ZendatixMessageBoxNew.Show(NewValue + " kon niet geconverteerd worden naar een Double, waarschuw Zendatix Consultancy");
+                    }
+                    break;
                 case "boolean":
                     try
                     {
@@ -127,7 +137,7 @@ namespace RenteNix.DataLayer
                     continue;
                 }
 
-                string sLocaleWaarde = pubDataLayerObject.GetType().GetProperty("pub" + KolomNaam).GetValue(pubDataLayerObject).ToString();
+                string sLocaleWaarde = Convert.ToString(pubDataLayerObject.GetType().GetProperty("pub" + KolomNaam).GetValue(pubDataLayerObject));
                 if (sDatabaseWaarde != sLocaleWaarde && sDatabaseWaarde != "")
                 {
                     if (sLocaleWaarde == "")
@@ -215,7 +225,7 @@ namespace RenteNix.DataLayer
                         {
                             sDataType = ZoekPropertyTypeNullable(sDataType);
                         }
-                        string PropertyValue = Klasse.GetType().GetProperty(datalayer_velden[j].Name).GetValue(Klasse, null).ToString();
+                        string PropertyValue = Convert.ToString(Klasse.GetType().GetProperty(datalayer_velden[j].Name).GetValue(Klasse, null));
                         System.Windows.Forms.Control frmVeld = GezochteControlOpFormulier(frmTeVullen, sFormVeldNaam);
                         if (frmVeld == null && Program.ZendatixMedewerker)
                             ZendatixMessageBoxNew.Show("Foutmelding in RenteNix.DataLayersUtil.WritePropertiesToForm bij veldnaam: " +
@@ -470,6 +480,7 @@ namespace RenteNix.DataLayer
                         }
                         OntbrekendVeldGemaild = true;
                     }
+                    continue;
                 }
 
                 string sTabelVeldNaam = FormulierVelden.Rows[i]["FormVeldTabelVeld"].ToString(); // bv Locatie2
@@ -504,6 +515,11 @@ namespace RenteNix.DataLayer
                             }
                             catch
                             {
+                                if (sFormVeldInhoud.Trim() != "")
+                                {
+                                    ZendatixMessageBoxNew.Show(sFormVeldInhoud + " in veld " + sFormVeldNaam + " is geen geldig getal");
+                                    return false;
+                                }
                             }
 
                             pubPropertyInfoDatalayer[j].SetValue(Klasse, iWaarde, null);
@@ -518,6 +534,11 @@ namespace RenteNix.DataLayer
                             }
                             catch
                             {
+                                if (sFormVeldInhoud.Trim() != "")
+                                {
+                                    ZendatixMessageBoxNew.Show(sFormVeldInhoud + " in veld " + sFormVeldNaam + " is geen geldig getal");
+                                    return false;
+                                }
                             }
 
                             pubPropertyInfoDatalayer[j].SetValue(Klasse, dWaarde, null);

@@ -149,8 +149,8 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
             {
                 Dossier = new ZendatixCSVImportMappingFields();
                 Dossier.pubImportMappingFieldID = ZoekDossier;
-                await Dossier.LaadData();
-                ZendatixCSVImportMappingFieldsDossiers.Add(Dossier);
+                if (await Dossier.LaadData())
+                    ZendatixCSVImportMappingFieldsDossiers.Add(Dossier);
             }
             return Dossier;
         }
@@ -314,8 +314,8 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
                 if (Program.ZendatixMedewerker || Program.ShowDebugMessages)
                 {
                     ZendatixMessageBoxNew.Show("Zendatix Consultancy mededeling" + ":\r\n" + ex.Message,"",MessageBoxButtons.OK);
-                    return false;
                 }
+                return false;
             }
             DataTable dtFormulierVelden = await FormulierVelden(Formulier);
             if (dtFormulierVelden == null || dtFormulierVelden.Rows.Count == 0)
@@ -435,7 +435,8 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
             }
             try
             {
-                await ZendatixMySql.RunSQLAsync(sqlInsert, "", true, true);
+                if (!await ZendatixMySql.RunSQLAsync(sqlInsert, "", true, true))
+                    return false;
             }
             catch (Exception)
             {
@@ -447,6 +448,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
                 {
                     ZendatixMessageBoxNew.Show("Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)","",MessageBoxButtons.OK);
                 }
+                return false;
             }
             return true;
         }
@@ -496,7 +498,7 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappingFields
                 dtFormulierVelden = await FormulierVelden(Formulier);
             }
             await ZendatixCSVImportMappingFieldsDossier.LaadDataGenerated();
-            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, ZendatixCSVImportMappingFieldsDossier);
         }
 
     }

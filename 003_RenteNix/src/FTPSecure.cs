@@ -51,10 +51,11 @@ namespace RenteNix
             //Enabled the SSL property of FtpWebRequest ONLY AFTER SUCCESSFUL AUTHENTICATION:
             reqFTP.EnableSsl = true;
 
-            Stream strm = reqFTP.GetRequestStream();
-
-            strm.Write(buffer, 0, buffer.Length);
-            strm.Close();
+            using (Stream strm = reqFTP.GetRequestStream())
+            {
+                strm.Write(buffer, 0, buffer.Length);
+                strm.Close();
+            }
 
 
             return true;
@@ -139,7 +140,7 @@ namespace RenteNix
                 //Enabled the SSL property of FtpWebRequest ONLY AFTER SUCCESSFUL AUTHENTICATION:
                 reqFTP.EnableSsl = true;
 
-                reqFTP.GetResponse();
+                reqFTP.GetResponse().Close();
             }
 
             return true;
@@ -168,23 +169,23 @@ namespace RenteNix
             //Enabled the SSL property of FtpWebRequest ONLY AFTER SUCCESSFUL AUTHENTICATION:
             reqFTP.EnableSsl = true;
 
-            WebResponse response = reqFTP.GetResponse();
-            Stream ftpStream = response.GetResponseStream();
-
-            FileStream outputStream = new FileStream(LocalFile, FileMode.Create);
-
-            int bufferSize = 2047;
-            int readCount = 0;
-            byte[] buffer = new byte[bufferSize];
-            do
+            using (WebResponse response = reqFTP.GetResponse())
+            using (Stream ftpStream = response.GetResponseStream())
+            using (FileStream outputStream = new FileStream(LocalFile, FileMode.Create))
             {
-                readCount = ftpStream.Read(buffer, 0, bufferSize);
-                outputStream.Write(buffer, 0, readCount);
-            } while (!(readCount == 0));
+                int bufferSize = 2047;
+                int readCount = 0;
+                byte[] buffer = new byte[bufferSize];
+                do
+                {
+                    readCount = ftpStream.Read(buffer, 0, bufferSize);
+                    outputStream.Write(buffer, 0, readCount);
+                } while (!(readCount == 0));
 
-            outputStream.Close();
-            ftpStream.Close();
-            response.Close();
+                outputStream.Close();
+                ftpStream.Close();
+                response.Close();
+            }
             return true;
         }
 

@@ -273,7 +273,7 @@ namespace RenteNix
                     MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 return false;
             }
-            Control oudeMcb = Formulier.Controls[0];
+            Control oudeMcb = null;
             try
             {
                 if (tbVoorbeeld.Parent.Name == Formulier.Name)
@@ -431,7 +431,8 @@ namespace RenteNix
         public static bool TestAcrobat(out String AdobeString)
         {
             Microsoft.Win32.RegistryKey reg = null;
-            reg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
+            using (Microsoft.Win32.RegistryKey software = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software"))
+                reg = software.OpenSubKey("Adobe");
             if (reg == null)
             {
                 AdobeString = ("Op deze computer is geen Adobe Acrobat (reader) geïnstalleerd. Formulieren met afbeeldingen werken daarom niet. Ga naar www.adobe.nl om de gratis Adobe Reader te downloaden");
@@ -444,6 +445,8 @@ namespace RenteNix
                 AdobeString = ("The following version(s) of Acrobat Reader are installed: \r\n");
                 foreach (string versie in versies)
                     AdobeString += (versie.ToString() + "\r\n");
+                reg2.Close();
+                reg.Close();
                 return true;
             }
             reg2 = reg.OpenSubKey("Adobe Acrobat");
@@ -453,8 +456,11 @@ namespace RenteNix
                 AdobeString = ("The following version(s) of Acrobat are installed: \r\n");
                 foreach (string versie in versies)
                     AdobeString += (versie.ToString() + "\r\n");
+                reg2.Close();
+                reg.Close();
                 return true;
             }
+            reg.Close();
             AdobeString = ("Merkwaardig, er is wel een Adobe key in de registry, maar geen Acrobat Reader key");
             return false;
         }
@@ -597,7 +603,7 @@ namespace RenteNix
                 frmNieuw.Show();
                 return;
             }
-            frmNieuw.Show();
+            frmNieuw.ShowDialog();
         }
         /// <summary>
         /// When the text starts with a single quote, the first and last characters are dropped, for
@@ -609,7 +615,7 @@ namespace RenteNix
                 return "";
             char quote = '\'';
             if (Origineel[0] == quote)
-                return Origineel.Substring(1, Origineel.Length - 2);
+                return Origineel.Substring(1, Math.Max(0, Origineel.Length - 2));
             else
                 return Origineel;
         }

@@ -103,7 +103,7 @@ namespace RenteNix
             // This starting pixel width, twice Breedte (for example 30 gives 60), applies only
             // while AutoSizeMode is AllCells. When Breedte is not 0, the Fill mode set below
             // replaces it.
-            dataGridViewComboBoxColumn1.Width = Breedte * 2;
+            dataGridViewComboBoxColumn1.Width = Math.Max(dataGridViewComboBoxColumn1.MinimumWidth, Breedte * 2);
             dataGridViewComboBoxColumn1.DropDownWidth = 160;
 
             dgvSelect.Columns.Add(dataGridViewComboBoxColumn1);
@@ -631,7 +631,7 @@ namespace RenteNix
                         ZendatixMessageBoxNew.Show("Hiding button column niet gelukt, is dit wellicht eerste kolom?", "", MessageBoxButtons.OK, MessageBoxIcon.None);
                     }
                     dgvSelect.Columns[KolomNaam].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                    dgvSelect.Columns[KolomNaam].FillWeight = Breedte;
+                    dgvSelect.Columns[KolomNaam].FillWeight = 1;
                 }
             }
             else

@@ -44,12 +44,14 @@ namespace RenteNix
                 if (Program.ZendatixMedewerker)
                 {
                     ZendatixMessageBoxNew.Show("Geen formuliervelden gedefinieerd!", "", MessageBoxButtons.OK);
-                    return false;
                 }
+                return false;
             }
             if (TabelNaamAanlevering != "")
             {
-                dtTabellen = dtTabellen.Select("FormVeldTabel = '" + TabelNaamAanlevering + "'").CopyToDataTable();
+                DataRow[] drAanlevering = dtTabellen.Select("FormVeldTabel = '" + TabelNaamAanlevering + "'");
+                if (drAanlevering.Length == 0) { return false; }
+                dtTabellen = drAanlevering.CopyToDataTable();
             }
             foreach (DataRow dr in dtTabellen.Rows)
             {
@@ -190,7 +192,7 @@ namespace RenteNix
                             {
                                 string cc = drFormulierVeld["FormVeldFormVeld"].ToString();
                                 waardes += " \"" + MySqlHelper.EscapeString(pubCurrentControl.Text) + "\",";
-                                dramd["waardes"] = "'" + MySqlHelper.EscapeString(pubCurrentControl.Text) + "'";
+                                dramd["waardes"] = pubCurrentControl.Text;
                             }
                             else
                             {
@@ -244,7 +246,7 @@ namespace RenteNix
                 {
                     pubCurrentControl = frm.Controls[keydr[0]["FormVeldFormveld"].ToString()];
                 }
-                if (pubCurrentControl == null) { ZendatixMessageBoxNew.Show("Ernstige fout, ga niet door maar waarschuw Zendatix Consultancy\r\nGeef de volgende informatie door:\r\nRenteNix.Formulieren, Regel 1679", "", MessageBoxButtons.OK); }
+                if (pubCurrentControl == null) { ZendatixMessageBoxNew.Show("Ernstige fout, ga niet door maar waarschuw Zendatix Consultancy\r\nGeef de volgende informatie door:\r\nRenteNix.Formulieren, Regel 1679", "", MessageBoxButtons.OK); return false; }
                 if (pubCurrentControl.Text == "")
                 {
                     ZendatixMessageBoxNew.Show("Sleutelveld is leeg, bewaaractie afgebroken\r\n\r\nWaarschuw Zendatix Consultancy", "", MessageBoxButtons.OK);
@@ -263,7 +265,7 @@ namespace RenteNix
                 {
                     sqlSelect = "Insert into " + TabelNaam + "(";
                     sqlSelect += velden.Trim().TrimEnd(',') + ") VALUES (" + waardes.Trim().TrimEnd(',') + ");";
-                    await ZendatixMySql.RunSQLAsync(sqlSelect, "", true, true, "Aanroepende functie niet ingesteld");
+                    if (!(await ZendatixMySql.RunSQLAsync(sqlSelect, "", true, true, "Aanroepende functie niet ingesteld"))) { return false; }
                 }
                 else
                 {
@@ -287,7 +289,7 @@ namespace RenteNix
                         }
                         else if (dtAantasting.Rows[i]["velden"].ToString().ToLower().IndexOf("tijd") > 0)
                         {
-                            sqlSelect += dtAantasting.Rows[i]["velden"] + " = " + dtAantasting.Rows[i]["waardes"] + ",";
+                            sqlSelect += dtAantasting.Rows[i]["velden"] + " = \"" + MySqlHelper.EscapeString(dtAantasting.Rows[i]["waardes"].ToString()) + "\",";
                         }
                         else
                         { sqlSelect += dtAantasting.Rows[i]["velden"] + " = \"" + MySqlHelper.EscapeString(dtAantasting.Rows[i]["waardes"].ToString().Replace("\"", "'")) + "\","; }
@@ -317,7 +319,7 @@ namespace RenteNix
                     {
                         if (Program.ZendatixMedewerker) { ZendatixMessageBoxNew.Show("Updatetabel heeft maar 1 regel, zoek uit en los op!", "", MessageBoxButtons.OK); }
                     }
-                    else { await ZendatixMySql.RunSQLAsync(sqlSelect, "", true, true, "Aanroepende functie niet ingesteld"); }
+                    else if (!(await ZendatixMySql.RunSQLAsync(sqlSelect, "", true, true, "Aanroepende functie niet ingesteld"))) { return false; }
                 }
                 if (SaveLog == true)
                 {
@@ -491,6 +493,7 @@ namespace RenteNix
                 string TabelNaam = Program.ApplicatiePrefix + VestigingString + dr["FormVeldTabel"].ToString();
                 if (Vestiging == -1) { TabelNaam = dr["FormVeldTabel"].ToString(); }
                 DataTable dtTabel = await ZendatixMySql.dtAlgemeenAsync("Describe "+TabelNaam, "","Terug",false);
+                if (dtTabel == null) { return false; }
                 string sKeyveld = "";
                 for(int i=0; i < dtTabel.Rows.Count; i++)
                 {

@@ -152,7 +152,7 @@ namespace RenteNix
                             int lengte = InString.Length;
                             if (lengte > 4)
                             {
-                                InString = InString.Substring(0, lengte - 4).Replace(".", "").Replace(",", "") + InString.Substring(lengte - 4, 4);
+                                InString = InString.Substring(0, lengte - 4).Replace(".", "").Replace(",", "") + (InString[lengte - 4] == '.' ? InString.Substring(lengte - 3, 3) : InString.Substring(lengte - 4, 4));
                             }
 
                             DoubleString = Convert.ToDouble(InString.Replace(",", "."), CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
@@ -182,6 +182,10 @@ namespace RenteNix
                         {
                             sqlValues = sqlValues + MySqlTekstWaarde(pubCurrentControl.Text);
                             sqlUpdate = sqlUpdate + TabelVeldNaam + " =  " + MySqlTekstWaarde(pubCurrentControl.Text);
+                        }
+                        else if (sqlUpdate.EndsWith(", ", StringComparison.Ordinal))
+                        {
+                            sqlUpdate = sqlUpdate.Substring(0, sqlUpdate.Length - 2);
                         }
                     }
                 }
@@ -441,6 +445,10 @@ namespace RenteNix
                 }
 
                 DataTable dtTabelStructuur = await ZendatixMySql.dtAlgemeenAsync("Describe " + TabelNaam, Program.ConnectString,  "Terug", false);
+                if (dtTabelStructuur == null)
+                {
+                    return false;
+                }
                 string VeldNaamAutoNumber = "";
                 for (int i = 0; i < dtTabelStructuur.Rows.Count; i++)
                 {
@@ -546,6 +554,10 @@ namespace RenteNix
                         if (dtFormulierVelden.Rows[i]["FormKeyVeld"].ToString() != "1")
                         {
                             sqlUpdate += TabelVeldNaam + " = " + DoubleString;
+                        }
+                        else if (sqlUpdate.EndsWith(", ", StringComparison.Ordinal))
+                        {
+                            sqlUpdate = sqlUpdate.Substring(0, sqlUpdate.Length - 2);
                         }
                     }
                     else

@@ -96,7 +96,7 @@ namespace RenteNix
                     {
                         ZendatixMessageBoxNew.Show("Ernstige fout, ga niet door maar waarschuw Zendatix Consultancy\r\nGeef de volgende informatie door:\r\nCurrentControl is null, " + sFormVeldFormVeld, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                     }
-                    if ((SleutelInt == 0) && !LaadSleutelveld0 && (TabelRows[0]["FormKeyVeldInt"].ToString() == "1"))
+                    if ((pubCurrentControl != null) && (SleutelInt == 0) && !LaadSleutelveld0 && (TabelRows[0]["FormKeyVeldInt"].ToString() == "1"))
                     {
                         if (pubCurrentControl.Text != "")
                         {
@@ -107,7 +107,7 @@ namespace RenteNix
                             SleutelInt = 0;
                         }
                     }
-                    if ((SleutelString == "") && (TabelRows[0]["FormKeyVeldInt"].ToString() == "0"))
+                    if ((pubCurrentControl != null) && (SleutelString == "") && (TabelRows[0]["FormKeyVeldInt"].ToString() == "0"))
                     {
                         SleutelString = pubCurrentControl.Text;
                     }
@@ -141,6 +141,7 @@ namespace RenteNix
                 {
                     sSQL = MaakSQLText(TabelVelden1, TabelNaam, TabelAanmaakStatement, SleutelString, true);
                 }
+                int GeladenSleutelInt = SleutelInt;
                 SleutelInt = 0;
                 LaadSleutelveld0 = false;
                 SleutelString = "";
@@ -163,10 +164,11 @@ namespace RenteNix
                     if (pubCurrentControl == null)
                     {
                         ZendatixMessageBoxNew.Show("Currentcontrol is null, waarschuw Zendatix Consultancy, RenteNix.Formulieren.LaadStamgegevens", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                        goto L0;
                     }
                     try
                     {
-                        if (SleutelInt > 0)
+                        if (GeladenSleutelInt > 0)
                         {
                             string[] sleutelArray = (string[])frm.Tag;
                             pubCurrentControl.Text = sleutelArray[0];
@@ -412,7 +414,7 @@ namespace RenteNix
             }
             DataTable Tabellen = await ZendatixMySql.dtAlgemeenAsync("select distinct FormVeldTabel from " + TabelPrefixFormulierVelden + "ccFormulierVelden where FormVeldFormulier = '" + FormulierNaam + "';", ConnectStringFormulierVelden);
             string TabelAanmaakStatement;
-            if (TabelNaamAanlevering != "")
+            if ((TabelNaamAanlevering != "") && (Tabellen.Rows.Count > 0))
             {
                 Tabellen.Rows[0]["FormVeldTabel"] = TabelNaamAanlevering;
                 for (int i = Tabellen.Rows.Count; i > 1; i--)
@@ -460,7 +462,7 @@ namespace RenteNix
                     {
                         ZendatixMessageBoxNew.Show("Zendatix mededeling:\r\n\r\nCurrentControl is null, " + sFormVeldFormVeld, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                     }
-                    if ((SleutelInt == 0) && (SleutelString == "") && (TabelRows[0]["FormKeyVeldInt"].ToString() == "1"))
+                    if ((pubCurrentControl != null) && (SleutelInt == 0) && (SleutelString == "") && (TabelRows[0]["FormKeyVeldInt"].ToString() == "1"))
                     {
                         if (pubCurrentControl.Text != "")
                         {
@@ -471,7 +473,7 @@ namespace RenteNix
                             SleutelInt = 0;
                         }
                     }
-                    if ((SleutelString == "") && (TabelRows[0]["FormKeyVeldInt"].ToString() == "0"))
+                    if ((pubCurrentControl != null) && (SleutelString == "") && (TabelRows[0]["FormKeyVeldInt"].ToString() == "0"))
                     {
                         SleutelString = pubCurrentControl.Text;
                     }
@@ -556,7 +558,7 @@ namespace RenteNix
                     {
                         ZendatixMessageBoxNew.Show("Currentcontrol is null, waarschuw Zendatix Consultancy, RenteNix.Formulieren.LaadStamgegevens", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                     }
-                    if (frm.Tag != null) // En constructie in 3.0 wordt FormDokterProv in meerdere tabs opgedeeld, ivm de performance.
+                    else if (frm.Tag != null) // En constructie in 3.0 wordt FormDokterProv in meerdere tabs opgedeeld, ivm de performance.
                     {
                         try
                         {
@@ -588,7 +590,7 @@ namespace RenteNix
                         {
                             ZendatixMessageBoxNew.Show("Ernstige fout, ga niet door maar waarschuw Zendatix Consultancy\r\nGeef de volgende informatie door:\r\nCurrentControl = null, Formulier:" + FormulierNaam + " Formulierveld: " + sFormVeldFormVeld, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                         }
-                        if (!Convert.ToBoolean(rw["AlleenSave"]))
+                        else if (!Convert.ToBoolean(rw["AlleenSave"]))
                         {
                             if (Convert.ToBoolean(rw["FormDatumVeld"]))
                             {
@@ -598,7 +600,7 @@ namespace RenteNix
                                 {
                                     if (RowValue != "")
                                     {                                        
-                                        DateTime myValue = Convert.ToDateTime(TabelVelden.Rows[0][rw["FormVeldTabelVeld"].ToString()]);
+                                        DateTime myValue = Convert.ToDateTime(RowValue, CultureInfo.GetCultureInfo("nl-NL"));
                                         pubCurrentControl.Text = myValue.ToShortDateString();
                                     }
                                 }
@@ -814,7 +816,7 @@ namespace RenteNix
                     }
                     else
                     {
-                        sInsFinal += dt.Rows[r][n].ToString();
+                        sInsFinal += dt.Rows[r][n] == DBNull.Value ? "NULL" : Convert.ToString(dt.Rows[r][n], CultureInfo.InvariantCulture);
                     }
                 }
 
@@ -849,7 +851,7 @@ namespace RenteNix
             }
             if (SleutelVeld.ToLower().IndexOf("datum") > 0)
             {
-                statement += SleutelWaarde + "));";
+                statement += exact ? "'" + EscapeSqlString(SleutelWaarde) + "'));" : EscapeSqlString(SleutelWaarde) + "%'));";
             }
             else
             {

@@ -173,7 +173,7 @@ namespace RenteNix
             openFileDialog1.Filter = "XML Files|*.xml|TXT files|*.txt";
             openFileDialog1.SupportMultiDottedExtensions = true;
             openFileDialog1.RestoreDirectory = true;
-            openFileDialog1.InitialDirectory = Path.GetDirectoryName(EncriptedFilePath);//zet op laatst gevonden bestand (of
+            openFileDialog1.InitialDirectory = string.IsNullOrEmpty(EncriptedFilePath) ? "" : Path.GetDirectoryName(EncriptedFilePath);//zet op laatst gevonden bestand (of
             //standaard de plek waar het bestand is ingeleverd tijdens installatie
             openFileDialog1.ShowDialog();
 
@@ -271,8 +271,9 @@ namespace RenteNix
                     MCBCombobox.SelectedIndex = -1;
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                ZendatixMessageBoxNew.Show(ex.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
             }
         }
     }

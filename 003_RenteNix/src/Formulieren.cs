@@ -117,7 +117,7 @@ namespace RenteNix
                     {
                         // FormulierOpTabblad adds a row on every call, so one tab can have several
                         // rows. All of them are removed before the previous tab is chosen.
-                        DataRow[] dr = dtGeopendeTabbladen.Select("NaamTabblad = '" + NaamTabblad + "'");
+                        DataRow[] dr = dtGeopendeTabbladen.Select("NaamTabblad = '" + NaamTabblad.Replace("'", "''") + "'");
                         for (int j = 0; j <= dr.GetUpperBound(0); j++)
                         {
                             dtGeopendeTabbladen.Rows.Remove(dr[j]);
@@ -522,12 +522,11 @@ namespace RenteNix
                 return null;
             }
 
-            Form FormToInstantiate = new Form();
+            Form FormToInstantiate = null;
             try
             {
                 // Activator.CreateInstance needs a public parameterless constructor. If creation
-                // throws, the message is shown and the blank Form created above is returned
-                // instead of null.
+                // throws, the message is shown and null is returned.
                 FormToInstantiate = (Form)Activator.CreateInstance(strTypeFrm);
             }
             catch (Exception ex)
@@ -1051,10 +1050,11 @@ namespace RenteNix
             Regex rex = new Regex(@"[a-zA-Z0-9 \\\-~!@#$%^*()_+{}:|""?`;',./[\]]+");
             Match matchLetters = Regex.Match(NieuwWachtwoord, rex.ToString(), RegexOptions.CultureInvariant);
             // When the first pattern fails, the result falls back to whether matchLetters found a
-            // run of characters from the listed ASCII set somewhere in the password.
+            // run of characters from the listed ASCII set somewhere in the password and the
+            // password also holds a digit or non-word character.
             if (!matchStrong.Success)
             {
-                match = matchLetters.Success;
+                match = matchLetters.Success && Regex.IsMatch(NieuwWachtwoord, "[\\d\\W]", RegexOptions.CultureInvariant);
             }
 
             if (!match)
@@ -1082,7 +1082,7 @@ namespace RenteNix
                 if (PostCodeInput.Trim().Length == 6)
                 {
                     //  zonder spatie; toevoegen
-                    PostCodeInput = PostCodeInput.Substring(0, 4) + " " + PostCodeInput.Substring(4, 2);
+                    PostCodeInput = PostCodeInput.Trim().Substring(0, 4) + " " + PostCodeInput.Trim().Substring(4, 2);
                 }
                 return PostCodeInput.ToUpper();
             }
@@ -1098,16 +1098,19 @@ namespace RenteNix
 
 
         /// <summary>
-        /// Opens a file dialog prefilled with "*.pdf" and returns FileName after it closes, without
-        /// checking which button the user pressed.
+        /// Opens a file dialog prefilled with "*.pdf" and returns FileName when the user confirms
+        /// with OK, otherwise an empty string.
         /// </summary>
         public static string bladerPDF()
         {
             OpenFileDialog ofd1 = new OpenFileDialog();
 
             ofd1.FileName = "*.pdf";
-            ofd1.ShowDialog();
-            string a = ofd1.FileName.ToString();
+            string a = "";
+            if (ofd1.ShowDialog() == DialogResult.OK)
+            {
+                a = ofd1.FileName.ToString();
+            }
 
             ofd1.Dispose();
             return a;

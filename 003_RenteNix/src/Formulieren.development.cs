@@ -84,10 +84,18 @@ namespace RenteNix
                     }
                     else if (drForm["FormDouble"].ToString() == "1")
                     {
-                        waardelijst = $"{waardelijst}{Convert.ToDouble(frm.Controls[drForm["FormVeldFormVeld"].ToString()].Text).ToString(CultureInfo.InvariantCulture)},  ";
-                        dr2["waardes"] =
-                            Convert.ToDouble(frm.Controls[drForm["FormVeldFormVeld"].ToString()].Text)
-                                .ToString(CultureInfo.InvariantCulture);
+                        if (frm.Controls[drForm["FormVeldFormVeld"].ToString()].Text == "")
+                        {
+                            waardelijst += "0.00,  ";
+                            dr2["waardes"] = "0.00";
+                        }
+                        else
+                        {
+                            waardelijst = $"{waardelijst}{Convert.ToDouble(frm.Controls[drForm["FormVeldFormVeld"].ToString()].Text).ToString(CultureInfo.InvariantCulture)},  ";
+                            dr2["waardes"] =
+                                Convert.ToDouble(frm.Controls[drForm["FormVeldFormVeld"].ToString()].Text)
+                                    .ToString(CultureInfo.InvariantCulture);
+                        }
                     }
                     else if (drForm["FormCheckBox"].ToString() == "1")
                     {
@@ -124,6 +132,7 @@ namespace RenteNix
                         if (ch == null)
                         {
                             string s = "deze string dient ervoor erop te wijzen dat een checkbox nog niet aanwezig is op het formulier";
+                            waardelijst += "0,";
                             if (System.Environment.MachineName == "DEVWORKSTATION")
                             {
                                 ZendatixMessageBoxNew.Show(s, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
@@ -144,7 +153,7 @@ namespace RenteNix
                     {
                         string Veldnaam = drForm["FormVeldFormVeld"].ToString();
                         waardelijst = waardelijst + " \"" + MySqlHelper.EscapeString(frm.Controls[Veldnaam].Text) + "\",";
-                        dr2["waardes"] = "'" + MySqlHelper.EscapeString(frm.Controls[Veldnaam].Text) + "'";
+                        dr2["waardes"] = frm.Controls[Veldnaam].Text;
                     }
                     else
                     {
@@ -171,7 +180,7 @@ namespace RenteNix
                 {
                     Sql = "Insert into " + TabelNaam + "(";
                     Sql = Sql + veldenlijst.TrimEnd(',') + ") VALUES (" + waardelijst.TrimEnd(',') + ");";
-                    await ZendatixMySql.RunSQLAsync(Sql);
+                    if (!(await ZendatixMySql.RunSQLAsync(Sql))) { return false; }
                 }
                 else
                 {
@@ -195,7 +204,7 @@ namespace RenteNix
                         }
                         else if (dtTemp.Rows[j]["velden"].ToString().ToLower().IndexOf("tijd") > 0)
                         {
-                            Sql = Sql + dtTemp.Rows[j]["velden"] + " = " + dtTemp.Rows[j]["waardes"] + ",";
+                            Sql = Sql + dtTemp.Rows[j]["velden"] + " = \"" + MySqlHelper.EscapeString(dtTemp.Rows[j]["waardes"].ToString()) + "\",";
                         }
                         else
                         {
@@ -211,7 +220,7 @@ namespace RenteNix
 
                     if (sleutelveldvaluestr.Length == 0) Sql = Sql.TrimEnd(',') + " where " + sleutelveldnaam + " = " + sleutelveldvalue;
                     else Sql = Sql.TrimEnd(',') + " where " + sleutelveldnaam + " = '" + MySqlHelper.EscapeString(sleutelveldvaluestr) + "'";
-                    await ZendatixMySql.RunSQLAsync(Sql);
+                    if (!(await ZendatixMySql.RunSQLAsync(Sql))) { return false; }
                 }
             }
             return true;
@@ -295,6 +304,11 @@ namespace RenteNix
                                     for (int k = 0; k < cntr.Controls.Count; k++)
                                     {
                                         System.Windows.Forms.Control cntr1 = cntr.Controls[k];
+                                        if (cntr1.Name == veldnaam)
+                                        {
+                                            ch = (System.Windows.Forms.CheckBox)cntr1;
+                                            break;
+                                        }
                                         for (int m = 0; m < cntr1.Controls.Count; m++)
                                         {
                                             if (cntr1.Controls[m].Name == veldnaam)
@@ -307,7 +321,7 @@ namespace RenteNix
                                     }
                                     if (ch != null) break;
                                 }
-                                if (ch == null) ZendatixMessageBoxNew.Show("Checkbox control " + veldnaam + " niet gevonden op formulier " + frm.Name + "\r\n Waarschuw Zendatix Consultancy.", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                                if (ch == null) { ZendatixMessageBoxNew.Show("Checkbox control " + veldnaam + " niet gevonden op formulier " + frm.Name + "\r\n Waarschuw Zendatix Consultancy.", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a"); waardes += "0,"; }
                                 else if (ch.Checked) waardes += "1,";
                                 else waardes += "0,";
                             }
@@ -319,7 +333,7 @@ namespace RenteNix
 
                         Sql = Sql + velden.TrimEnd(',') + ") VALUES (" + waardes.TrimEnd(',') + ");";
 
-                        await ZendatixMySql.RunSQLAsync(Sql);
+                        if (!(await ZendatixMySql.RunSQLAsync(Sql))) { return false; }
 
                     }
                     else
@@ -342,7 +356,7 @@ namespace RenteNix
                                     DateTime DatumTijd = Convert.ToDateTime(frm.Controls[Dt1.Rows[j]["FormVeldFormVeld"].ToString()].Text);
                                     Sql = Sql + ZendatixMySql.MaakMySqlDatum(DatumTijd) + ",";
                                 }
-                                else if (Dt1.Rows[j]["FormDatumVeld"].ToString() != "1") Sql += "'',";
+                                else Sql += "Null,";
                             }
                             else if (Dt1.Rows[j]["FormCheckBox"].ToString() == "1")
                             {
@@ -358,7 +372,7 @@ namespace RenteNix
                         if (sleutelveldvaluestr == "") Sql = Sql.TrimEnd(',') + " where " + sleutelveldnaam + " = " + sleutelveldvalue;
                         else Sql = Sql.TrimEnd(',') + " where " + sleutelveldnaam + " = '" + MySqlHelper.EscapeString(sleutelveldvaluestr) + "'";
 
-                        await ZendatixMySql.RunSQLAsync(Sql);
+                        if (!(await ZendatixMySql.RunSQLAsync(Sql))) { return false; }
 
                     }
                 }
@@ -381,7 +395,7 @@ namespace RenteNix
                     for (int j = 0; j < velden.Length; j++)
                     {
                         DataRow[] dr = dtTabelVelden.Select("Field = '" + velden[j] + "'");
-                        if (dr.GetUpperBound(0) == -1) ZendatixMessageBoxNew.Show("Column_name = '" + velden[j] + " niet aangetroffen in TabelVelden, geef dit door aan Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                        if (dr.GetUpperBound(0) == -1) { ZendatixMessageBoxNew.Show("Column_name = '" + velden[j] + " niet aangetroffen in TabelVelden, geef dit door aan Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a"); return false; }
                         string veldtype = dr[0]["Type"].ToString().ToLower();
                         if (veldtype == "date")
                         {
@@ -490,7 +504,8 @@ namespace RenteNix
 
             bool SecondRow = false;
             int RowCount = dgvSelect.Rows.Count;
-            if (dgvSelect.Rows[RowCount - 1].Cells[0].Value == null) RowCount--;
+            if (RowCount > 0 && dgvSelect.Rows[RowCount - 1].Cells[0].Value == null) RowCount--;
+            if (RowCount == 0) return true;
             for (int i = 0; i < RowCount; i++)
             {
                 Sql += SecondRow ? ", " : "";
@@ -537,7 +552,7 @@ namespace RenteNix
                         {
                             if (Program.ZendatixMedewerker) ZendatixMessageBoxNew.Show("Veldtype: " + Veldtype + " nog niet gedefinieerd in BewaarDataGridViewAsync2018", "",
                                 MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-                            Sql += value;
+                            Sql = $"{Sql}\"{MySqlHelper.EscapeString(value)}\"";
                         }
                     }
                 }
@@ -577,7 +592,7 @@ namespace RenteNix
                     for (int j = 0; j < velden.Length; j++)
                     {
                         DataRow[] dr = dtTabelVelden.Select("Field = '" + velden[j] + "'");
-                        if (dr.GetUpperBound(0) == -1) ZendatixMessageBoxNew.Show("Column_name = '" + velden[j] + " niet aangetroffen in TabelVelden, geef dit door aan Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                        if (dr.GetUpperBound(0) == -1) { ZendatixMessageBoxNew.Show("Column_name = '" + velden[j] + " niet aangetroffen in TabelVelden, geef dit door aan Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a"); return false; }
                         string veldtype = dr[0]["Type"].ToString().ToLower();
                         if (veldtype == "date")
                         {

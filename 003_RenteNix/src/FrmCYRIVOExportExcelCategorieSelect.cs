@@ -72,6 +72,10 @@ namespace RenteNix
         {
             FrmCYRIVOExportExcelCategorieMaint frmMaint;
 
+            if (e.ColumnIndex < 0 || e.RowIndex < 0)
+            {
+                return;
+            }
             if (dgvSelect.Columns[e.ColumnIndex].Name == "knBewerk")
             {
                 frmMaint = new FrmCYRIVOExportExcelCategorieMaint();

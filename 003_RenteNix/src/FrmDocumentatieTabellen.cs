@@ -68,7 +68,10 @@ namespace RenteNix
             if(PrinterNaam=="")
             {
                 PrintDialog pd = new PrintDialog();
-                pd.ShowDialog();
+                if (pd.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 PrinterNaam = pd.PrinterSettings.PrinterName;
             }    
 

@@ -24,6 +24,13 @@ namespace RenteNix
             return waarde.Replace("\\", "\\\\").Replace("'", "''");
         }
 
+        private static string LikeTekst(string waarde)
+        {
+            return string.Concat(waarde.Select(c =>
+                c == '*' || c == '%' || c == '[' || c == ']' ? "[" + c + "]" :
+                c == '\'' ? "''" : c.ToString()));
+        }
+
         private static bool IsGetal(object waarde)
         {
             decimal getal;
@@ -184,7 +191,7 @@ namespace RenteNix
             }
             if (this.tbFormulierNaam.Text != "")
             {
-                DataRow[] gevonden = dtSystTab.Select("Omschrijving like '*" + tbFormulierNaam.Text.Replace("'", "''") + "*'");
+                DataRow[] gevonden = dtSystTab.Select("Omschrijving like '*" + LikeTekst(tbFormulierNaam.Text) + "*'");
                 dtSystTab = gevonden.Length > 0 ? gevonden.CopyToDataTable() : dtSystTab.Clone();
             }
 

@@ -129,6 +129,7 @@ namespace RenteNix
             if (sKolomNaam == "knOpties")
             {
                 System.Windows.Forms.ContextMenuStrip contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip();
+                contextMenuStrip1.Closed += (s, a) => this.BeginInvoke(new Action(contextMenuStrip1.Dispose));
                 ToolStripMenuItem menu = new ToolStripMenuItem("Wissen", null, this.OptieWissen);
                 menu.ToolTipText = "Wis deze autotext snippet";
                 contextMenuStrip1.Items.Add(menu);
@@ -142,6 +143,7 @@ namespace RenteNix
         {
             await ZendatixMySql.RunSQLAsync("Delete from " + Program.ApplicatiePrefix + Program.VestigingString + "SCRSnippets where SnippetID = " + dgvSelect.Rows[RegelNummer].Cells["SnippetID"].Value.ToString()
                 , "", true, true, "Aanroepende functie niet ingesteld");
+            clZendatixAutotext.dtAutotextSnippets = new DataTable();
             await vulDGVAsync();
         }
         protected override void Dispose(bool disposing)

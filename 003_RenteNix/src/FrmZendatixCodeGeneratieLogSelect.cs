@@ -29,7 +29,7 @@ namespace RenteNix
             Formulieren.AddButtonKolom(dgvSelect, "knOpties", "Opties", Program.ZendatixBreedte, "Er zijn nog geen opties gedefinieerd");
             Formulieren.AddButtonKolom(dgvSelect, "knDetails", "Details", 10, "Laat alle regels inclusief details van deze tabel zien");
 
-            if (pubFirstDisplayScrollingRowIndex > -1 && pubFirstDisplayScrollingRowIndex <= dgvSelect.Rows.Count)
+            if (pubFirstDisplayScrollingRowIndex > -1 && pubFirstDisplayScrollingRowIndex < dgvSelect.Rows.Count)
                 dgvSelect.FirstDisplayedScrollingRowIndex = pubFirstDisplayScrollingRowIndex;
             await Formulieren.VulKleurtjesAlgemeen(this.dgvSelect);
             await base.VulDGVAsync();

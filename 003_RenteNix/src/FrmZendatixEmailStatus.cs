@@ -57,7 +57,7 @@ namespace RenteNix
                         lastEmailID = retourData.events[recordID].email_id;
                         try
                         {
-                            SelRows[0]["Ontvangst"] = retourData.events[recordID].date.AddHours(2);
+                            SelRows[0]["Ontvangst"] = retourData.events[recordID].date.ToLocalTime();
                             if (retourData.events[recordID].smtp_response != null)
                             {
                                 string _x = retourData.events[recordID].smtp_response.ToString().Trim();
@@ -78,7 +78,7 @@ namespace RenteNix
                         // Tweede keer gelijk email_id
                         try
                         {
-                            SelRows[0]["Verzonden"] = retourData.events[recordID].date.AddHours(2);
+                            SelRows[0]["Verzonden"] = retourData.events[recordID].date.ToLocalTime();
                             SelRows[0]["Seconden"] = ((DateTime)SelRows[0]["Ontvangst"]).Subtract(((DateTime)SelRows[0]["Verzonden"])).TotalSeconds;
                             if (retourData.events[recordID].smtp_response != null)
                             {

@@ -32,6 +32,7 @@ namespace RenteNix
         {   FrmZendatixEmailFoutmelding frm = new FrmZendatixEmailFoutmelding();
             frm.pubFoutmelding = tbFoutmelding.Text;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         //

@@ -25,7 +25,7 @@ namespace RenteNix
             { pubConnectString = Program.ConnectString; }
             if (pubTabelNaam == "")
             { pubTabelNaam = Program.ApplicatiePrefix + "ccFunctionaliteitsWensen";  }
-            if  (pubVestiging != -1)
+            if  (pubVestiging == 0)
             { pubVestiging = Program.Vestiging;  }
             protLoadEventCompleted = true;
         }

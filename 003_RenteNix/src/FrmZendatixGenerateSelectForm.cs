@@ -49,6 +49,7 @@ namespace RenteNix
             pubNaamSelectForm = tbNaamSelectForm.Text;
             pubHeader = tbHeader.Text;
             pubNaamMaintForm = tbNaamMaintForm.Text;
+            Program.pubNaamBasisSelectFormulier = tbNaamBasisSelectFormulier.Text;
             pubNaamFolder = tbNaamFolder.Text;
             pubNaamTabblad = tbNaamTabblad.Text;
 

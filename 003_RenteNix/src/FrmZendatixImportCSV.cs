@@ -82,6 +82,7 @@ namespace RenteNix
             {
                 tbCSVBestand.Text = "";
             }
+            bestand.Dispose();
         }
 
         private void FrmZendatixImportCSV_Activated(object sender, EventArgs e)

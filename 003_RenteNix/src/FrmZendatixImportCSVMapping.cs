@@ -76,14 +76,14 @@ namespace RenteNix
 		{
 			dgvSelect.Columns.Clear();
 
-			string sqlTabel = "Select * from BSccCSVImportMappingsDetails as BSccCSVImportMappingsDetails";
+			string sqlTabel = "Select * from BSccCSVImportMappingsDetails as BSccCSVImportMappingsDetails where ImportMappingID = @ImportMappingID";
 			if (rbActief.Checked)
 			{
-				sqlTabel += " where ImportMappingActive = true ";
+				sqlTabel += " and ImportMappingActive = true ";
 			}
 
 			sqlTabel += " order by ImportMappingCode;";
-			DataTable dtImportMapping = await ZendatixMySql.dtAlgemeenAsync(sqlTabel, "", "Terug", false);
+			DataTable dtImportMapping = await clZendatixMySqlParameters.dtAlgemeenAsync(sqlTabel, new MySqlConnector.MySqlParameter("@ImportMappingID", pubKeyValueInt));
 			dgvSelect.pubSQLDGV = sqlTabel;
 			dgvSelect.Columns.Clear();
 			dgvSelect.DataSource = dtImportMapping;

@@ -52,7 +52,7 @@ namespace RenteNix
                     try
                     {
                         string DataType = dtCSVTabel.Columns[veldnaam].DataType.ToString().ToLower();
-                        if (j > 0)
+                        if (sqlGegevens != "")
                         {
                             sqlInvoer += ", ";
                             sqlGegevens += ", ";
@@ -61,7 +61,7 @@ namespace RenteNix
 
                         if (DataType == "system.string")
                         {
-                            sqlGegevens += "'" + MySqlConnector.MySqlHelper.EscapeString(dtCSVgegevens.Rows[i][veldnaam].ToString().Replace("'", "-")) + "'";
+                            sqlGegevens += "'" + MySqlConnector.MySqlHelper.EscapeString(dtCSVgegevens.Rows[i][veldnaam].ToString()) + "'";
 
                         }
                         else if (DataType == "system.datetime")
@@ -148,6 +148,7 @@ namespace RenteNix
             {
                 tbCSVBestand.Text = ofd.FileName;
             }
+            ofd.Dispose();
 
         }
     }

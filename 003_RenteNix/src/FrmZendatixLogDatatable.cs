@@ -50,6 +50,7 @@ namespace RenteNix
                 IxteRen.FrmMarkDownPreview Preview = new IxteRen.FrmMarkDownPreview();
                 Preview.wbPreview.DocumentText = x;
                 Preview.ShowDialog();
+                Preview.Dispose();
 
             }
 

@@ -79,7 +79,7 @@ namespace RenteNix
             // 
             // knMinus30
             // 
-            this.knMinus30.ContextHelpID = "FrmZendatixSelect.knPlus30";
+            this.knMinus30.ContextHelpID = "FrmZendatixSelect.knMinus30";
             this.knMinus30.Location = new System.Drawing.Point(555, 18);
             this.knMinus30.Name = "knMinus30";
             this.knMinus30.pubBijbehorendeTextBox = null;

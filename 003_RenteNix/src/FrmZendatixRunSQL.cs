@@ -26,9 +26,11 @@ namespace RenteNix
             {
                 knRunSQL.BackColor = Color.Green;
 
-                FrmZendatixTimer f= new FrmZendatixTimer();
-                f.pubMededeling = "SQL uitgevoerd";
-                f.ShowDialog();
+                using (FrmZendatixTimer f= new FrmZendatixTimer())
+                {
+                    f.pubMededeling = "SQL uitgevoerd";
+                    f.ShowDialog();
+                }
 
                 
             }

@@ -56,6 +56,7 @@ namespace RenteNix
                 string name = collection[i].Subject;
                 dtSelect.Rows.Add(new object[] { Expiration, serial, issuer, name });
             }
+            store.Close();
             // Columns are cleared and autogeneration is switched off so that only the columns
             // added below appear in the grid.
             dgvSelect.AutoGenerateColumns = false;

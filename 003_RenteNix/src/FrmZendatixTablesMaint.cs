@@ -108,10 +108,10 @@ namespace RenteNix
                 catch (Exception ex)
                 {
 #pragma warning disable RCS1018
-                    string melding = ex.Message;
+                    string melding = ex.InnerException?.Message ?? ex.Message;
 #pragma warning restore RCS1018
 #pragma warning disable RCS1084
-                    typeof(clZendatixTablesMaint).GetMethod(MethodName).Invoke(null, null);
+                    ZendatixMessageBoxNew.Show("Tabelaanmaak " + MethodName + " mislukt: " + melding, "", MessageBoxButtons.OK, MessageBoxIcon.Error, false, "", "formulier");
 #pragma warning restore RCS1084
                 }
 

@@ -33,6 +33,7 @@ namespace RenteNix
                 FrmZendatixZoom frmZendatixZoom = new FrmZendatixZoom();
                 frmZendatixZoom.pubZoomTekst = dgvSelect.Rows[i].Cells["TraceRouteResult"].Value.ToString();
                 frmZendatixZoom.ShowDialog();
+                frmZendatixZoom.Dispose();
             }
         }
 

@@ -53,6 +53,7 @@ namespace RenteNix {
             if (rbMijn.Checked == true) {
                 if (frmGebruiker == "") {
                     ZendatixMessageBoxNew.Show("Gebruiker is niet gezet, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                    return;
                 }
                 else {
                     string gebruikerVeilig = (frmGebruiker ?? "").Replace("\\", "\\\\").Replace("'", "''");

@@ -14,7 +14,8 @@ namespace RenteNix
         {
             string md5wachtwoord = Md5Hash(wachtwoord);
             string veiligeGebruiker = gebruiker == null ? null : gebruiker.Replace("\\", "\\\\").Replace("'", "''");
-            if ((((string)ZendatixMySql.dtAlgemeen("select * from " + userstabel + " where (((" + userstabel + ".GebruikersNaam) = '" + veiligeGebruiker + "'));", "", "", true).Rows[0]["WachtWoord"]) == md5wachtwoord)) return true;
+            var dtGebruiker = ZendatixMySql.dtAlgemeen("select * from " + userstabel + " where (((" + userstabel + ".GebruikersNaam) = '" + veiligeGebruiker + "'));", "", "", true);
+            if (dtGebruiker.Rows.Count > 0 && (((string)dtGebruiker.Rows[0]["WachtWoord"]) == md5wachtwoord)) return true;
             if (TestBeheerder(gebruiker, md5wachtwoord)) { return true; }
             else
             {
@@ -94,9 +95,15 @@ namespace RenteNix
                 } // Close the streams.
                 finally
                 {
-                    reader.Close();
-                    cryptoStream.Close();
-                    fileStream.Close();
+                    try
+                    {
+                        reader.Close();
+                        cryptoStream.Close();
+                    }
+                    finally
+                    {
+                        fileStream.Close();
+                    }
                 }
                 return Data;
             }
@@ -118,7 +125,7 @@ namespace RenteNix
             try
             {
                 // Open the file.
-                FileStream fileStream = File.Open(FileName, FileMode.OpenOrCreate);
+                FileStream fileStream = File.Open(FileName, FileMode.Create);
 
                 // Create a new Rijndael object.
                 Rijndael RijndaelAlg = Rijndael.Create();

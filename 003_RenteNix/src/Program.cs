@@ -78,7 +78,7 @@ namespace RenteNix
                 return;
             }
 
-            string updSql = "Update " + pubApplicatiePrefix + pubVestigingString + pubTabelNaam + " set " + pubTabelVeldAantekening + " = \"" + tbBestaandeAantekening.Text.Replace("\\", "\\\\").Replace("\"", "'") + " \" where  " + pubKeyValuenaam + " = ";
+            string updSql = "Update " + pubApplicatiePrefix + pubVestigingString + pubTabelNaam + " set " + pubTabelVeldAantekening + " = \"" + tbBestaandeAantekening.Text.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\" where  " + pubKeyValuenaam + " = ";
             if (!string.IsNullOrEmpty(pubKeyValueString))
             {
                 updSql += "'" + Formulieren.EscapeQuotes(pubKeyValueString) + "'";
@@ -121,8 +121,9 @@ namespace RenteNix
             }
             if (pubAantekeningBestaand == null)
             {
-                DataTable dt = ZendatixMySql.dtAlgemeen("Select " + pubTabelVeldAantekening + " from " + pubApplicatiePrefix + pubVestigingString + pubTabelNaam + " where " + pubKeyValuenaam + " =  " + pubKeyValueInt, pubConnectString, "");
-                pubAantekeningBestaand = dt.Rows[0][pubTabelVeldAantekening].ToString();
+                string keyWaarde = !string.IsNullOrEmpty(pubKeyValueString) ? "'" + Formulieren.EscapeQuotes(pubKeyValueString) + "'" : pubKeyValueInt.ToString();
+                DataTable dt = ZendatixMySql.dtAlgemeen("Select " + pubTabelVeldAantekening + " from " + pubApplicatiePrefix + pubVestigingString + pubTabelNaam + " where " + pubKeyValuenaam + " =  " + keyWaarde, pubConnectString, "");
+                pubAantekeningBestaand = dt.Rows.Count > 0 ? dt.Rows[0][pubTabelVeldAantekening].ToString() : "";
             }
             tbBestaandeAantekening.Text = pubAantekeningBestaand;
 

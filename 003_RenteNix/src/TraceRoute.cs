@@ -19,7 +19,16 @@ namespace RenteNix
 
         public static async void TraceRouteResult(string WebSiteOfIP)
         {
-            string TResult = TraceRoute.Traceroute2(WebSiteOfIP);
+            string TResult;
+            try
+            {
+                TResult = TraceRoute.Traceroute2(WebSiteOfIP);
+            }
+            catch (System.Net.Sockets.SocketException ex)
+            {
+                ZendatixMessageBoxNew.Show(ex.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None);
+                return;
+            }
             ZendatixMessageBoxNew.Show(TResult,"",System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None);
             string TNote = InputBox.Show(Program.pubTaalCode == "NL" ? "Notitie bij deze trace?" : "Note for this trace?", "", "").Text;
             if (TNote.ToString() == "")
@@ -33,7 +42,7 @@ namespace RenteNix
                     TNote = "no note";
                 }
             }
-            await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "TraceRouteResults (TraceRouteComputer, TraceRouteUser, TraceRouteIP, TraceRouteResult, TraceRouteTotal, TraceRouteDate, TraceRouteNote ) values ('" + SqlTekst(System.Environment.MachineName) + "', '" + SqlTekst(Program.Gebruiker) + "', '" + SqlTekst(Program.pubPublicIP) + "',' " + SqlTekst(TResult) + "', " + TotalMS.ToString() + ", " + ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true) + ", \"" + TNote.Replace("\\", "\\\\").Replace("\"", "'") + "\");", "", true, true,"Aanroepende functie niet ingesteld");
+            await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "TraceRouteResults (TraceRouteComputer, TraceRouteUser, TraceRouteIP, TraceRouteResult, TraceRouteTotal, TraceRouteDate, TraceRouteNote ) values ('" + SqlTekst(System.Environment.MachineName) + "', '" + SqlTekst(Program.Gebruiker) + "', '" + SqlTekst(Program.pubPublicIP) + "','" + SqlTekst(TResult) + "', " + TotalMS.ToString() + ", " + ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true) + ", \"" + TNote.Replace("\\", "\\\\").Replace("\"", "'") + "\");", "", true, true,"Aanroepende functie niet ingesteld");
         }
 
         private static string SqlTekst(string waarde)
@@ -43,7 +52,11 @@ namespace RenteNix
 
         public static string Traceroute2(string ipAddressOrHostName)
         {
-            IPAddress ipAddress = Dns.GetHostEntry(ipAddressOrHostName).AddressList[0];
+            IPAddress ipAddress;
+            if (!IPAddress.TryParse(ipAddressOrHostName, out ipAddress))
+            {
+                ipAddress = Dns.GetHostEntry(ipAddressOrHostName).AddressList[0];
+            }
 
             StringBuilder wResult = new StringBuilder();
 
@@ -111,7 +124,10 @@ namespace RenteNix
             int timeout = 10000;
             byte[] buffer = Encoding.ASCII.GetBytes(Data);
             PingReply reply = null;
-            reply = pinger.Send(hostNameOrAddress, timeout * 10, buffer, pingerOptions);
+            using (pinger)
+            {
+                reply = pinger.Send(hostNameOrAddress, timeout * 10, buffer, pingerOptions);
+            }
 
             List<IPAddress> result = new List<IPAddress>();
 

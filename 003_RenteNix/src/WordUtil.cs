@@ -26,7 +26,7 @@ namespace RenteNix
       {
         ReplaceBookmarks(BestaandDocument, OutputDocument, BookmarkArray, Overschrijven, false);
       }
-      catch { }
+      catch { throw; }
     }
       /// <summary>
       /// Vanuit een array met bladwijzernamen en inhoud wordt
@@ -65,6 +65,7 @@ namespace RenteNix
         }
         string wordAppString = "Word.Application";
         object objWord = null;
+        bool nieuweInstantie = false;
         try
         {
           try
@@ -76,6 +77,7 @@ namespace RenteNix
           catch (Exception ex)
           {
             objWord = Activator.CreateInstance(Type.GetTypeFromProgID(wordAppString));
+            nieuweInstantie = true;
             ex.ToString();
             if (Program.ZendatixMedewerker || Program.ShowDebugMessages) { RenteNix.ZendatixMessageBoxNew.Show("Een nieuwe instantie van Word is aangeroepen", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a"); }
           }
@@ -122,7 +124,7 @@ namespace RenteNix
           Marshal.ReleaseComObject(objBookmarks);
 
           objDoc.GetType().InvokeMember("SaveAs", BindingFlags.InvokeMethod, null, objDoc, new object[2] { OutputFileName, null });
-          if (CloseAfterReplace)
+          if (CloseAfterReplace || nieuweInstantie)
           {
 
             objDoc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, objDoc, new object[1] { false });
@@ -131,11 +133,17 @@ namespace RenteNix
           Marshal.ReleaseComObject(objDoc);
           Marshal.ReleaseComObject(objDocuments);
 
+          if (nieuweInstantie)
+          {
+            objWord.GetType().InvokeMember("Quit", BindingFlags.InvokeMethod, null, objWord, new object[1] { false });
+          }
+
           Process.Start(OutputFileName);
         }
         catch (Exception ivxe)
         {
           ivxe.ToString();
+          throw;
         }
 
 

@@ -8,8 +8,7 @@ namespace RenteNix
         {
             DataSet DatasetOmTeXMLen = new DataSet();
             DatatableToXML = DatatableToXML.Copy();
-            DatatableToXML.Namespace = TabelNaam;
-            DatatableToXML.TableName = "test";
+            DatatableToXML.TableName = TabelNaam;
             DatasetOmTeXMLen.Tables.Add(DatatableToXML);
             DatasetOmTeXMLen.WriteXml(Filenaam);
             return true;

@@ -56,12 +56,14 @@ namespace RenteNix
             ftpRequest.Method = WebRequestMethods.Ftp.GetFileSize;
             try
             {
-                FtpWebResponse response = (FtpWebResponse)ftpRequest.GetResponse();
-                if (Convert.ToInt64(response.ContentLength) == (Convert.ToInt64(FileSize)))
+                using (FtpWebResponse response = (FtpWebResponse)ftpRequest.GetResponse())
                 {
-                    return true;
+                    if (Convert.ToInt64(response.ContentLength) == (Convert.ToInt64(FileSize)))
+                    {
+                        return true;
+                    }
+                    return false;
                 }
-                return false;
             }
             catch
             {
@@ -103,15 +105,10 @@ namespace RenteNix
                 ftpstream.Close();
 
                 // transaction request object vullen met data
-                Stream file_to_write_to_ftp = ftpRequest.GetRequestStream();
-                file_to_write_to_ftp.Write(mybuffer, 0, mybuffer.Length);
-                
-                try
+                using (Stream file_to_write_to_ftp = ftpRequest.GetRequestStream())
                 {
+                    file_to_write_to_ftp.Write(mybuffer, 0, mybuffer.Length);
                     file_to_write_to_ftp.Close();
-                }
-                catch
-                {
                 }
             }
             catch (Exception Fout)
@@ -156,17 +153,19 @@ namespace RenteNix
                     FileStream fs = fileinfo.OpenRead();
                     try
                     {
-                        Stream strm = request.GetRequestStream();
-
-                        contentLen = fs.Read(buff, 0, buffLength);
-                        while (contentLen != 0)
+                        using (fs)
+                        using (Stream strm = request.GetRequestStream())
                         {
-                            strm.Write(buff, 0, contentLen);
                             contentLen = fs.Read(buff, 0, buffLength);
-                        }
+                            while (contentLen != 0)
+                            {
+                                strm.Write(buff, 0, contentLen);
+                                contentLen = fs.Read(buff, 0, buffLength);
+                            }
 
-                        strm.Close();
-                        fs.Close();
+                            strm.Close();
+                            fs.Close();
+                        }
                     }
                     catch (Exception Fout)
                     {
@@ -187,12 +186,14 @@ namespace RenteNix
 
             try
             {
-                FtpWebResponse response = (FtpWebResponse)request.GetResponse();
-                return Convert.ToInt32(response.ContentLength);
+                using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
+                {
+                    return Convert.ToInt32(response.ContentLength);
+                }
             }
             catch (WebException webex)
             {
-                if (((FtpWebResponse)webex.Response).StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
+                if (webex.Response is FtpWebResponse && ((FtpWebResponse)webex.Response).StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
                 {
                     return (-1);
                 }
@@ -207,14 +208,15 @@ namespace RenteNix
 
             try
             {
-                FtpWebResponse response = (FtpWebResponse)request.GetResponse();
+                request.GetResponse().Close();
             }
             catch (WebException ex)
             {
-                if (((FtpWebResponse)ex.Response).StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
+                if (ex.Response is FtpWebResponse && ((FtpWebResponse)ex.Response).StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
                 {
                     return false;
                 }
+                return false;
             }
             return true;
         }
@@ -230,9 +232,12 @@ namespace RenteNix
             string Inhoud = "";
             try
             {
-                StreamReader sr = new StreamReader(ftpRequest.GetResponse().GetResponseStream());
-                Inhoud = sr.ReadToEnd();
-                return Inhoud;
+                using (WebResponse response = ftpRequest.GetResponse())
+                using (StreamReader sr = new StreamReader(response.GetResponseStream()))
+                {
+                    Inhoud = sr.ReadToEnd();
+                    return Inhoud;
+                }
             }
             catch (Exception Fout)
             {
@@ -273,6 +278,25 @@ namespace RenteNix
             return DtFTP;
         }
 
+        private static bool FTPMapBestaat(string URI, string FTPGebruiker, string FTPWachtwoord)
+        {
+            FtpWebRequest ftpRequest = (FtpWebRequest)WebRequest.Create(URI + "/");
+            ftpRequest.Credentials = new NetworkCredential(FTPGebruiker, FTPWachtwoord);
+            ftpRequest.KeepAlive = false;
+            ftpRequest.Method = WebRequestMethods.Ftp.ListDirectory;
+            try
+            {
+                using (ftpRequest.GetResponse())
+                {
+                    return true;
+                }
+            }
+            catch (WebException)
+            {
+                return false;
+            }
+        }
+
         public static bool FTPCreateDirectory(string ServerName, string InitialDirectory, string NewDirectory, string FTPGebruiker, string FTPWachtwoord)
         {
             string URI = "ftp://" + ServerName + "/" + InitialDirectory + "/" + NewDirectory;
@@ -281,7 +305,7 @@ namespace RenteNix
                 URI =  "ftp://" + ServerName + "/" + NewDirectory;
             }
             var Result = FTPDirectoryExists(URI, FTPGebruiker, FTPWachtwoord);
-            if(Result.Length > 0) {
+            if(Result.Length > 0 || FTPMapBestaat(URI, FTPGebruiker, FTPWachtwoord)) {
                 return true;
             }
             FtpWebRequest ftpRequest;

@@ -92,6 +92,7 @@ namespace RenteNix
             mcbKiesFormulier = (MultiColumnComboBox)Controls["mcbKiesFormulier"];
             mcbKiesFormulier.SelectedIndex = -1;
             mcbKiesFormulier.SelectedIndexChanged += new EventHandler(mcbKiesFormulier_SelectedIndexChanged);
+            mcbKiesFormulier.Select();
         }
         private void mcbKiesFormulier_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -121,6 +122,7 @@ namespace RenteNix
             if (dtVelden == null)
             {
                 Close();
+                return;
             }
             DgvFormulierVelden.pubSQLDGV = sqlVelden;
             DgvFormulierVelden.Columns.Clear();
@@ -410,7 +412,6 @@ namespace RenteNix
         private void tbKiesFormulier_Click(object sender, EventArgs e)
         {
             VulKiesFormulier();
-            mcbKiesFormulier.Select();
         }
 
         private void knAnalyseer_Click(object sender, EventArgs e)

@@ -372,13 +372,16 @@ namespace RenteNix
                 string sqlKoppeling = "Insert into " + pubNaamFormulierVeldenTabel +
                                         "(FormVeldNummer, FormVeldFormulier, FormDouble, FormDatumVeld, FormCheckBox," +
                                         " FormKeyVeld, FormKeyVeldInt, FormVeldTabel, FormVeldTabelVeld, FormVeldFormVeld)" +
-                                        " values (" + FormVeldNummer.ToString() + ", '" + SqlTekst(FormulierNaam) + "', 0, " +
+                                        " values (" + FormVeldNummer.ToString() + ", '" + SqlTekst(FormulierNaam) + "', " + isDouble.ToString() + ", " +
                                         FormDatumVeld.ToString() + ", " + FormCheckBox.ToString() + ", " +
                                         FormKeyVeld.ToString() + ", " + FormKeyVeldInt.ToString() + ", '" + SqlTekst(tbTabelNaam.Text) + "', '" +
                                         SqlTekst(dgvTabel.Rows[GroenTabel].Cells["TabelVeldNaam"].Value.ToString()) + "', '" +
                                         SqlTekst(dgvFormulier.Rows[GroenFormulier].Cells["FormulierVeldNaam"].Value.ToString()) + "') " +
                                         "on duplicate key update " +
-                                        " FormDouble = 0, " +
+                                        " FormDouble = " + isDouble.ToString() + ", " +
+                                        " FormKeyVeld = " + FormKeyVeld.ToString() + " , " +
+                                        " FormKeyVeldInt = " + FormKeyVeldInt.ToString() + " , " +
+                                        " FormVeldTabel = '" + SqlTekst(tbTabelNaam.Text) + "', " +
                                         " FormDatumVeld = " + FormDatumVeld.ToString() + " , " +
                                         " FormCheckBox = " + FormCheckBox.ToString() + " , " +
                                         "FormVeldTabelVeld = '" + SqlTekst(dgvTabel.Rows[GroenTabel].Cells["TabelVeldNaam"].Value.ToString()) + "', " +

@@ -40,6 +40,11 @@ namespace RenteNix
 
 
             fc = GetFieldsFromTable(oConn, TabelNaam);
+            oConn.Close();
+            if (fc == null || fc.Rows.Count == 0)
+            {
+                return false;
+            }
 
             //Voeg afdrukmethode toe Print/Preview
             PrintDocument printDocument10 = new PrintDocument();
@@ -275,6 +280,7 @@ namespace RenteNix
             //Als AlleenNieuweRecords dan wordt sleutelveldnaam niet gebruikt!
 
             DataTable dt = new DataTable();
+            int Verwerkt = 0;
 
             string sql = "Select " + SleutelVeldNaam + " from " + TabelNaam + " where " + SleutelVeldNaam + " = ";
 
@@ -349,11 +355,15 @@ namespace RenteNix
                         }
                         else if (VeldType == 2)  //Int
                         {
-                            sqlVeldwaardes = sqlVeldwaardes + NumeriekeWaarde(waardes[i]) + ", ";
+                            sqlVeldwaardes = sqlVeldwaardes + (waardes[i] == "" ? "Null" : NumeriekeWaarde(waardes[i])) + ", ";
                         }
                         else if (VeldType == 5)  //Double
                         {
-                            if (dr65[0]["Numeric_Precision"].ToString() == "15")
+                            if (waardes[i] == "")
+                            {
+                                sqlVeldwaardes = sqlVeldwaardes + "Null, ";
+                            }
+                            else if (dr65[0]["Numeric_Precision"].ToString() == "15")
                             {
                                 sqlVeldwaardes = sqlVeldwaardes + Convert.ToDecimal(waardes[i]).ToString(CultureInfo.InvariantCulture) + ", ";
                             }
@@ -398,11 +408,11 @@ namespace RenteNix
                 sqlInsert = sqlInsert + sqlVeldNamen + ") values (" + sqlVeldwaardes + ");";
                 if (System.Environment.MachineName == "DEVWERKPLEK")
                 {
-                    RunSQL(sqlInsert, ConnectionString, true);
+                    Verwerkt = RunSQL(sqlInsert, ConnectionString, true);
                 }
                 else
                 {
-                    RunSQL(sqlInsert, ConnectionString);
+                    Verwerkt = RunSQL(sqlInsert, ConnectionString);
                 }
             }
             else
@@ -419,7 +429,7 @@ namespace RenteNix
                         int VeldType = Convert.ToInt32(dr65[0]["Data_Type"]);
                         if (VeldType == 130)    //String
                         {
-                            if (waardes[i].ToString().Length > Convert.ToInt32(dr65[0]["Character_Maximum_Length"]))
+                            if (waardes[i].ToString().Length > Convert.ToInt32(dr65[0]["Character_Maximum_Length"]) && Convert.ToInt32(dr65[0]["Column_flags"]) != 234)
                             {
                                 TheString = TheString + "'" + VerdubbelQuotes(waardes[i].Substring(0, Convert.ToInt32(dr65[0]["Character_Maximum_Length"]))) + "', ";
                             }
@@ -430,20 +440,27 @@ namespace RenteNix
                         }
                         else if (VeldType == 2)  //Int
                         {
-                            TheString = TheString + NumeriekeWaarde(waardes[i]) + ", ";
+                            TheString = TheString + (waardes[i] == "" ? "Null" : NumeriekeWaarde(waardes[i])) + ", ";
                         }
                         else if (VeldType == 3)  //Long
                         {
-                            TheString = TheString + NumeriekeWaarde(waardes[i]) + ", ";
+                            TheString = TheString + (waardes[i] == "" ? "Null" : NumeriekeWaarde(waardes[i])) + ", ";
                         }
                         else if (VeldType == 5)  //Real
                         {
-                            TheString = TheString + NumeriekeWaarde(waardes[i]) + ", ";
+                            TheString = TheString + (waardes[i] == "" ? "Null" : NumeriekeWaarde(waardes[i])) + ", ";
                         }
                         else if (VeldType == 7)  //Datum
                         {
-                            DateTime TeVerwerken = Convert.ToDateTime(waardes[i]);
-                            TheString = TheString + "#" + TeVerwerken.Month.ToString() + "/" + TeVerwerken.Day.ToString() + "/" + TeVerwerken.Year.ToString() + "#, ";
+                            if (waardes[i] == "")
+                            {
+                                TheString = TheString + "Null, ";
+                            }
+                            else
+                            {
+                                DateTime TeVerwerken = Convert.ToDateTime(waardes[i]);
+                                TheString = TheString + "#" + TeVerwerken.Month.ToString() + "/" + TeVerwerken.Day.ToString() + "/" + TeVerwerken.Year.ToString() + "#, ";
+                            }
                         }
                         else if (VeldType == 11)  //Boolean
                         {
@@ -473,9 +490,9 @@ namespace RenteNix
                 {
                     TheString = TheString + " where " + SleutelVeldNaam + " = " + SleutelVeldWaardeInt.ToString() + "; ";
                 }
-                RunSQL(TheString, ConnectionString);
+                Verwerkt = RunSQL(TheString, ConnectionString);
             }
-            return true;
+            return Verwerkt > 0;
         }
 
         private static string NumeriekeWaarde(string waarde)
@@ -647,7 +664,14 @@ namespace RenteNix
         {
             OleDbConnection conn = new OleDbConnection(ConnectionString);
 
-            return RunSQL(sql, conn, ToonFoutmeldingen);
+            try
+            {
+                return RunSQL(sql, conn, ToonFoutmeldingen);
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
         public static int RunSQL(string sql, OleDbConnection OpenDatabase)
         {
@@ -690,6 +714,7 @@ namespace RenteNix
             dtTabellen = MaakTabellen.SelectDistinct("Tabellen", TabelDefinitie, "TabelNaam");
             if (dtTabellen.Rows.Count == 0)
             {
+                AccessConn.Close();
                 return false;
             }
 
@@ -727,7 +752,7 @@ namespace RenteNix
                 catch
                 {
                 }
-                if (TabelDefinitie.Rows[i]["TabelVeldIndex"].ToString() == "1")
+                if (TabelDefinitie.Rows[i]["TabelVeldIndex"].ToString().ToLower() == "true")
                 {
                     sql = "Alter Table " + TabelDefinitie.Rows[i]["TabelNaam"].ToString() + " Add Index " + TabelDefinitie.Rows[i]["TabelVeldNaam"].ToString() + "(" + TabelDefinitie.Rows[i]["TabelVeldNaam"].ToString() + ");";
 
@@ -779,6 +804,7 @@ namespace RenteNix
                     {
                         sql = "Alter Table " + dtTabellen.Rows[i]["Tabelnaam"].ToString() + " DROP PRIMARY KEY, ADD PRIMARY KEY (" + Velden + ");";
                         cmn.Connection = AccessConn;
+                        cmn.CommandText = sql;
                         try
                         {
                             cmn.ExecuteNonQuery();
@@ -790,6 +816,7 @@ namespace RenteNix
                 }
 
             }
+            AccessConn.Close();
             return true;
         }
 

@@ -82,11 +82,11 @@ namespace RenteNix
 
             if (pubTaalPakket == "Default")
             {
-                return MessageBox.Show(ShowText, Titel, Knoppen);
+                return MessageBox.Show(ShowText, Titel, Knoppen, MessageIcon);
             }
             else
             {
-                return MessageBox.Show(pubTaalPakket + "\r\n" + ShowText, Titel, Knoppen);
+                return MessageBox.Show(pubTaalPakket + "\r\n" + ShowText, Titel, Knoppen, MessageIcon);
             }
         }
 

@@ -231,11 +231,11 @@ namespace RenteNix
                 Letterlijk.Append("\t    string ParentParent = \"this.\" + this." + NaamVoorbeeldTextbox + ".Parent.Parent.Name + \".TabPages['\" + this." + NaamVoorbeeldTextbox + ".Parent.Name + \"'].Controls\";\r\n");
                 // Inside the generated string literal, single quotes stand in for the double
                 // quotes of the statement being built, so the whole statement fits in one literal.
-                Letterlijk.Append("\t    string NewMCBLocation = \"this.mcb" + this.TabelNaamSelected + " = (Edneeis.Controls.MultiColumnComboBox) \"+ ParentParent +\"['mcb" + this.TabelNaamSelected + "'];\";\r\n");
+                Letterlijk.Append("\t    string NewMCBLocation = \"this.mcb" + NaamMCB + " = (Edneeis.Controls.MultiColumnComboBox) \"+ ParentParent +\"['mcb" + NaamMCB + "'];\";\r\n");
                 // The generated code turns those single quotes back into double quotes before
                 // copying, so the pasted statement contains proper C# string literals.
                 Letterlijk.Append("\t    Clipboard.SetText(NewMCBLocation.Replace(\"\\'\", \"\\\"\"));\r\n");
-                Letterlijk.Append("\t    RenteNix.ZendatixMessageBoxNew.Show(\"Vervang code (this.mcb" + this.TabelNaamSelected + " = (Edneeis.Controls.MultiColumnComboBox)this.Controls[\\\"mcb" + this.TabelNaamSelected + "\\\"];\"\r\n + \" door tekst op clipboard:\"\r\n  + ParentParent);\r\n");
+                Letterlijk.Append("\t    RenteNix.ZendatixMessageBoxNew.Show(\"Vervang code (this.mcb" + NaamMCB + " = (Edneeis.Controls.MultiColumnComboBox)this.Controls[\\\"mcb" + NaamMCB + "\\\"];\"\r\n + \" door tekst op clipboard:\"\r\n  + ParentParent);\r\n");
                 // Both branches stop in the debugger, so the developer sees the outcome while
                 // running the form and can then remove the block.
                 Letterlijk.Append("\t    System.Diagnostics.Debugger.Break();\r\n");
@@ -445,6 +445,8 @@ namespace RenteNix
             // the shared pubdt table.
             MCBCode += "\t\tDataTable dt" + this.TabelNaamSelected + " = " + DataTableLocation + ".pubdt" + TableNameNoAppPrefix + ".Copy();\r\n";
 
+            if (ActiveFieldName != "")
+            {
             MCBCode += "\t\tif (AlleenActief == true)\r\n";
             MCBCode += "\t\t{\r\n";
             MCBCode += "\t\t\t DataRow[] dr" + this.TabelNaamSelected + " = dt" + this.TabelNaamSelected + ".Select(\"" + ActiveFieldName + " = true\");\r\n";
@@ -460,6 +462,7 @@ namespace RenteNix
             MCBCode += "\t\t\t\tdt" + this.TabelNaamSelected + " = " + "dr" + this.TabelNaamSelected + ".CopyToDataTable();\r\n";
             MCBCode += "\t\t\t}\r\n";
             MCBCode += "\t\t}\r\n";
+            }
 
             MCBCode += "\t\t\r\n";
             // Each Kolommen row holds a field name, a header text and a width text. The code
@@ -650,7 +653,7 @@ namespace RenteNix
 
             // An empty form name after the dialog closes ends generation with an empty string,
             // which GenerateSelectForm2023 treats as a cancel.
-            if (frmZendatixGenerateSelectForm.pubNaamSelectForm == "") { return ""; }
+            if (frmZendatixGenerateSelectForm.pubNaamSelectForm == "") { frmZendatixGenerateSelectForm.Dispose(); return ""; }
 
             System.Text.StringBuilder Letterlijk = new System.Text.StringBuilder();
 
@@ -768,6 +771,7 @@ namespace RenteNix
             // them are emitted without the extra tab used for the constructor.
             Letterlijk.Append("}\r\n");
             Letterlijk.Append("}\r\n");
+            frmZendatixGenerateSelectForm.Dispose();
             return Letterlijk.ToString();
         }
 

@@ -52,8 +52,19 @@ namespace RenteNix
                     oproepn = oproepn + " ";
                 }
             }
-            int aantaloverslaanvoorlabelveld = Convert.ToInt32(InputBox.Show("Hoeveel posities van de veldnaam overslaan voor labeltext?\r\n" + oproepn, "", "", false, false).Text);
-            aantaloverslaanvoorlabelveld = Convert.ToInt32(InputBox.Show("Controleer op juistheid splitsing" + '\r' + "n" + oproepn + "\r\n" + tepakkenID.Substring(0, aantaloverslaanvoorlabelveld) + "\r\n" + tepakkenID.Substring(aantaloverslaanvoorlabelveld), "Aantal", aantaloverslaanvoorlabelveld.ToString(), false, false).Text);
+            string invoerOverslaan = InputBox.Show("Hoeveel posities van de veldnaam overslaan voor labeltext?\r\n" + oproepn, "", "", false, false).Text;
+            int aantaloverslaanvoorlabelveld;
+            if (!int.TryParse(invoerOverslaan, out aantaloverslaanvoorlabelveld) || aantaloverslaanvoorlabelveld < 0 || aantaloverslaanvoorlabelveld > tepakkenID.Length)
+            {
+                ZendatixMessageBoxNew.Show("Geen geldig aantal posities");
+                return;
+            }
+            invoerOverslaan = InputBox.Show("Controleer op juistheid splitsing" + '\r' + "n" + oproepn + "\r\n" + tepakkenID.Substring(0, aantaloverslaanvoorlabelveld) + "\r\n" + tepakkenID.Substring(aantaloverslaanvoorlabelveld), "Aantal", aantaloverslaanvoorlabelveld.ToString(), false, false).Text;
+            if (!int.TryParse(invoerOverslaan, out aantaloverslaanvoorlabelveld) || aantaloverslaanvoorlabelveld < 0)
+            {
+                ZendatixMessageBoxNew.Show("Geen geldig aantal posities");
+                return;
+            }
             sveldlabels = "";
             int hoogte = 50;
             int controlhoogte = 0;
@@ -162,7 +173,7 @@ namespace RenteNix
                     catch
                     {
                     }
-                    bool keyveldint = (DgvTabelVelden.Rows[a].Cells["TabelVeldType"].Value.ToString().ToLower() == "int" ? Convert.ToBoolean(DgvTabelVelden.Rows[a].Cells["TabelVeldPrimary"].Value) : false);
+                    bool keyveldint = (DgvTabelVelden.Rows[a].Cells["TabelVeldType"].Value.ToString().ToLower() == "int" ? keyveld : false);
                     bool kalender = (DgvTabelVelden.Rows[a].Cells["TabelVeldType"].Value.ToString().ToLower() == "date" ? true : false);
                     try
                     {
@@ -274,10 +285,12 @@ namespace RenteNix
                                 kalender = true;
                                 methoddeclaratie = methoddeclaratie + "\t\tprivate RenteNix.ZendatixButton knKalender" + ctltxt + ";\r\n";
                                 datalayerlocatie = datalayerlocatie + "\t\t\tthis.Controls.SetChildIndex(this.knKalender" + ctltxt + ", 0);\r\n";
+                                sbTekstvelden.Append("\r\n\t\t\tthis.Controls.Add(this.knKalender" + ctltxt + ");");
 
                                 resources += "\r\n//";
                                 resources += "\r\n" + "// knKalender" + ctltxt;
                                 resources += "\r\n" + "// ";
+                                resources += "\r\n" + "this.knKalender" + ctltxt + " = new RenteNix.ZendatixButton();";
                                 resources += "\r\n" + "this.knKalender" + ctltxt + ".ContextHelpID = \"FrmBSZendatixSelect.knKalender" + ctltxt + "\";";
                                 resources += "\r\n" + "this.knKalender" + ctltxt + ".Location = new System.Drawing.Point(682, 18);";
                                 resources += "\r\n" + "this.knKalender" + ctltxt + ".Name = \"knKalender" + ctltxt + "\";";
@@ -320,13 +333,17 @@ namespace RenteNix
                     resources += ("this." + ctltxt + ".TabIndex = " + controlindex + ";\r\n" + "this." + ctltxt + ".TextOld = null;\r\n");
                     if ((ctltxt.IndexOf("Code") > -1))
                     {
+                        if ((sveldlabels != ""))
+                        {
+                            methods = methods + "\r\n\t\tprivate void " + sveldlabels + "_Leave(object sender, EventArgs e)\r\n\t\t{\r\n\t\t\tthis." + sveldlabels + ".Text = this." + sveldlabels + ".Text.ToUpper();\r\n\t\t}\r\n";
+                        }
                         sveldlabels = ctltxt;
                         resources += "this." + ctltxt + ".Leave += new System.EventHandler(" + ctltxt + "_Leave);";
                     }
 
 
                     controlenlijst.Add(new string[]{fieldname, "tb" + fieldname});
-                    if ((fieldname.IndexOf("datum") > -1))
+                    if ((veldtype.ToLower() == "date" || veldtype.ToLower() == "datetime"))
                     {
                         dtFormVeldData.Rows.Add(new object[]{fieldname, "tb" + fieldname, false, true, false, false,
                             false});
@@ -339,7 +356,7 @@ namespace RenteNix
                     if (kalender == true)
                     {
                         resources = (resources == null ? "" : resources);
-                        string ctlKalenderknop = "kn" + fieldname + "Kalender";
+                        string ctlKalenderknop = "knKalender" + ctltxt;
                         methods = methods + "\r\n\r\n" + "private async void " + ctlKalenderknop + "_Click(object sender, EventArgs e)" + "\r\n" + " {" + "\r\n" + "\tRenteNix.clKalender kalender = new RenteNix.clKalender();" + "\r\n" + "\tkalender.pubTextboxReferentie = this." + ctltxt + ";" + "\r\n" + "\tkalender.Show();" + "\r\n";
                         if ((this.TabelNaamSelected.IndexOf("Select") > -1))
                         {

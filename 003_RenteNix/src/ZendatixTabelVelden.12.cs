@@ -34,8 +34,14 @@ namespace RenteNix
 			}
 
 			var dR = ZendatixMessageBoxNew.Show("Bestanden wegschrijven (yes) of via Clipboard bestaand formulier plakken (No)", "Schrijven", MessageBoxButtons.YesNo, MessageBoxIcon.None, false, "", "formulier");
-			var aantalSplitsn = Convert.ToInt32(InputBox.Show("Hoeveel posities van de veldnaam overslaan voor labeltext?\r\n" + xVeldenwB).Text);
-			aantalSplitsn = Convert.ToInt32(InputBox.Show($"Controleer op juistheid splitsing\rn{xVeldenwB}\r\n{xVelden.Substring(0, aantalSplitsn)}\r\n{xVelden.Substring(aantalSplitsn)}", "Aantal", aantalSplitsn.ToString()).Text);
+			if (!int.TryParse(InputBox.Show("Hoeveel posities van de veldnaam overslaan voor labeltext?\r\n" + xVeldenwB).Text, out int aantalSplitsn) || aantalSplitsn < 0 || aantalSplitsn > xVelden.Length)
+			{
+				return;
+			}
+			if (!int.TryParse(InputBox.Show($"Controleer op juistheid splitsing\rn{xVeldenwB}\r\n{xVelden.Substring(0, aantalSplitsn)}\r\n{xVelden.Substring(aantalSplitsn)}", "Aantal", aantalSplitsn.ToString()).Text, out aantalSplitsn) || aantalSplitsn < 0)
+			{
+				return;
+			}
 
 
 			string vgFormFields = "", hgFormFields = "", KeyControl = "";
@@ -190,6 +196,7 @@ namespace RenteNix
 								hgFormFields += "\t\tprivate RenteNix.ZendatixButton knKalender" + xVeldVeld + ";\r\n";
 								vgFormFields +=
 								 "\r\n//" + "\r\n// knKalender" + xVeldVeld + "\r\n// " +
+								 "\r\nthis.knKalender" + xVeldVeld + " = new RenteNix.ZendatixButton();" +
 								 "\r\nthis.knKalender" + xVeldVeld + ".ContextHelpID = \"FrmBSZendatixSelect.knKalender" + xVeldVeld + "\";" +
 																				 "\r\nthis.knKalender" + xVeldVeld + ".Location = new System.Drawing.Point(682, 18);" +
 																				 "\r\nthis.knKalender" + xVeldVeld + ".Name = \"knKalender" + xVeldVeld + "\";" +
@@ -200,7 +207,8 @@ namespace RenteNix
 																				 "\r\nthis.knKalender" + xVeldVeld + ".Text = \"...\";" +
 																				 "\r\nthis.ttZendatix.SetToolTip(this.knKalender" + xVeldVeld + ", \"Kies datum met een kalender\");" +
 																				 "\r\nthis.knKalender" + xVeldVeld + ".UseVisualStyleBackColor = true;" +
-																				 "\r\nthis.knKalender" + xVeldVeld + ".Click += new System.EventHandler(this.knKalender" + xVeldVeld + "_Click);" + "\r\n";
+																				 "\r\nthis.knKalender" + xVeldVeld + ".Click += new System.EventHandler(this.knKalender" + xVeldVeld + "_Click);" +
+																				 "\r\nthis.Controls.Add(this.knKalender" + xVeldVeld + ");" + "\r\n";
 
 
 
@@ -241,6 +249,10 @@ namespace RenteNix
 					if (xVeldVeld.IndexOf("Code") > -1)
 					{
 						// hier onder gaat de methode voor het leave event ten behoeve van de codebox
+						if (KeyControl != "")
+						{
+							xMethodes += "\r\n\r\nprivate void " + KeyControl + "_Leave(object sender, EventArgs e)\r\n{\r\n\tthis." + KeyControl + ".Text = this." + KeyControl + ".Text.ToUpper();\r\n}\r\n";
+						}
 						KeyControl = xVeldVeld;
 						vgFormFields += "this." + xVeldVeld + ".Leave += new System.EventHandler(" + xVeldVeld + "_Leave);";
 					}
@@ -248,7 +260,7 @@ namespace RenteNix
 					//vul toevoegcollectie voor formveldentabel
 					lstControles.Add(new string[] { xVeld, "tb" + xVeld });
 					// formveldentabel records klaarzetten voor toevoegen
-					if (xVeld.IndexOf("datum") > -1)
+					if (xType.ToLower() == "date" || xType.ToLower() == "datetime")
 					{
 						dtFormulierVeldenNieuw.Rows.Add(new object[] { xVeld, "tb" + xVeld, false, true, false, false, false });
 					}
@@ -261,7 +273,7 @@ namespace RenteNix
 
 					if (xKnopCreate)
 					{
-						xMethodes += "\r\n\r\nprivate async void " + xVeld + "_Click(object sender, EventArgs e)\r\n {\r\n\tRenteNix.clKalender kalender = new RenteNix.clKalender();\r\n\tkalender.pubTextboxReferentie = this." + xVeldVeld + ";\r\n\tkalender.Show();\r\n";
+						xMethodes += "\r\n\r\nprivate async void knKalender" + xVeldVeld + "_Click(object sender, EventArgs e)\r\n {\r\n\tRenteNix.clKalender kalender = new RenteNix.clKalender();\r\n\tkalender.pubTextboxReferentie = this." + xVeldVeld + ";\r\n\tkalender.Show();\r\n";
 
 						if (TabelNaamSelected.IndexOf("Select") > -1)
 						{
@@ -495,7 +507,7 @@ namespace RenteNix
 			KnBewaar.Select();
 			DataRow[] dr = ((DataTable)DgvTabelVelden.DataSource).Select("TabelNaam = '" + TabelNaam + "'");
 
-			if (dr.GetUpperBound(0) > 0)
+			if (dr.GetUpperBound(0) >= 0)
 			{
 				for (int qs = 0; qs <= dr.GetUpperBound(0); qs++)
 				{

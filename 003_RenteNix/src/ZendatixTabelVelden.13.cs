@@ -119,9 +119,9 @@ namespace RenteNix
             string Connectstring = "server = " + IPServerNieuweApplicatie + "; uid = " + DbUserName + "; pwd = " + DbPassword
             + "; database = " + NewDatabaseName + "; CharSet = utf8";
             string ConnXML = Encryptie.Encrypt(Connectstring, true);
-            ZendatixMySql.RunSQL("create user " + DbUserName + " identified by '" + DbPassword + "'", ConnectstringRoot);
-            ZendatixMySql.RunSQL("grant all on " + NewDatabaseName + ".*  to  '" + DbUserName + "'@'%'", ConnectstringRoot);
-            ZendatixMySql.RunSQL("create user admin_deployment identified by '" + DeploymentPassword + "'", ConnectstringRoot);
+            ZendatixMySql.RunSQL("create user '" + MySqlHelper.EscapeString(DbUserName) + "' identified by '" + MySqlHelper.EscapeString(DbPassword) + "'", ConnectstringRoot);
+            ZendatixMySql.RunSQL("grant all on " + NewDatabaseName + ".*  to  '" + MySqlHelper.EscapeString(DbUserName) + "'@'%'", ConnectstringRoot);
+            ZendatixMySql.RunSQL("create user admin_deployment identified by '" + MySqlHelper.EscapeString(DeploymentPassword) + "'", ConnectstringRoot);
             ZendatixMySql.RunSQL("grant all on " + NewDatabaseName + "." + NewApplicationPrefix + "ccVestigingen to 'admin_deployment'@'%'", ConnectstringRoot);
             ZendatixMySql.RunSQL("grant all on " + NewDatabaseName + "." + NewApplicationPrefix + "ccGebruikers to 'admin_deployment'@'%'", ConnectstringRoot);
 

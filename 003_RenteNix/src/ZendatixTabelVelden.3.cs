@@ -266,9 +266,17 @@ namespace RenteNix
                 string NummerVestiging = dummy.Text;
                 if (NummerVestiging == null || NummerVestiging.Length == 0)
                 {
+                    Cursor = Cursors.Default;
                     return;
                 }
-                TabelOnderhoudAlleenSpecifiekeVestiging = Convert.ToInt32(NummerVestiging);
+                int GekozenVestiging;
+                if (!int.TryParse(NummerVestiging, out GekozenVestiging))
+                {
+                    Cursor = Cursors.Default;
+                    ZendatixMessageBoxNew.Show("Ongeldig vestigingnummer, bewerking afgebroken");
+                    return;
+                }
+                TabelOnderhoudAlleenSpecifiekeVestiging = GekozenVestiging;
             }
             if (TabelOnderhoudAlleenSpecifiekeVestiging > -1)
             {

@@ -3,8 +3,8 @@
  * DgvTabelVelden, numbering each new row one above the highest TabelVeldNummer shown in the grid.
  * Numbering depends on re-sorting the grid descending before every read, so the grid's order and
  * the table's contents are the state that links the steps. One field, FrmEncrypted, is instead
- * built by InitializeVeldstructuurBool and passed to ToevoegenVeld with a number from
- * Computer.HaalVolgendTabelVeldNummer. The InitializeVeldstructuur helpers fill a passed
+ * built by InitializeVeldstructuurBool and passed to ToevoegenVeld, numbered from the grid's top
+ * row in the same way. The InitializeVeldstructuur helpers fill a passed
  * Veldstructuur in place for one column type and return that same object, taking the table name
  * from TabelNaamDefault. ControleerReedsBestaand filters the grid's table to tell whether a table
  * already has a field of a given name.
@@ -313,13 +313,14 @@ namespace RenteNix
             dr13["DatumVervallen"] = "01/01/2000";
             myDT.Rows.Add(dr13);
 
-            // FrmEncrypted takes a different route. Its number comes from
-            // Computer.HaalVolgendTabelVeldNummer for the table named by
-            // Program.pubNaamTabelVeldenTabel, not from the grid. InitializeVeldstructuurBool sets
-            // its TabelNaam from TabelNaamDefault instead of the ccFormulierVelden name, and makes
-            // it a non-nullable tiny field with Standaard "0".
-            ToevoegenVeld(InitializeVeldstructuurBool(new Veldstructuur(),Computer.HaalVolgendTabelVeldNummer(Program.pubNaamTabelVeldenTabel, pubConnectstring),
-                                                     "FrmEncrypted", 0, 0, 0, 0,false));
+            // FrmEncrypted takes a different route. Its number comes from the grid's top row like
+            // the other rows. InitializeVeldstructuurBool makes it a non-nullable tiny field with
+            // Standaard "0", and its TabelNaam is then set to the ccFormulierVelden name.
+            DgvTabelVelden.Sort(DgvTabelVelden.Columns["TabelVeldNummer"], ListSortDirection.Descending);
+            Veldstructuur veldEncrypted = InitializeVeldstructuurBool(new Veldstructuur(), Convert.ToInt32(DgvTabelVelden.Rows[0].Cells["TabelVeldNummer"].Value) + 1,
+                                                     "FrmEncrypted", 0, 0, 0, 0,false);
+            veldEncrypted.TabelNaam = TabelNaam;
+            ToevoegenVeld(veldEncrypted);
 
             DgvTabelVelden.Sort(DgvTabelVelden.Columns["TabelVeldNummer"], ListSortDirection.Descending);
             // dr14 is numbered from the grid's top row again, as read after this sort.

@@ -215,7 +215,7 @@ namespace RenteNix
             if (dtTabelVelden.Select("TabelVeldNaam = 'Gebruikersnaam' and TabelNaam = '" + TabelNaamDefault + "'").GetUpperBound(0) == -1)
             {
 
-                Veldstructuur Veldgg = default; Veldgg = InitializeVeldstructuur(Veldgg); Veldgg.TabelVeldNummer = intVeldNummer;
+                Veldstructuur Veldgg = default; Veldgg = InitializeVeldstructuur(Veldgg); Veldgg.TabelVeldNummer = intVeldNummer++;
                 Veldgg.TabelVeldNaam = "Gebruikersnaam";
                 Veldgg.TabelVeldType = "varchar"; Veldgg.TabelVeldPrimary = 1; Veldgg.ClientTabel = 0; Veldgg.TabelVeldLengte = 250;  Veldgg.TabelVeldNullable = false;
                 if (!ToevoegenVeld(Veldgg))
@@ -358,6 +358,7 @@ namespace RenteNix
             intVeldNummer++;
             Veldstructuur Veldw = InitializeVeldstructuurInt(new Veldstructuur(), intVeldNummer, "CategorieDocumentNummer", 1, 1, 0, 2105, true, false,false) ; 
             ToevoegenVeld(Veldw);
+            intVeldNummer++;
 
             // Post-increment inside the argument list: the call uses the current number and the
             // counter advances afterwards.
@@ -409,7 +410,7 @@ namespace RenteNix
             dtTabelVelden = (DataTable)DgvTabelVelden.DataSource;
             TabelNaamDefault = "CRMAantekeningen";
 
-            Veldstructuur VeldS = InitializeVeldstructuurInt(new Veldstructuur(), intVeldNummer, "AantekeningNummer", 1, 1, 0, 2201, true,  false,false);
+            Veldstructuur VeldS = InitializeVeldstructuurInt(new Veldstructuur(), intVeldNummer++, "AantekeningNummer", 1, 1, 0, 2201, true,  false,false);
             if (!ToevoegenVeld(VeldS))
                 return;
 
@@ -493,7 +494,7 @@ namespace RenteNix
                 // January 2000. The comment text written into the row tells the user to enter
                 // ViewNummer by hand.
                 dt.Rows.Add(new object[] { intVelvolgendVeldNummer, sApplicatiePrefix + "ccViews", "ViewNummer", 0, "int", 0, bClientTabel, 0, 1, 0, "Vul dit nummer handmatig in", 0, DateTime.Today, 0, 0, new DateTime(2000, 1, 1) });
-                dt.Rows.Add(new object[] { intVelvolgendVeldNummer, sApplicatiePrefix + "ccViews", "ViewTekst", 0, "text", 1000, bClientTabel, 0, 0, 0, "De viewtext, geef nn voor vestigingstring", 0, DateTime.Today, 0, 0, new DateTime(2000, 1, 1) });
+                dt.Rows.Add(new object[] { Computer.HaalVolgendTabelVeldNummer(Program.pubNaamTabelVeldenTabel, pubConnectstring), sApplicatiePrefix + "ccViews", "ViewTekst", 0, "text", 1000, bClientTabel, 0, 0, 0, "De viewtext, geef nn voor vestigingstring", 0, DateTime.Today, 0, 0, new DateTime(2000, 1, 1) });
             }
             DgvTabelVelden.DataSource = dt;
             // Processes the view definitions straight away through KnVerwerk_Click.
@@ -515,7 +516,7 @@ namespace RenteNix
             // The branch number is entered as free text. Input containing any non-digit character
             // ends the handler silently.
             String Vestiging = InputBox.Show("Welke vestiging?", "Vestiging","",false,false).Text;
-            if (Vestiging != null && !Vestiging.All(char.IsDigit))
+            if (string.IsNullOrEmpty(Vestiging) || !Vestiging.All(char.IsDigit))
                 return;
 
             // The second confirmation comes after the branch is known, so the user confirms once

@@ -100,7 +100,7 @@ namespace RenteNix
 			{
 				string DataLayer = ZoekLocatieDataLayer();
 				Sqldgv += "\t\t\tDataTable dtTabel = await " + DataLayer + "." + TabelNaamSelected + "." + TabelNaamSelected + ".pubdt" + TabelNaamSelected + "();\r\n\r\n";
-				Sqldgv += "\t\t\tif (this.rbActief.Checked == false)\r\n";
+				Sqldgv += "\t\t\tif (this.rbActief.Checked == true)\r\n";
 				Sqldgv += "\t\t\t{\r\n";
 				Sqldgv += "\t\t\t    //Hier kunnen ook aanvullende condities in gezet worden\r\n";
 				Sqldgv += "\t\t\t try\r\n";
@@ -205,7 +205,7 @@ namespace RenteNix
 					int Breedte = 10;
 					try
 					{
-						Breedte = Math.Min(30, Convert.ToInt32(DgvTabelVelden.Rows[RegelNummer].Cells["Breedte"].Value));
+						Breedte = Math.Min(30, Convert.ToInt32(DgvTabelVelden.Rows[i].Cells["Breedte"].Value));
 						if (columnWidth != "RenteNix.Program.ZendatixBreedte")
 						{
 							columnWidth = Breedte.ToString();
@@ -236,7 +236,7 @@ namespace RenteNix
 			Sqldgv += SearchIndexFields + "\r\n\r\n";
 			Sqldgv += "if (pubFirstDisplayScrollingRowIndex > -1)\r\n";
 			Sqldgv += "{\r\n";
-			Sqldgv += "\tif (pubFirstDisplayScrollingRowIndex <= this.dgvSelect.Rows.Count)\r\n";
+			Sqldgv += "\tif (pubFirstDisplayScrollingRowIndex < this.dgvSelect.Rows.Count)\r\n";
 			Sqldgv += "\t{\r\n";
 			Sqldgv += "\t\tthis.dgvSelect.FirstDisplayedScrollingRowIndex = pubFirstDisplayScrollingRowIndex;\r\n";
 			Sqldgv += "\t}\r\n";
@@ -381,18 +381,18 @@ namespace RenteNix
 				{
 					//Log velden hebben source code
 					values += "+ \"'\" + Environment.MachineName + \"'";
-					onduplicate += "+ \"'" + TabelVeldNaam + " = '\" + Environment.MachineName + \"'";
+					onduplicate += "+ \"" + TabelVeldNaam + " = '\" + Environment.MachineName + \"'";
 				}
 				else if (TabelVeldNaam.IndexOf("Gebruiker") > -1)
 				{
 					//Log velden hebben source code
 					values += "+ \"'\" + RenteNix.Program.Gebruiker  + \"'";
-					onduplicate += "+ \"'" + TabelVeldNaam + " = '\" + RenteNix.Program.Gebruiker + \"'";
+					onduplicate += "+ \"" + TabelVeldNaam + " = '\" + RenteNix.Program.Gebruiker + \"'";
 				}
 				else if (TabelVeldNaam.IndexOf("Datum") > -1)
 				{
 					values += "+ \"'\" + RenteNix.ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, false) + \"'";
-					onduplicate += "+ \"'" + TabelVeldNaam + " = '\" + RenteNix.ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, false) + \"'";
+					onduplicate += "+ \"" + TabelVeldNaam + " = '\" + RenteNix.ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, false) + \"'";
 				}
 				else
 				{

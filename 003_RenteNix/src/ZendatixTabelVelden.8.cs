@@ -825,9 +825,9 @@ private async Task<bool> LaadDataToFormGenerated(RenteNix.ZendatixForm  Formulie
             strGegenereerdeCode += @"
 			RenteNix.ZendatixMessageBoxNew.Show(""Zendatix Consultancy mededeling:\r\n"" + ex1.Message);";
             strGegenereerdeCode += @"
-			return false;";
-            strGegenereerdeCode += @"
 		}";
+            strGegenereerdeCode += @"
+		return false;";
             strGegenereerdeCode += @"
 	}";
             strGegenereerdeCode += @"
@@ -1042,11 +1042,11 @@ public async Task< DataTable> DataLayerDataTable()";
 ";
             string strMijnAlias = Program.Applicatie == "BeterSysBeheer" ? "" : Program.Applicatie + ".DataLayer.";
             string Describebericht = "Zorg dat instructie " + "'public static DataTable dtDescribe" +
-                                     strTabelnaamZonderPrefix + " = new DataTable();'" + " bestaat in " + strMijnAlias +
+                                     TabelNaamSelected + " = new DataTable();'" + " bestaat in " + strMijnAlias +
                                    "DescribeTables\r\nDeze instructie is ook op clipboard gezet ";
             try
             {
-                Clipboard.SetText("public static DataTable dtDescribe" + strTabelnaamZonderPrefix + " = new DataTable();");
+                Clipboard.SetText("public static DataTable dtDescribe" + TabelNaamSelected + " = new DataTable();");
             }
             catch
             {
@@ -1057,10 +1057,10 @@ public async Task< DataTable> DataLayerDataTable()";
                 strGegenereerdeCode += @"
 	{";
                 //2022-06-23, sluit prefix uit in cc tabelnaam
-                if (strTabelnaamZonderPrefix.StartsWith(Program.ApplicatiePrefix + "cc"))
+                if (TabelNaamSelected.StartsWith(Program.ApplicatiePrefix + "cc"))
                 {
                     strGegenereerdeCode += @"
-		string sqlDescribe = ""Describe "" + TabelNaamSelected + "";";
+		string sqlDescribe = ""Describe " + TabelNaamSelected + @""";";
                 }
                 else
                 {
@@ -1319,7 +1319,7 @@ public async Task< DataTable> DataLayerDataTable()";
                 strGegenereerdeCode += @"
 	{";
                     strGegenereerdeCode += @"
-		sqlInsert = ""Update "" + RenteNix.Program.ApplicatiePrefix + RenteNix.Program.VestigingString + """ + strGelezen.Substring(12) + "; ";
+		sqlInsert = ""Update "" + " + (ClientTabel ? "RenteNix.Program.ApplicatiePrefix + RenteNix.Program.VestigingString + " : "") + @"""" + strGelezen.TrimStart().Substring(8) + "; ";
                 strGegenereerdeCode += @"
 		sqlInsert += "" where " + strKeyVeldNaamInsertWhere + " = \" + pub" + strKeyVeldNaamInsertWhere + ";";
                 strGegenereerdeCode += @"
@@ -1348,7 +1348,7 @@ public async Task< DataTable> DataLayerDataTable()";
             strGegenereerdeCode += @"
 	{";
             strGegenereerdeCode += @"
-		    await RenteNix.ZendatixMySql.RunSQLAsync(sqlInsert);";
+		    if (!await RenteNix.ZendatixMySql.RunSQLAsync(sqlInsert)) return false;";
                 strGegenereerdeCode += @"
 	}";
                 strGegenereerdeCode += @"
@@ -1371,6 +1371,8 @@ public async Task< DataTable> DataLayerDataTable()";
 	        RenteNix.ZendatixMessageBoxNew.Show(""Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)"");";
                 strGegenereerdeCode += @"
 	    }";
+                strGegenereerdeCode += @"
+	    return false;";
                 strGegenereerdeCode += @"
 	    }  //einde catch";
         
@@ -1432,7 +1434,7 @@ public async Task< DataTable> DataLayerDataTable()";
             }
 
             //Schrijf het bestand in een file als user daarom vraagt
-            int reactie = Convert.ToInt32 (InputBox.Show("1: Kopieer code naar klembord\r\n2: Kopieer klasse naar klembord\r\n3:Schrijf klasse in bestand (overschrijf bestaand)","Keuze","1",false,false).Text);
+            int reactie = int.TryParse(InputBox.Show("1: Kopieer code naar klembord\r\n2: Kopieer klasse naar klembord\r\n3:Schrijf klasse in bestand (overschrijf bestaand)","Keuze","1",false,false).Text, out int keuze) ? keuze : 1;
 
             if (reactie == 1)
             {
@@ -1613,10 +1615,7 @@ if(pub" + strKeyVeldNaam + @" == """")";
                 {
                     strGegenereerdeCode += @"
 if(pub";
-                    for (int i = 0; i < slcTekstGebruiker.Count; i++)
-                    {
-                        strGegenereerdeCode += slcTekstGebruiker[i];
-                    }
+                    strGegenereerdeCode += slcTekstGebruiker[0];
                     strGegenereerdeCode += @" == """")";
                     strGegenereerdeCode += @"{";
                     strGegenereerdeCode += @"	pub" + slcTekstGebruiker[0] + " = RenteNix.Program.Gebruiker;";
@@ -1628,10 +1627,7 @@ if(pub";
                 {
                     strGegenereerdeCode += @"
 if(pub";
-                    for (int i = 0; i < slcTekstComputer.Count; i++)
-                    {
-                        strGegenereerdeCode += slcTekstComputer[i];
-                    }
+                    strGegenereerdeCode += slcTekstComputer[0];
                     strGegenereerdeCode += @" == """")";
                     strGegenereerdeCode += @"{";
                     strGegenereerdeCode += @"	pub" + slcTekstComputer[0] + " = Environment.MachineName;";
@@ -1643,10 +1639,7 @@ if(pub";
                 {
                     strGegenereerdeCode += @"
 if(pub";
-                    for (int i = 0; i < slcTekstLogDatum.Count; i++)
-                    {
-                        strGegenereerdeCode += slcTekstLogDatum[i];
-                    }
+                    strGegenereerdeCode += slcTekstLogDatum[0];
                     strGegenereerdeCode += @" == new DateTime())";
                     strGegenereerdeCode += @"{";
                     strGegenereerdeCode += @"	pub" + slcTekstLogDatum[0] + " = DateTime.Now;";
@@ -1660,7 +1653,8 @@ if(pub";
 ";
                    strGegenereerdeCode += @"
 //Allways replace with most current version number";
-                   strGegenereerdeCode += @"pub" + slcTekstLogProgramVersion[0] + @" = '"" + Program.VersieNummer + ""';";
+                   strGegenereerdeCode += @"
+pub" + slcTekstLogProgramVersion[0] + @" = """" + Program.VersieNummer;";
                    strGegenereerdeCode += @"
 ";
                    strGegenereerdeCode += @"
@@ -1775,7 +1769,7 @@ public async Task<bool> LaadDataToFormSync(" + strTabelnaamZonderPrefix + " " + 
             strGegenereerdeCode += @"
 	//20191121, WritePropertiesToForm is nog niet Asynchroon";
             strGegenereerdeCode += @"
-	return RenteNix.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);";
+	return RenteNix.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, " + strTabelnaamZonderPrefix + @"Dossier);";
             strGegenereerdeCode += @"
 	//return await RenteNix.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);";
             strGegenereerdeCode += @"
@@ -1798,7 +1792,7 @@ public async Task<bool> LaadDataToFormSync(" + strTabelnaamZonderPrefix + " " + 
                     sbManual.Append("using System.Text;\r\n");
                     sbManual.Append("using System.Threading.Tasks;\r\n");
                     sbManual.Append("\r\n");
-                    sbManual.Append(@"namespace " + hulpregel + ZoekLocatieDataLayer() + @"." + strTabelnaamZonderPrefix);
+                    sbManual.Append(@"namespace " + hulpregel + ZoekLocatieDataLayer() + @"." + TabelNaamSelected);
                     sbManual.Append(@"
 {");
                     sbManual.Append(

@@ -326,12 +326,12 @@ namespace RenteNix
             {
                 await VerwerkTabelVelden();
                 VulDGV();
-                // With a table chosen, the ClientTabel checkbox of the first grid row sets the
+                // With a table chosen, the ClientTabel value of its first field row sets the
                 // flag for the whole table.
                 if (this.TabelNaamSelected == "")
                     this.ClientTabel = true;
                 else
-                    this.ClientTabel = Convert.ToBoolean(this.DgvTabelVelden.Rows[0].Cells["ClientTabel"].Value);
+                    this.ClientTabel = this.dtTabelVelden.Rows.Count > 0 && Convert.ToBoolean(this.dtTabelVelden.Rows[0]["ClientTabel"]);
             }
             catch (Exception ex)
             {
@@ -418,6 +418,7 @@ namespace RenteNix
                 await MaakTabellen.CreateTabelveldenTabel(pubConnectstring, Program.pubNaamTabelVeldenTabel);
 
                 ZendatixMessageBoxNew.Show(Program.pubNaamTabelVeldenTabel + " is geïnitialiseerd/geupdated (kolommen zijn toegevoegd)", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                dtTabelVeldenTabel = new DataTable();
                 await VerwerkTabelVelden();
             }
         }

@@ -99,7 +99,7 @@ namespace RenteNix
                     ClientTabel = false;
                 }
 
-                DataTable dtLaatsteRegelNummer = await ZendatixMySql.dtAlgemeenAsync("Select count(*) as Aantal from " + pubNaamTabelVeldenTabel, "", "Terug", false);
+                DataTable dtLaatsteRegelNummer = await ZendatixMySql.dtAlgemeenAsync("Select count(*) as Aantal from " + pubNaamTabelVeldenTabel, pubConnectString, "Terug", false);
 
 				int AantalBestaandeRegels = Convert.ToInt32(dtLaatsteRegelNummer.Rows[0]["Aantal"]);
 				string MySQLDatum = ZendatixMySql.MaakMySqlDatum(DateTime.Today, true);

@@ -272,7 +272,7 @@ namespace RenteNix
       if (strKolomNaam == "knDelete")
       {
         DataTable dt = (System.Data.DataTable)dgvTabel.DataSource;
-        dt.Rows.RemoveAt(intTabelRegelID);
+        dt.Rows.Remove(((DataRowView)dgvTabel.Rows[intTabelRegelID].DataBoundItem).Row);
         dgvTabel.DataSource = dt;
       }
     }

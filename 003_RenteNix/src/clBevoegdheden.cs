@@ -120,7 +120,7 @@ namespace RenteNix
                          " and if(isnull(BevoegdheidCategorieVestigingGranted), Categorieen.CategorieVestiging, BevoegdheidCategorieVestigingGranted) <> false;";
             try
             {
-                priGebruikerBevoegdheden = await ZendatixMySql.dtAlgemeenAsync(strSQL, Program.ConnectString, "Terug", false);
+                priGebruikerBevoegdheden = await ZendatixMySql.dtAlgemeenAsync(strSQL, Program.ConnectString, "Terug", false) ?? new DataTable();
             }
             catch (Exception ex)
             {

@@ -45,7 +45,7 @@ namespace RenteNix
                     strSQL = strSQL.Replace("[" + strVeld + "]", SqlTekst(VeldWaarde));
 
                     DataTable dtRes = ZendatixMySql.dtAlgemeen(strSQL, "", "", true);
-                    dgvSelect.Rows[k].Cells[drSessionColumns[i]["KolomKop"].ToString()].Value = dtRes.Rows[0][0].ToString();
+                    dgvSelect.Rows[k].Cells[drSessionColumns[i]["KolomKop"].ToString()].Value = dtRes.Rows.Count > 0 ? dtRes.Rows[0][0].ToString() : "";
                 }
             }
         }

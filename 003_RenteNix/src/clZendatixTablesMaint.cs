@@ -135,6 +135,7 @@ namespace RenteNix
             frmZendatixTimer1.pubDuurTonen = 1000;
             frmZendatixTimer1.pubMededeling = "Tabelonderhoud Zendatix Tabellen gestart";
             frmZendatixTimer1.ShowDialog();
+            frmZendatixTimer1.Dispose();
 
             await CreateTabelVeldenTabel();
             await CreateFormulierVeldenTabel();
@@ -190,6 +191,7 @@ namespace RenteNix
             frmZendatixTimer1.pubDuurTonen = 1000;
             frmZendatixTimer1.pubMededeling = "Tabelonderhoud Zendatix Tabellen klaar, nu wordt SysteemTabelStandaard bijgewerkt";
             frmZendatixTimer1.ShowDialog();
+            frmZendatixTimer1.Dispose();
 
             await AddSysteemTabelStandaardWaardes();
 
@@ -197,6 +199,7 @@ namespace RenteNix
             frmZendatixTimer1.pubDuurTonen = 1000;
             frmZendatixTimer1.pubMededeling = "Onderhoud Systeemtabelstandaard klaar, nu worden standaard formuliervelden toegevoegd";
             frmZendatixTimer1.ShowDialog();
+            frmZendatixTimer1.Dispose();
 
             await clZendatixTablesMaint.AddFormulierVeldenStandaard(pubTableMaintenanceConnectstring);
 
@@ -693,7 +696,7 @@ namespace RenteNix
 
 
 
-            prvNewTableCreated = await VerwerkTabelVelden(new List<TabelRegel>(new TabelRegel[] {new TabelRegel { VeldNaam = "Volgnummer",  PrimarySleutel = true,
+            prvLogSQLCreated = await VerwerkTabelVelden(new List<TabelRegel>(new TabelRegel[] {new TabelRegel { VeldNaam = "Volgnummer",  PrimarySleutel = true,
                                                                                                                     IsAutoIncrement = true,
                                                                                                                     VeldType = "INT",
                                                                                                                     IsNullable = false,
@@ -758,7 +761,7 @@ namespace RenteNix
                 return true;
             }
 
-            prvNewTableCreated = await VerwerkTabelVelden(new List<TabelRegel>(new TabelRegel[] {new TabelRegel { VeldNaam = "InlogID",  PrimarySleutel = true,
+            prvLogInlogPogingCreated = await VerwerkTabelVelden(new List<TabelRegel>(new TabelRegel[] {new TabelRegel { VeldNaam = "InlogID",  PrimarySleutel = true,
                                                                                                                     IsAutoIncrement = true,
                                                                                                                     VeldType = "INT",
                                                                                                                     IsNullable = false,
@@ -1062,7 +1065,7 @@ namespace RenteNix
                 return true;
             }
 
-            prvNewTableCreated = await VerwerkTabelVelden((new List<TabelRegel>(new TabelRegel[] {new TabelRegel { VeldNaam = "TabelAantekeningNummer",  PrimarySleutel = true, IsIndex = false,
+            prvTabelAantekeningenCreated = await VerwerkTabelVelden((new List<TabelRegel>(new TabelRegel[] {new TabelRegel { VeldNaam = "TabelAantekeningNummer",  PrimarySleutel = true, IsIndex = false,
                                                                                                                     IsAutoIncrement = true,
                                                                                                                     VeldType = "int",
                                                                                                                     IsNullable = false,

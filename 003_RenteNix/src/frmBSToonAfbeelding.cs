@@ -86,7 +86,9 @@ namespace RenteNix
                             axAcroPDF1.Visible = false;
                             pbAfbeelding.Visible = true;
 
-                            Image foto = Image.FromStream(stream.BaseStream);
+                            Image foto;
+                            using (Image bron = Image.FromStream(stream.BaseStream))
+                                foto = new Bitmap(bron);
 
                             pbAfbeelding.PictureBox.Image = foto;
                         }
@@ -102,6 +104,8 @@ namespace RenteNix
 
                     if (EersteKeer)
                         ToonAfbeelding(false);
+                    else
+                        ZendatixMessageBoxNew.Show(exx, "", MessageBoxButtons.OK, MessageBoxIcon.Error, true);
 
                 }
             }
@@ -135,8 +139,9 @@ namespace RenteNix
                     pd.Print();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ZendatixMessageBoxNew.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, true);
                 return;
             }
         }
@@ -182,7 +187,10 @@ namespace RenteNix
             }
 
 
-            pbAfbeelding.PictureBox.Image.Save(@Bestandsnaam);
+            if (pbAfbeelding.PictureBox.Image == null)
+                return;
+
+            pbAfbeelding.PictureBox.Image.Save(@Bestandsnaam, ImageFormat.Jpeg);
 
         }
 
@@ -193,6 +201,9 @@ namespace RenteNix
 
         private void knRotateLeft_Click(object sender, EventArgs e)
         {
+            if (pbAfbeelding.PictureBox.Image == null)
+                return;
+
             pbAfbeelding.PictureBox.Image.RotateFlip(System.Drawing.RotateFlipType.Rotate270FlipNone);
 
             pbAfbeelding.PictureBox.Refresh();

@@ -179,10 +179,10 @@ namespace RenteNix
 
         private void TsmFontSize_Click(object sender, EventArgs e)
         {
-            if (sender.ToString() == "Small") { NewFontSize = "4"; }
-            else if (sender.ToString() == "Medium") { NewFontSize = "5"; }
-            else if (sender.ToString() == "Large") { NewFontSize = "6"; }
-            else if (sender.ToString() == "Extra Large") { NewFontSize = "7"; }
+            if (sender.ToString() == "Small") { NewFontSize = "1"; }
+            else if (sender.ToString() == "Medium") { NewFontSize = "2"; }
+            else if (sender.ToString() == "Large") { NewFontSize = "3"; }
+            else if (sender.ToString() == "Extra Large") { NewFontSize = "4"; }
             else
             { ZendatixMessageBoxNew.Show("Fontgrootte "+sender.ToString() + " niet gedefinieerd, waarschuw Zendatix Consultancy","", MessageBoxButtons.OK, MessageBoxIcon.None, true, "","n/a"); }
             HTMLEditor.Document.ExecCommand("FontSize", false, NewFontSize);

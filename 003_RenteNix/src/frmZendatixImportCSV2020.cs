@@ -32,7 +32,7 @@ namespace RenteNix
 
         protected override async void Ververs()
         {
-            if (dgvSelect.Rows.Count == 0)
+            if (dtImportCSV.Rows.Count == 0)
             {
                 MessageBox.Show("Laad eerst een CSV bestand met de knop CSV");
 
@@ -60,7 +60,7 @@ namespace RenteNix
                     , "", "", true);
 
             System.Data.DataTable dtImportRows
-                = (System.Data.DataTable)this.dgvSelect.DataSource;
+                = dtImportCSV;
 
             string ImportTable = Program.ApplicatiePrefix + Program.VestigingString + dtImportMapping.Rows[0]["ImportMappingTable"].ToString();
             System.Data.DataTable dtCountTable
@@ -381,6 +381,7 @@ namespace RenteNix
             optionAllMappings.ToolTipText = Program.pubTaalCode == "NL" ? "Toon alle import mappings" : "Show all importmappings";
             msMapping.Items.Add(optionAllMappings);
            
+            msMapping.Closed += (s, a) => BeginInvoke(new Action(msMapping.Dispose));
             msMapping.Show(System.Windows.Forms.Cursor.Position.X - 25, System.Windows.Forms.Cursor.Position.Y - 25);
         }
 
@@ -407,6 +408,7 @@ namespace RenteNix
             frmMaintMapping.pubDataLayerObjectMappingDetail = this.pubDataLayerObjectMappingDetail;
 
             frmMaintMapping.ShowDialog();
+            frmMaintMapping.Dispose();
             CreateMCBImportMappings();
         }
 
@@ -462,6 +464,7 @@ namespace RenteNix
             frmMaintMapping.pubdtCSVImport = dtImportCSV;
 
             frmMaintMapping.ShowDialog();
+            frmMaintMapping.Dispose();
 
             CreateMCBImportMappings();
         }

@@ -98,6 +98,7 @@ namespace RenteNix
                 {
                     SysteemTabelNummer = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["VolgNummer"].Value);
                     ContextMenuStrip cms = new ContextMenuStrip();
+                    cms.Closed += (s, a) => BeginInvoke(new Action(cms.Dispose));
                     ToolStripMenuItem mi1 = new ToolStripMenuItem("Systeemtabelwaarde", null, SysteemTabelWaardes);
                     mi1.ToolTipText = "Laat de waarde van dit systeemteemtabelnummer van alle vestigingen zien";
                     cms.Items.Add(mi1);

@@ -60,6 +60,7 @@ namespace RenteNix
             if (Kolom == "knOpties")
             {
                 ContextMenuStrip cms = new ContextMenuStrip();
+                cms.Closed += (s, a) => BeginInvoke(new Action(cms.Dispose));
                 ToolStripMenuItem dropdownitem = new ToolStripMenuItem("Delete", null, this.deleteBevoegdheid);
                 dropdownitem.ToolTipText = "Verwijder deze bevoegdheid weer";
                 cms.Items.Add(dropdownitem);

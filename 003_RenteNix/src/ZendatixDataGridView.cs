@@ -132,6 +132,7 @@ namespace RenteNix
             if (e.Button == MouseButtons.Right)
             {
                 ContextMenuStrip MyContextMenu = new ContextMenuStrip();
+                MyContextMenu.Closed += (s, a) => BeginInvoke(new Action(MyContextMenu.Dispose));
 
                 if (Program.pubInstellenKolombreedtesMogelijk || ZendatixMedewerker == true)
                 {

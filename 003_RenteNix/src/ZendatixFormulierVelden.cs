@@ -166,6 +166,7 @@ namespace RenteNix
         private void ContextMenuZendatix()
         {
             ContextMenuStrip menu = new ContextMenuStrip();
+            menu.Closed += (s, a) => BeginInvoke(new Action(menu.Dispose));
             ToolStripMenuItem tsiEncrypt = new ToolStripMenuItem("Encrypt", null, new EventHandler(EncryptVeld));
             tsiEncrypt.ToolTipText = "Encrypt het bestaande veld";
             menu.Items.Add(tsiEncrypt);

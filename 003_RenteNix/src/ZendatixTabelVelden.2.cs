@@ -110,6 +110,7 @@ namespace RenteNix
                 // A new menu is built on each click. None of the item handlers gets the row; they
                 // all read RegelNummer, set above.
                 ContextMenuStrip contextMenuStrip1 = new ContextMenuStrip();
+                contextMenuStrip1.Closed += (s, a) => BeginInvoke(new Action(contextMenuStrip1.Dispose));
                 ToolStripMenuItem tsm_VerwerkRegel = new ToolStripMenuItem("Verwerk regel", null, new EventHandler(VerwerkRegel));
                 tsm_VerwerkRegel.ToolTipText = "Bewaar deze regel en voeg deze direct aan bestaande tabellen toe, of wijzig veldlengte";
                 contextMenuStrip1.Items.Add(tsm_VerwerkRegel);

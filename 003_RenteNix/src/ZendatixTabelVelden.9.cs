@@ -332,6 +332,7 @@ namespace RenteNix
 		private void knTabelOpties_Click(object sender, System.EventArgs e)
 		{
 			ContextMenuStrip cmsTableOptions = new ContextMenuStrip();
+			cmsTableOptions.Closed += (s, a) => BeginInvoke(new Action(cmsTableOptions.Dispose));
 			ToolStripMenuItem tsmVoorbeelData = new ToolStripMenuItem("Voorbeeld data", null, new EventHandler(ToonVoorbeeldData));
 			tsmVoorbeelData.ToolTipText = "Laat de laatste 30 records van deze tabel zien";
 			cmsTableOptions.Items.Add(tsmVoorbeelData);

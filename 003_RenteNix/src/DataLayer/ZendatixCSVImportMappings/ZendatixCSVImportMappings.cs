@@ -148,8 +148,8 @@ namespace RenteNix.DataLayer.ZendatixCSVImportMappings
                 if (Program.ZendatixMedewerker || Program.ShowDebugMessages)
                 {
                     ZendatixMessageBoxNew.Show("Zendatix Consultancy mededeling" + ":\r\n" + ex.Message,"",MessageBoxButtons.OK);
-                    return false;
                 }
+                return false;
             }
             DataTable dtFormulierVelden = await FormulierVelden(Formulier);
             if (dtFormulierVelden == null || dtFormulierVelden.Rows.Count == 0)

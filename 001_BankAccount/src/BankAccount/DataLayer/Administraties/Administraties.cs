@@ -235,8 +235,8 @@ namespace BankAccount.DataLayer.Administraties
             if (RenteNix.Program.ZendatixMedewerker || Program.ShowDebugMessages)
             {
                 RenteNix.ZendatixMessageBoxNew.Show("SolsaTix mededeling:" + Environment.NewLine + ex.Message,"", MessageBoxButtons.OK, MessageBoxIcon.None,true,"","n/a");
-                return false;
             }
+            return false;
         }
         
         DataTable dtFormulierVelden = await FormulierVelden(Formulier);
@@ -358,7 +358,8 @@ namespace BankAccount.DataLayer.Administraties
 		
 		try
 		{
-			await ZendatixMySql.RunSQLAsync(sqlInsert,"",true,true,"Aanroepende functie niet ingesteld");
+			if (!await ZendatixMySql.RunSQLAsync(sqlInsert,"",true,true,"Aanroepende functie niet ingesteld"))
+				return(false);
 		}
 		catch
 		{

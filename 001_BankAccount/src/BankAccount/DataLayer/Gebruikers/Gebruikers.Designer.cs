@@ -279,9 +279,8 @@ namespace BankAccount.DataLayer.Gebruikers
                 if ((RenteNix.Program.ZendatixMedewerker == true)  ||  (Program.ShowDebugMessages == true))
                 {
                     ZendatixMessageBoxNew.Show("Voorbeeld Advies mededeling:\r\n" + e.Message);
-
-                    return false;
                 }
+                return false;
             }
 
             DataTable FormulierVelden = await Gebruikers.FormulierVelden(Formulier);
@@ -412,7 +411,8 @@ namespace BankAccount.DataLayer.Gebruikers
               
             try
             {
-                await ZendatixMySql.RunSQLAsync(sqlInsert, "", true, true, "Aanroepende functie niet ingesteld");
+                if (!await ZendatixMySql.RunSQLAsync(sqlInsert, "", true, true, "Aanroepende functie niet ingesteld"))
+                    return false;
             }
             catch
             {
@@ -534,7 +534,7 @@ namespace BankAccount.DataLayer.Gebruikers
 
             await GebruikersDossier.LaadDataGenerated();
 
-            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, GebruikersDossier);
         }
     }
 }

@@ -216,6 +216,17 @@ namespace Tests
                 Formulier.Klik(maint, "knZendatixBewaar");
                 await Ui.Wacht(2000);
                 Assert.Equal("NL50ADMI0000000002", Omgeving.Scalar("Select AdministratieCode from BA001Administraties where AdministratieID = @p0", id));
+
+                lijst = Open<FrmBAStamAdministratieSelect>();
+                Formulier.Klik(lijst, "knZendatixNieuw");
+                await Ui.Wacht(1500);
+                maint = Open<FrmBAStamAdministratieMaint>();
+                Formulier.Typ(maint, "tbAdministratieCode", "NL50ADMI0000000003");
+                Formulier.Typ(maint, "tbAdministratieJaar", "abc");
+                Formulier.Klik(maint, "knZendatixBewaar");
+                await Ui.Wacht(2000);
+                Assert.Contains("geen geldig getal", Ui.LaatsteMelding());
+                Assert.Equal(0L, Convert.ToInt64(Omgeving.Scalar("Select count(*) from BA001Administraties where AdministratieCode = 'NL50ADMI0000000003'")));
             });
         }
 

@@ -99,6 +99,7 @@ namespace Tests
             DataSet terug = new DataSet();
             terug.ReadXml(bestand);
             Assert.Equal("Jan", terug.Tables[0].Rows[0]["Naam"]);
+            Assert.Equal("Klanten", terug.Tables[0].TableName);
         }
 
         [Fact]
@@ -163,6 +164,7 @@ namespace Tests
             string lokaal = TijdelijkBestand("regel 1\r\nregel 2\r\n"), terug = Path.GetTempFileName();
             Ui.Run(async () =>
             {
+                Assert.True(ZendatixFTP.FTPCreateDirectory(Ftp, "", map, Gebruiker, Wachtwoord));
                 Assert.True(ZendatixFTP.FTPCreateDirectory(Ftp, "", map, Gebruiker, Wachtwoord));
                 Assert.True(ZendatixFTP.FTPUpload("a.txt", lokaal, Ftp, map, Gebruiker, Wachtwoord));
                 Assert.True(ZendatixFTP.FTPControleerUpload(basis + "a.txt", lokaal, Gebruiker, Wachtwoord));

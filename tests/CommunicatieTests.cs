@@ -174,6 +174,7 @@ namespace Tests
                     lijst.Show();
                     Assert.True(await WachtOp(() => Lijst(lijst)?.Select("TraceRouteNote = '" + notitie + "'").Length == 1));
                     Assert.Contains("Trace complete", Lijst(lijst).Select("TraceRouteNote = '" + notitie + "'")[0]["TraceRouteResult"].ToString());
+                    Assert.StartsWith("Tracing route", Lijst(lijst).Select("TraceRouteNote = '" + notitie + "'")[0]["TraceRouteResult"].ToString());
                     lijst.Close();
                 });
             }

@@ -224,6 +224,8 @@ namespace Tests
                     Roep(frm, "optieEditMapping");
                     Assert.True(await Tot(() => mappingKeer == 2 && gedaan.OfType<frmZendatixImportCSVMappingMaint2020>().All(k => !k.Visible), 40));
                     ((ComboBox)frm.Controls["mcbImportMappings"]).SelectedIndex = 0;
+                    Formulier.Klik(frm, "knInleesLog");
+                    await Ui.Wacht(500);
                     Formulier.Klik(frm, "knZendatixVervers");
                     Assert.True(await Tot(() => Omgeving.Scalar("Select ImportActionNumberRecords from BAccZendatixCSVImportActions where ImportActionFile = @p0", csv) != null));
                     frm.Close();
@@ -245,7 +247,7 @@ namespace Tests
             Ui.WisMeldingen();
             Omgeving.Exec("Create table if not exists BA001TestInlezen (Naam varchar(50) NOT NULL, Bedrag decimal(8,2) NOT NULL, Datum date NULL, Column_3 varchar(20) NULL)");
             string csv = Path.Combine(Map, "inlezen.csv");
-            File.WriteAllText(csv, "\"Naam\",\"Bedrag\",\"Datum\"\r\n\"Jansen\",\"12.50\",\"2024-01-31\",\"extra\"\r\n\"de Vries\",\"7\",\"2024-02-01\"\r\n");
+            File.WriteAllText(csv, "\"Naam\",\"Bedrag\",\"Datum\"\r\n\"Jansen\",\"12.50\",\"2024-01-31\",\"extra\"\r\n\"O'Brien\",\"7\",\"2024-02-01\"\r\n");
             File.WriteAllText(Path.Combine(Map, "grid.csv"), "Naam;Plaats\r\nJansen;Ede\r\n");
             Ui.Run(async () =>
             {
@@ -271,6 +273,7 @@ namespace Tests
             Assert.Equal(12.50m, dt.Rows[0]["Bedrag"]);
             Assert.Equal(new DateTime(2024, 1, 31), dt.Rows[0]["Datum"]);
             Assert.Equal("extra", dt.Rows[0]["Column_3"]);
+            Assert.Equal("O'Brien", dt.Rows[1]["Naam"]);
         }
 
         [Fact]

@@ -235,7 +235,7 @@ namespace RenteNix
 					" TabelAantekening, TabelNaam, TabelMaakLogTabel, LogTabelAantekening, " +
 					"TabelAantekeningGebruiker, TabelAantekeningComputer, TabelAantekeningDatum" +
 					") " +
-					" values (\"" + tbTabelAantekening.Text.Replace("\"", "'") +
+					" values (\"" + MySqlConnector.MySqlHelper.EscapeString(tbTabelAantekening.Text) +
 					"\",'" + TabelNaamSelected +
 					"', " + cbMaakLogTabel.Checked.ToString() +
 					",  \"" + LogstaandeTabelAantekening +
@@ -249,7 +249,7 @@ namespace RenteNix
 				await ZendatixMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + "ccTabelAantekeningen " +
 					"(TabelAantekeningNummer, TabelAantekening, TabelNaam, LogTabelAantekening, TabelAantekeningGebruiker, TabelAantekeningComputer, TabelAantekeningDatum, TabelMaakLogTabel) " +
 					" values (" + BestaandTabelAantekeningNummer.ToString() +
-					", \"" + tbTabelAantekening.Text.Replace("\"", "'") +
+					", \"" + MySqlConnector.MySqlHelper.EscapeString(tbTabelAantekening.Text) +
 					"\",'" + TabelNaamSelected +
 					"',  \"" + LogstaandeTabelAantekening +
 					"\", '" + Program.Gebruiker +
@@ -258,7 +258,7 @@ namespace RenteNix
 					", " + cbMaakLogTabel.Checked.ToString() +
 					")" +
 					" on duplicate key update " +
-					" TabelAantekening = \"" + tbTabelAantekening.Text.Replace("\"", "'") +
+					" TabelAantekening = \"" + MySqlConnector.MySqlHelper.EscapeString(tbTabelAantekening.Text) +
 					"\", LogTabelAantekening = \"" + LogstaandeTabelAantekening +
 					"\" , " +
 					"TabelAantekeningGebruiker = '" + Program.Gebruiker +

@@ -24,6 +24,13 @@ namespace RenteNix
             return waarde.Replace("\\", "\\\\").Replace("'", "''");
         }
 
+        private static string LikeTekst(string waarde)
+        {
+            return string.Concat(waarde.Select(c =>
+                c == '*' || c == '%' || c == '[' || c == ']' ? "[" + c + "]" :
+                c == '\'' ? "''" : c.ToString()));
+        }
+
         private static bool IsGetal(object waarde)
         {
             decimal getal;
@@ -91,6 +98,7 @@ namespace RenteNix
                 {
                     SysteemTabelNummer = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["VolgNummer"].Value);
                     ContextMenuStrip cms = new ContextMenuStrip();
+                    cms.Closed += (s, a) => BeginInvoke(new Action(cms.Dispose));
                     ToolStripMenuItem mi1 = new ToolStripMenuItem("Systeemtabelwaarde", null, SysteemTabelWaardes);
                     mi1.ToolTipText = "Laat de waarde van dit systeemteemtabelnummer van alle vestigingen zien";
                     cms.Items.Add(mi1);
@@ -184,7 +192,7 @@ namespace RenteNix
             }
             if (this.tbFormulierNaam.Text != "")
             {
-                DataRow[] gevonden = dtSystTab.Select("Omschrijving like '*" + tbFormulierNaam.Text.Replace("'", "''") + "*'");
+                DataRow[] gevonden = dtSystTab.Select("Omschrijving like '*" + LikeTekst(tbFormulierNaam.Text) + "*'");
                 dtSystTab = gevonden.Length > 0 ? gevonden.CopyToDataTable() : dtSystTab.Clone();
             }
 

@@ -92,6 +92,7 @@ namespace RenteNix
             mcbKiesFormulier = (MultiColumnComboBox)Controls["mcbKiesFormulier"];
             mcbKiesFormulier.SelectedIndex = -1;
             mcbKiesFormulier.SelectedIndexChanged += new EventHandler(mcbKiesFormulier_SelectedIndexChanged);
+            mcbKiesFormulier.Select();
         }
         private void mcbKiesFormulier_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -121,6 +122,7 @@ namespace RenteNix
             if (dtVelden == null)
             {
                 Close();
+                return;
             }
             DgvFormulierVelden.pubSQLDGV = sqlVelden;
             DgvFormulierVelden.Columns.Clear();
@@ -164,6 +166,7 @@ namespace RenteNix
         private void ContextMenuZendatix()
         {
             ContextMenuStrip menu = new ContextMenuStrip();
+            menu.Closed += (s, a) => BeginInvoke(new Action(menu.Dispose));
             ToolStripMenuItem tsiEncrypt = new ToolStripMenuItem("Encrypt", null, new EventHandler(EncryptVeld));
             tsiEncrypt.ToolTipText = "Encrypt het bestaande veld";
             menu.Items.Add(tsiEncrypt);
@@ -410,7 +413,6 @@ namespace RenteNix
         private void tbKiesFormulier_Click(object sender, EventArgs e)
         {
             VulKiesFormulier();
-            mcbKiesFormulier.Select();
         }
 
         private void knAnalyseer_Click(object sender, EventArgs e)

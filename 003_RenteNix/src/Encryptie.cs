@@ -10,7 +10,7 @@ namespace RenteNix
     public static class Encryptie
     {
         /// <summary>
-        /// De sleutel die Formulieren.4.cs bij het versleutelen meegeeft; Formulieren.8.cs ontsleutelt met de standaard
+        /// De sleutel die Formulieren.Stamgegevens2014.cs bij het versleutelen meegeeft; Formulieren.LaadStamgegevens.cs ontsleutelt met de standaard
         /// </summary>
         private const string StandaardSleutel = "ENCRYPTION_KEY_PLACEHOLDER";
 

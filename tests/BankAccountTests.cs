@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Het programma BankAccount (jobs A1-A14): het containerformulier en de schermen die zijn menu opent
+    /// Het programma BankAccount: het containerformulier en de schermen die zijn menu opent
     /// </summary>
     public class BankAccountTests
     {
@@ -86,7 +86,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A1_Start_MenuVolgtBevoegdheden_DashboardToontVestiging()
+        public void Start_MenuVolgtBevoegdheden_DashboardToontVestiging()
         {
             Omgeving.Start(false);
             Omgeving.Exec("Insert into BAccGebruikers (Gebruikersnaam, GebruikerVolledigeNaam, Wachtwoord, Initialen, Vestiging, Actief) values ('alleenbank', 'Alleen Bank', '', 'AB', 1, 1)");
@@ -112,7 +112,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A3_Import_BekendeRekeningenInMutatiesInlees_OnbekendeGemeld()
+        public void Import_BekendeRekeningenInMutatiesInlees_OnbekendeGemeld()
         {
             Omgeving.Start();
             Omgeving.Exec("Insert into BAccBanken (BankID, BankNaam, BankSeparator, BankKopRegels, BankDatumFormaat, BankDecimaalTeken, BankKolomDatum, BankKolomBedrag, BankKolomDC, BankDebetWaarde, BankKolomRekening, BankKolomTegenRekening, BankKolomTegenPartij, BankKolomOmschrijving) " +
@@ -155,7 +155,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A4_Mutaties_ZonderAdministratieSluit_InlezenNaarJuisteAdministratie()
+        public void Mutaties_ZonderAdministratieSluit_InlezenNaarJuisteAdministratie()
         {
             Omgeving.Start();
             Omgeving.Exec("Delete from BA001Administraties");
@@ -186,7 +186,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A5_Administratie_NieuwEnBewerkt_Bewaard()
+        public void Administratie_NieuwEnBewerkt_Bewaard()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -231,7 +231,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A6_Bank_MetCSVEigenschappen_NieuwEnBewerkt_Bewaard()
+        public void Bank_MetCSVEigenschappen_NieuwEnBewerkt_Bewaard()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -268,7 +268,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A7_NieuweGebruiker_WachtwoordMD5_KanInloggen()
+        public void NieuweGebruiker_WachtwoordMD5_KanInloggen()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -316,7 +316,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A8_A9_ExportExcel_CategorieenEnDefinitiesNieuwEnBewerkt_Bewaard()
+        public void ExportExcel_CategorieenEnDefinitiesNieuwEnBewerkt_Bewaard()
         {
             Omgeving.Start();
             Ui.WisMeldingen();
@@ -374,7 +374,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A10_CodeGeneratieLog_LaatsteGeneratiePerTabel()
+        public void CodeGeneratieLog_LaatsteGeneratiePerTabel()
         {
             Omgeving.Start();
             Omgeving.Exec("Insert into BAccCodeGeneratieLog (CodeGeneratieTabel, CodeGeneratieLogComputer, CodeGeneratieLogGebruiker, CodeGeneratieLogDatum) " +
@@ -390,7 +390,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A11_MySQL_CommandoUitgevoerd_ConnectionsGetoond()
+        public void MySQL_CommandoUitgevoerd_ConnectionsGetoond()
         {
             Omgeving.Start();
             bool gestuurd = false;
@@ -433,7 +433,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A12_VerversStamtabellen_LaadtDeAdministratiesOpnieuw()
+        public void VerversStamtabellen_LaadtDeAdministratiesOpnieuw()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -447,7 +447,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A13_Spraakherkenning_TekstInHetVak()
+        public void Spraakherkenning_TekstInHetVak()
         {
             Omgeving.Start();
             Stubs.SpeechService.Voorbeelden.Enqueue("Boodschappen bij de bakker");
@@ -465,7 +465,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A14_Vestiging_NieuwEnBewerkt_Bewaard()
+        public void Vestiging_NieuwEnBewerkt_Bewaard()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -494,7 +494,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B5_SysteemTabelStandaard_UitHetApplicatieMenu_ToontDeStandaardwaardes()
+        public void SysteemTabelStandaard_UitHetApplicatieMenu_ToontDeStandaardwaardes()
         {
             Omgeving.Start();
             Omgeving.Exec("Insert into BAccSysteemTabel (VolgNummer, Omschrijving, sWaarde, nWaarde) values (91, 'Alleen een teller', '', 7)");
@@ -509,12 +509,12 @@ namespace Tests
     }
 
     /// <summary>
-    /// Bestand › Afsluiten (A2), in een eigen klasse en dus een eigen proces: Application.Exit beeindigt de UI-thread
+    /// Bestand › Afsluiten, in een eigen klasse en dus een eigen proces: Application.Exit beeindigt de UI-thread
     /// </summary>
     public class AfsluitenTests
     {
         [Fact]
-        public void A2_Afsluiten_SluitHetProgramma()
+        public void Afsluiten_SluitHetProgramma()
         {
             Omgeving.Start();
             frmContainer container = null;

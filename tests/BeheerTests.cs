@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Applicatie › Zendatix › Bevoegdheden / Systeem: rechten (B4), systeemtabel (B5), gebruikersmeldingen (B6), logs (B7)
+    /// Applicatie › Zendatix › Bevoegdheden / Systeem: rechten, systeemtabel, gebruikersmeldingen, logs
     /// </summary>
     public class BeheerTests
     {
@@ -46,7 +46,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B4_CategorieBevoegdheidEnVestiging_BepalenHetMenu()
+        public void CategorieBevoegdheidEnVestiging_BepalenHetMenu()
         {
             Omgeving.Start();
             bool dialoogGedaan = false;
@@ -116,7 +116,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B4_UpEnDown_VerplaatsenDeCategorie()
+        public void UpEnDown_VerplaatsenDeCategorie()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -140,7 +140,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B5_TellerHoogtOp_LezenZonderOphogenGeeftDeWaarde_FormulierZetDeWaarde()
+        public void TellerHoogtOp_LezenZonderOphogenGeeftDeWaarde_FormulierZetDeWaarde()
         {
             Omgeving.Start();
             bool waardesGetoond = false;
@@ -182,7 +182,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B5_TellerTeruggezet_WordtInDeEigenTabelGecorrigeerd()
+        public void TellerTeruggezet_WordtInDeEigenTabelGecorrigeerd()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -196,7 +196,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B5_TellerVanAndereVestiging_StaatInDieVestiging()
+        public void TellerVanAndereVestiging_StaatInDieVestiging()
         {
             Omgeving.Start();
             Omgeving.Exec("Create table if not exists BA002SysteemTabel like BA001SysteemTabel");
@@ -210,7 +210,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B5_SchrijfSysteemTabel_LaatNietGegevenWaardeStaan()
+        public void SchrijfSysteemTabel_LaatNietGegevenWaardeStaan()
         {
             Omgeving.Start();
             Omgeving.Exec("Insert into BAccSysteemTabel (VolgNummer, Omschrijving, sWaarde, nWaarde) values (90, 'Instelling', 'tekst', 7)");
@@ -222,7 +222,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B6_BewaardeMelding_StaatInDeLijstTotEnMetVandaag()
+        public void BewaardeMelding_StaatInDeLijstTotEnMetVandaag()
         {
             Omgeving.Start();
             // ZendatixMessageBoxNew bewaart hooguit een melding per 15 seconden: de vorige van deze run telt niet
@@ -256,10 +256,10 @@ namespace Tests
         }
 
         [Fact]
-        public void B7_GelogdeOpdracht_StaatInLogSQLEnWordtOpnieuwUitgevoerd()
+        public void GelogdeOpdracht_StaatInLogSQLEnWordtOpnieuwUitgevoerd()
         {
             Omgeving.Start();
-            string sql = "Insert into BA001ZendatixLogDatatable (LogDatatableGebruiker, LogDatatableComputer, LogDatatableBron, LogDatatableOmschrijving, LogDatatableInhoud, LogDatatableSQL) values ('b7', '', 'B7', '', '', '')";
+            string sql = "Insert into BA001ZendatixLogDatatable (LogDatatableGebruiker, LogDatatableComputer, LogDatatableBron, LogDatatableOmschrijving, LogDatatableInhoud, LogDatatableSQL) values ('logtest', '', 'LogTest', '', '', '')";
             bool uitgevoerd = false;
             Ui.BijDialoog = f =>
             {
@@ -282,13 +282,13 @@ namespace Tests
                     await Ui.Wacht(2000);
                     log.Close();
                 });
-                Assert.Equal(2L, Convert.ToInt64(Omgeving.Scalar("Select count(*) from BA001ZendatixLogDatatable where LogDatatableBron = 'B7'")));
+                Assert.Equal(2L, Convert.ToInt64(Omgeving.Scalar("Select count(*) from BA001ZendatixLogDatatable where LogDatatableBron = 'LogTest'")));
             }
             finally { Ui.BijDialoog = null; }
         }
 
         [Fact]
-        public void B7_LogDatatable_BekijkGeeftDeTabelAlsHtml()
+        public void LogDatatable_BekijkGeeftDeTabelAlsHtml()
         {
             Omgeving.Start();
             string html = null;
@@ -323,7 +323,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B7_Oud_WisseltNaarDeOudeLogTabelEnTerug()
+        public void Oud_WisseltNaarDeOudeLogTabelEnTerug()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -343,7 +343,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B5_SysteemTabelWaardes_GewijzigdeTellerBewaard()
+        public void SysteemTabelWaardes_GewijzigdeTellerBewaard()
         {
             Omgeving.Start();
             Omgeving.Exec("Insert into BAccSysteemTabel (VolgNummer, Omschrijving, sWaarde, nWaarde) values (91, 'Tellerwaarde', '', 4)");

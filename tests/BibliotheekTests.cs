@@ -160,7 +160,7 @@ namespace Tests
         public void ZendatixFTP_UploadLijstEnDownload()
         {
             Omgeving.Start();
-            string map = "c14_" + Guid.NewGuid().ToString("N").Substring(0, 8), basis = "ftp://" + Ftp + "/" + map + "/";
+            string map = "map_" + Guid.NewGuid().ToString("N").Substring(0, 8), basis = "ftp://" + Ftp + "/" + map + "/";
             string lokaal = TijdelijkBestand("regel 1\r\nregel 2\r\n"), terug = Path.GetTempFileName();
             Ui.Run(async () =>
             {
@@ -215,7 +215,7 @@ namespace Tests
             string bestand = TijdelijkBestand("<?xml version=\"1.0\"?><configuration><appSettings><add key=\"SftpServer\" value=\"127.0.0.1\"/><add key=\"SftpPort\" value=\"2222\"/>"
                 + "<add key=\"SftpUser\" value=\"" + Gebruiker + "\"/><add key=\"SftpPassword\" value=\"" + Wachtwoord + "\"/></appSettings></configuration>");
             object eerder = Instellingen(ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = bestand }, ConfigurationUserLevel.None));
-            string map = "c14_" + Guid.NewGuid().ToString("N").Substring(0, 8), lokaal = TijdelijkBestand("sftp"), terug = Path.GetTempFileName();
+            string map = "map_" + Guid.NewGuid().ToString("N").Substring(0, 8), lokaal = TijdelijkBestand("sftp"), terug = Path.GetTempFileName();
             try
             {
                 Ui.Run(async () =>

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Applicatie › Zendatix › Mail / Netwerk / Beveiliging (B17–B20). Gaat ervan uit dat scripts/servers.sh
+    /// Applicatie › Zendatix › Mail / Netwerk / Beveiliging. Gaat ervan uit dat scripts/servers.sh
     /// gedraaid heeft: smtp 127.0.0.1:2525 met de spool /home/bankaccount/Maildir en de postcodedienst op 127.0.0.1:8086.
     /// </summary>
     public class CommunicatieTests
@@ -36,7 +36,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B17_Tweet_GaatNaarDeSmtpServerEnStaatInDeLijst()
+        public void Tweet_GaatNaarDeSmtpServerEnStaatInDeLijst()
         {
             Omgeving.Start();
             string kenmerk = Guid.NewGuid().ToString("N");
@@ -73,7 +73,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B17_EmailStandaard_ZonderCategorieen_HtmlBlijftEnBewarenVoorSluiten()
+        public void EmailStandaard_ZonderCategorieen_HtmlBlijftEnBewarenVoorSluiten()
         {
             Omgeving.Start();
             DataTable templates = new DataTable();
@@ -110,7 +110,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B18_Postcode_UitDeTabelEnVanDeDienst()
+        public void Postcode_UitDeTabelEnVanDeDienst()
         {
             Omgeving.Start();
             Omgeving.Exec("Insert into pcstraten (pccompleet, pcstraatnaam) values (@p0, @p1)", "1111AA", "Tabelstraat");
@@ -133,7 +133,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B18_OnbekendBijDeDienst_GeeftMeldingEnWordtNietGroen()
+        public void OnbekendBijDeDienst_GeeftMeldingEnWordtNietGroen()
         {
             Omgeving.Start();
             Ui.WisMeldingen();
@@ -151,7 +151,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B19_TraceRoute_NaarLoopback_BewaardEnGetoond()
+        public void TraceRoute_NaarLoopback_BewaardEnGetoond()
         {
             Omgeving.Start();
             string notitie = "trace " + Guid.NewGuid().ToString("N");
@@ -182,7 +182,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B20_TwoFactorQR_VanDeIngelogdeGebruiker_UitHetMenu()
+        public void TwoFactorQR_VanDeIngelogdeGebruiker_UitHetMenu()
         {
             Omgeving.Start();
             Omgeving.Exec("Update BAccGebruikers set `2FactorSecret` = @p0 where Gebruikersnaam = 'beheer'", "GeheimVoorDeTest");
@@ -218,7 +218,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B20_Aantekening_KomtVoorDeOudeTekstVanHetRecord()
+        public void Aantekening_KomtVoorDeOudeTekstVanHetRecord()
         {
             Omgeving.Start();
             Omgeving.Exec("Insert into BA001Administraties (AdministratieCode, AdministratieLogAantekening) values (@p0, @p1)", "NL99AANT", "oude notitie");
@@ -239,7 +239,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B17_TweetEnFoutmelding_StaanMetHunStatusInEmailStatus()
+        public void TweetEnFoutmelding_StaanMetHunStatusInEmailStatus()
         {
             Omgeving.Start();
             string kenmerk = Guid.NewGuid().ToString("N");

@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Applicatie › Zendatix › Teksten / Systeem / Tabellen / Grids: tips en wensen (B13), versie (B14),
-    /// tabelhulpmiddelen (B15), formulier op naam en kolombreedtes (B16); formulieren gemaakt zoals het menu ze maakt
+    /// Applicatie › Zendatix › Teksten / Systeem / Tabellen / Grids: tips en wensen, versie,
+    /// tabelhulpmiddelen, formulier op naam en kolombreedtes; formulieren gemaakt zoals het menu ze maakt
     /// </summary>
     public class HulpmiddelenTests
     {
@@ -33,7 +33,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B13_TipBewaardEnGetoond()
+        public void TipBewaardEnGetoond()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -57,7 +57,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B13_WensBewaardGetoondEnGeopend()
+        public void WensBewaardGetoondEnGeopend()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -94,7 +94,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B14_VersieZonderMeldingEnSluiten()
+        public void VersieZonderMeldingEnSluiten()
         {
             Omgeving.Start();
             Ui.WisMeldingen();
@@ -113,7 +113,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B15_GevondenTabellenVerwijderd()
+        public void GevondenTabellenVerwijderd()
         {
             Omgeving.Start();
             foreach (string tabel in new[] { "BAXweg1", "BAXweg2", "BAXblijft" })
@@ -136,7 +136,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B15_ViewVerwerkenBewaart()
+        public void ViewVerwerkenBewaart()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -158,7 +158,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B15_LogboektabelAangevinktEnBewaard()
+        public void LogboektabelAangevinktEnBewaard()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -179,7 +179,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B16_FormulierOpNaamGeopend()
+        public void FormulierOpNaamGeopend()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -196,7 +196,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B16_VerborgenKolommenTonenVerbergtDeZendatixKolom()
+        public void VerborgenKolommenTonenVerbergtDeZendatixKolom()
         {
             Omgeving.Start();
             Ui.Run(async () =>
@@ -213,7 +213,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B16_KolombreedtesPerGridBewaardEnAangepast()
+        public void KolombreedtesPerGridBewaardEnAangepast()
         {
             Omgeving.Start();
             string tabel = RenteNix.Program.ApplicatiePrefix + "ccDGVKolomBreedte";
@@ -240,7 +240,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B16_KolombreedteBewaardEnTeruggelezenZonderVestiging()
+        public void KolombreedteBewaardEnTeruggelezenZonderVestiging()
         {
             Omgeving.Start();
             Omgeving.Exec("create table if not exists BAccKolomBreedtes like BA001KolomBreedtes");

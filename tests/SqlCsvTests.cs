@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// B8-B12: SQL resultaten, Nieuwste 30, CSV import 2020, oudere CSV schermen, autotekst
+    /// SQL resultaten, Nieuwste 30, CSV import 2020, oudere CSV schermen, autotekst
     /// </summary>
     public class SqlCsvTests
     {

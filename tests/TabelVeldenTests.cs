@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Applicatie › Zendatix › Tabellen: TabelVelden (B1), Tabelonderhoud (B2), FormulierVelden (B3)
+    /// Applicatie › Zendatix › Tabellen: TabelVelden, Tabelonderhoud, FormulierVelden
     /// </summary>
     public class TabelVeldenTests
     {
@@ -30,7 +30,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B1_NieuweClienttabel_VerwerkMaaktTabelPerVestiging()
+        public void NieuweClienttabel_VerwerkMaaktTabelPerVestiging()
         {
             Omgeving.Start();
             Omgeving.Exec("Drop table if exists BA001TestKlant");
@@ -84,7 +84,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B2_CreateKnop_HoudtAutoIncrementEnMaaktIndex()
+        public void CreateKnop_HoudtAutoIncrementEnMaaktIndex()
         {
             Omgeving.Start();
             Omgeving.Exec("Drop index idxOpenVestiging on BAccZendatixGeopendeFormulieren");
@@ -102,7 +102,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B3_StandaardVelden_KomenInDeJuisteKolommenMetEncrypted()
+        public void StandaardVelden_KomenInDeJuisteKolommenMetEncrypted()
         {
             Omgeving.Start();
             Dialogen(new Dictionary<string, string> { { "", "TestKlant" }, { "Cancel om procedure af te breken", "FrmBATestKlantMaint" } },
@@ -138,7 +138,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B1_RecordInsert_VoegtTweeRecordsInInClienttabel()
+        public void RecordInsert_VoegtTweeRecordsInInClienttabel()
         {
             Omgeving.Start();
             Omgeving.Exec("Create table BA001Proefje (ProefjeID int not null auto_increment primary key, ProefjeNaam varchar(40) not null, ProefjeActief tinyint not null default 0)");
@@ -177,7 +177,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B1_Bewaar_WeigertNieuweRegelZonderVeldnaam()
+        public void Bewaar_WeigertNieuweRegelZonderVeldnaam()
         {
             Omgeving.Start();
             object voor = Omgeving.Scalar("Select count(*) from BAccTabelVelden");

@@ -12,7 +12,7 @@ fi
 [ "${2:-}" = "--fresh" ] && mysql -e "DROP DATABASE IF EXISTS \`$DB\`"
 if ! mysql -e "use \`$DB\`" 2>/dev/null; then
   mysql -e "CREATE DATABASE \`$DB\` CHARACTER SET utf8mb4"
-  for f in 003_RenteNix/src/sql/*.sql 001_BankAccount/src/sql/*.sql; do
+  for f in RenteNix/src/sql/*.sql BankAccount/src/sql/*.sql; do
     [ -f "$f" ] && mysql "$DB" < "$f"
   done
 fi

@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs (when missing) and starts (when not running) the local test servers that the settings in
-# 001_BankAccount/src/App.config point at, all on 127.0.0.1, with one test user bankaccount / bankaccount:
+# BankAccount/src/App.config point at, all on 127.0.0.1, with one test user bankaccount / bankaccount:
 #   SMTP 2525  python3-aiosmtpd, every mail lands in /home/bankaccount/Maildir (the spool)
 #   POP3 110, IMAP 143  dovecot on the same Maildir (STARTTLS with dovecot's own certificate)
 #   FTP 21     vsftpd, the user's home folder (scans/ holds the images FrmBSToonAfbeelding shows)

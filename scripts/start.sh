@@ -5,5 +5,5 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/database.sh bankaccount
 if [ -f scripts/servers.sh ]; then bash scripts/servers.sh; fi
-cd 001_BankAccount/src/bin/Debug
+cd BankAccount/src/bin/Debug
 MONO_IOMAP=all LANG=nl_NL.UTF-8 exec mono BankAccount.exe "$@"

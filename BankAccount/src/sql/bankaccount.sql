@@ -1,4 +1,4 @@
--- Tabellen van BankAccount zelf (vestiging 001); de framework-tabellen (BAcc...) staan in 003_RenteNix/src/sql/
+-- Tabellen van BankAccount zelf (vestiging 001); de framework-tabellen (BAcc...) staan in RenteNix/src/sql/
 
 -- Administratie: een bankrekening (AdministratieCode) per jaar, met de bank (BAccBanken.BankID)
 CREATE TABLE IF NOT EXISTS BA001Administraties (

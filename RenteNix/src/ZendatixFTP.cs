@@ -210,12 +210,8 @@ namespace RenteNix
             {
                 request.GetResponse().Close();
             }
-            catch (WebException ex)
+            catch (WebException)
             {
-                if (ex.Response is FtpWebResponse && ((FtpWebResponse)ex.Response).StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
-                {
-                    return false;
-                }
                 return false;
             }
             return true;

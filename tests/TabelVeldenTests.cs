@@ -172,7 +172,7 @@ namespace Tests
             }
             finally { Ui.BijDialoog = null; }
 
-            DataTable rijen = Omgeving.Query("Select ProefjeNaam, ProefjeActief from BA001Proefje order by ProefjeID");
+            DataTable rijen = Omgeving.Query("Select ProefjeNaam, ProefjeActief from BA001Proefje order by ProefjeNaam");
             Assert.Equal("Eerste 0, Tweede 1", string.Join(", ", rijen.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1])));
         }
 

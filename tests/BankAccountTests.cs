@@ -216,6 +216,7 @@ namespace Tests
                 Formulier.Klik(maint, "knZendatixBewaar");
                 await Ui.Wacht(2000);
                 Assert.Equal("NL50ADMI0000000002", Omgeving.Scalar("Select AdministratieCode from BA001Administraties where AdministratieID = @p0", id));
+                Assert.False(await new BankAccount.DataLayer.Administraties.Administraties { pubAdministratieID = Convert.ToInt32(id) + 1000 }.LaadData());
 
                 lijst = Open<FrmBAStamAdministratieSelect>();
                 Formulier.Klik(lijst, "knZendatixNieuw");

@@ -121,7 +121,7 @@ namespace RenteNix
 			strMethodeDataOphalen += "\r\n\t//Bepaal hoe TabelNaamGebruiken wordt aangeroepen";
 			if (StamTabel)
 			{
-				strMethodeDataOphalen += "\r\n\tif ((await pubdt" + TabelNaamGebruiken + "()).Rows.Count == 0)";
+				strMethodeDataOphalen += "\r\n\tif (dtStamgegeven.Rows.Count == 0)";
 			}
 			else
 			{

@@ -189,7 +189,7 @@ namespace BankAccount.DataLayer.Administraties
 			if (foundRows.GetUpperBound(0) != -1)
 				dtStamgegeven = foundRows.CopyToDataTable<DataRow>();
 			
-			if ((await pubdtAdministraties(false)).Rows.Count == 0)
+			if (dtStamgegeven.Rows.Count == 0)
 			{
 				if (RenteNix.Program.ZendatixMedewerker)
 					RenteNix.ZendatixMessageBoxNew.Show("Geen gegevens aangetroffen voor AdministratieID " + intPrimaryKey.ToString(),"", MessageBoxButtons.OK, MessageBoxIcon.None,true,"","n/a");

@@ -125,6 +125,7 @@ namespace Tests
                 "02-01-2024;Albert Heijn;NL30IMPO0000000001;NL99SHOP0000000001;Af;12,50;Boodschappen",
                 "15-01-2024;Werkgever BV;NL30IMPO0000000001;NL88WERK0000000002;Bij;1.234,56;Salaris januari",
                 "05-01-2024;Onbekend;NL02FOUT9999999999;NL55XXXX0000000005;Bij;10,00;Verkeerde rekening",
+                "20-01-2024;Bakker;NL30IMPO0000000001;NL77BAKK0000000003;Af;3,10",
             });
             Ui.BijDialoog = f =>
             {
@@ -148,9 +149,9 @@ namespace Tests
                 });
             }
             finally { Ui.BijDialoog = null; }
-            Assert.Contains("2 mutaties", Ui.LaatsteMelding());
+            Assert.Contains("3 mutaties", Ui.LaatsteMelding());
             Assert.Contains("NL02FOUT9999999999", Ui.LaatsteMelding());
-            Assert.Equal("-12.50|1234.56", string.Join("|", Omgeving.Query("Select Bedrag from BA001MutatiesInlees where Rekening = 'NL30IMPO0000000001' order by DatumMutatie").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString(System.Globalization.CultureInfo.InvariantCulture))));
+            Assert.Equal("-12.50|1234.56|-3.10", string.Join("|", Omgeving.Query("Select Bedrag from BA001MutatiesInlees where Rekening = 'NL30IMPO0000000001' order by DatumMutatie").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString(System.Globalization.CultureInfo.InvariantCulture))));
             Assert.Equal(0L, Convert.ToInt64(Omgeving.Scalar("Select count(*) from BA001MutatiesInlees where Rekening = 'NL02FOUT9999999999'")));
         }
 

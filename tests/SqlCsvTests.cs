@@ -248,7 +248,7 @@ namespace Tests
             Omgeving.Exec("Create table if not exists BA001TestInlezen (Naam varchar(50) NOT NULL, Bedrag decimal(8,2) NOT NULL, Datum date NULL, Column_3 varchar(20) NULL)");
             string csv = Path.Combine(Map, "inlezen.csv");
             File.WriteAllText(csv, "\"Naam\",\"Bedrag\",\"Datum\"\r\n\"Jansen\",\"12.50\",\"2024-01-31\",\"extra\"\r\n\"O'Brien\",\"7\",\"2024-02-01\"\r\n");
-            File.WriteAllText(Path.Combine(Map, "grid.csv"), "Naam;Plaats\r\nJansen;Ede\r\n");
+            File.WriteAllText(Path.Combine(Map, "grid.csv"), "Naam;Plaats\r\nJansen;Ede\r\nPietersen\r\n");
             Ui.Run(async () =>
             {
                 FrmZendatixCSVImport grid = new FrmZendatixCSVImport();
@@ -257,6 +257,7 @@ namespace Tests
                 Formulier.Klik(grid, "knLoadData");
                 DataGridView dgv = Formulier.Zoek<DataGridView>(grid, "dgvImport");
                 Assert.True(await Tot(() => dgv.Columns.Contains("Plaats") && Convert.ToString(dgv.Rows[0].Cells["Plaats"].Value) == "Ede"));
+                Assert.Equal("Pietersen", dgv.Rows[1].Cells["Naam"].Value);
                 grid.Close();
 
                 FrmZendatixInlezenCSV frm = new FrmZendatixInlezenCSV();

@@ -167,7 +167,7 @@ namespace RenteNix
                                 if (aSplitteren[0] != "")
                                 {
                                     DataRow dr = dt.NewRow();
-                                    for (int i = 0; i < dt.Columns.Count; i++)
+                                    for (int i = 0; i < dt.Columns.Count && i < aSplitteren.Length; i++)
                                     {
                                         dr[i] = aSplitteren[i];
                                     }

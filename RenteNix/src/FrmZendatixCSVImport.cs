@@ -74,7 +74,7 @@ namespace RenteNix
             {
                 DataRow dr = csvData.NewRow();
 
-                for (int j = 0; j < headers.Length; j++)
+                for (int j = 0; j < headers.Length && j < allLines[i].Split(';').Length; j++)
                 {
                     dr[j] = allLines[i].Split(';')[j];
                 }

@@ -90,11 +90,11 @@ namespace RenteNix
             if (CheckImport())
                 Import();
         }
-        protected bool CheckImport()
+        protected virtual bool CheckImport()
         {
             return true;
         }
-        protected void Import()
+        protected virtual void Import()
         {
             ZendatixMessageBoxNew.Show("De functie Importeren moet nog overschreven worden in het afgeleide formulier");
             return;

@@ -177,6 +177,28 @@ namespace Tests
         }
 
         [Fact]
+        public void StandaardTabel_DefaultUitDeDefinitie_OokMetVijfWaardenPerVeld()
+        {
+            Omgeving.Start();
+            Ui.Run(async () =>
+            {
+                ZendatixTabelVelden frm = new ZendatixTabelVelden();
+                frm.Show();
+                await Ui.Wacht(2000);
+                DataGridView dgv = Formulier.Zoek<DataGridView>(frm, "DgvTabelVelden");
+                Formulier.Zoek<ComboBox>(frm, "mcbTabellenAlgemeen").SelectedValue = "Nieuwste30";
+                Formulier.Klik(frm, "knGoAlgemeen");
+                await Ui.Wacht(2000);
+                Assert.Equal("1", dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["TabelVeldNaam"].Value?.ToString() == "Nieuwste30Actief").Cells["Standaard"].Value.ToString());
+                Formulier.Zoek<ComboBox>(frm, "mcbTabellenAVW").SelectedValue = "AVWAflettering";
+                Formulier.Klik(frm, "knGoAccountview");
+                await Ui.Wacht(2000);
+                Assert.Contains(dgv.Rows.Cast<DataGridViewRow>(), r => r.Cells["TabelVeldNaam"].Value?.ToString() == "AVWOmschrijving");
+                frm.Close();
+            });
+        }
+
+        [Fact]
         public void Bewaar_WeigertNieuweRegelZonderVeldnaam()
         {
             Omgeving.Start();

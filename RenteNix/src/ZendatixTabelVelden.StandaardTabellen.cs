@@ -180,7 +180,7 @@ namespace RenteNix
                 // and tiny branches below pass DefaultWaarde on to their field structure.
                 try
                 {
-                    if ((VeldDefaultWaarde)(dtTabelVelden.Rows[i]["TabelVeldDefault"]) == VeldDefaultWaarde.Nul)
+                    if ((VeldDefaultWaarde)Convert.ToInt32(dtVelden.Rows[i]["TabelVeldDefault"]) == VeldDefaultWaarde.Nul)
                     {
                         DefaultWaarde = dtVelden.Rows[i]["TabelVeldDefault"].ToString();
                     }
@@ -191,7 +191,7 @@ namespace RenteNix
                 }
 
                 bool VeldNullable = true;
-                if (!AlleVeldenNullable)
+                if (!AlleVeldenNullable && dtVelden.Rows[i]["TabelVeldNullable"] != DBNull.Value)
                 {
                     VeldNullable = Convert.ToBoolean(dtVelden.Rows[i]["TabelVeldNullable"]);
                 }

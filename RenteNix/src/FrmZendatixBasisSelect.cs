@@ -183,7 +183,7 @@ namespace RenteNix
 			}
 			catch
 			{
-				await this.VerversAsync();
+				this.Cursor = Cursors.Default;
 			}
 		}
 
@@ -245,7 +245,7 @@ namespace RenteNix
 			}
 			catch
 			{
-				this.Ververs();
+				this.Cursor = Cursors.Default;
 			}
 		}
 
@@ -386,8 +386,8 @@ namespace RenteNix
 			}
 			catch
 			{
-				String search = "^" + tbZoekCriterium.Text.Trim().ToLower();
-				if (SearchStringWildcard) {search = tbZoekCriterium.Text.Trim().ToLower();}
+				String search = "^" + Regex.Escape(tbZoekCriterium.Text.Trim().ToLower());
+				if (SearchStringWildcard) {search = Regex.Escape(tbZoekCriterium.Text.Trim().ToLower());}
 
 				Regex zoekString = new Regex(search);
 				this.dgvSelect.Sort(this.dgvSelect.Columns[KolomStringValue], ListSortDirection.Ascending);

@@ -161,6 +161,7 @@ namespace RenteNix
                 if (!isEerste)
                     AddDataRowToTable(inputLine, m_dtCSV);
             }
+            csvreader.Close();
         }
 
         /// <summary>

@@ -121,6 +121,12 @@ namespace Tests
         }
 
         [Fact]
+        public void StraatNaam_KnipVoorHetHuisnummer()
+        {
+            Assert.Equal("Dorpsweg ", Formulieren.StraatNaam("Dorpsweg 15"));
+        }
+
+        [Fact]
         public void CheckGSM_NeemtCijfersEnHerkentMobielNummer()
         {
             Assert.True(ZendatixSMS.CheckGSM("+31 (6) 1234-5678", out string geldig));

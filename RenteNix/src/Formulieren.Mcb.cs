@@ -620,7 +620,7 @@ namespace RenteNix
                 return Origineel;
         }
         /// <summary>
-        /// Returns the text before the first character from index 2 onward that lies between '3'
+        /// Returns the text before the first character from index 2 onward that lies between '0'
         /// and ';' inclusive. Example: "Dorpsweg 5" cuts at '5' (index 9) and returns "Dorpsweg "
         /// with its trailing space. If no such character is found, the whole input is returned.
         /// </summary>
@@ -628,7 +628,7 @@ namespace RenteNix
         {
             for (int i = 2; i < VolledigAdres.Length; i++)
             {
-                if (VolledigAdres[i] > '2' && VolledigAdres[i] < '<')
+                if (VolledigAdres[i] > '/' && VolledigAdres[i] < '<')
                     return VolledigAdres.Substring(0, i);
             }
             return VolledigAdres;

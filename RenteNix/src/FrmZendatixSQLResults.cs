@@ -271,6 +271,7 @@ namespace RenteNix
                         if (LocalVestigingNummer.Length != Program.AantalCijfersClientTabel)
                         {
                             ZendatixMessageBoxNew.Show("Ongeldige invoer", "", MessageBoxButtons.OK, MessageBoxIcon.None);
+                            LocalVestigingNummer = "";
                             ZoekLocalVestigingNummer();
                         }
                     }

@@ -60,7 +60,7 @@ namespace RenteNix
                     X509CertificateCollection colect = new X509CertificateCollection();
                     sslStream.AuthenticateAsClient(MailServer, colect, SslProtocols.None, true);
                     receiveResponse("");
-                    receiveResponse("1 LOGIN " + UserName + " " + Password + "\r\n");
+                    receiveResponse("1 LOGIN \"" + UserName.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\" \"" + Password.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"\r\n");
                     receiveResponse("2 LIST \"\" \"*\"" + "\r\n");
                     receiveResponse("3 SELECT INBOX" + "\r\n");
                     receiveResponse("4 STATUS INBOX (MESSAGES)" + "\r\n");

@@ -10,12 +10,14 @@ export BANKACCOUNT_TEST_DB="Server=127.0.0.1;Port=3306;Database=$DB;Uid=bankacco
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 KLASSEN=(); for a in "$@"; do [ "$a" = -class ] || KLASSEN+=("${a#Tests.}"); done
 [ ${#KLASSEN[@]} -gt 0 ] || KLASSEN=($(sed -nE 's/^\s*public class (\w+Tests)\b.*/\1/p' tests/*.cs | sort -u))
-passed=0; failed=0; skipped=0; rc=0
+passed=0; failed=0; skipped=0; rc=0; scherm=99
 for k in "${KLASSEN[@]}"; do
   OUT=$(mktemp)
   bash scripts/database.sh "$DB" --fresh
-  # the runner can stay alive after its summary (threads the program started): end it then
-  timeout 900 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" "$PWD/tests/bin/Debug/Tests.dll" -noshadow -noappdomain -class "Tests.$k" > "$OUT" 2>&1 &
+  # the runner can stay alive after its summary (threads the program started): end it then;
+  # each class its own display number: the X server of the class before may still be shutting down
+  scherm=$((scherm + 1))
+  timeout 900 xvfb-run -a -n $scherm -s "-screen 0 1600x1000x24" mono "$RUNNER" "$PWD/tests/bin/Debug/Tests.dll" -noshadow -noappdomain -class "Tests.$k" > "$OUT" 2>&1 &
   pid=$!
   while kill -0 $pid 2>/dev/null; do
     if grep -qE "Total: [0-9]+, Errors" "$OUT"; then sleep 2; pkill -f "^mono .*$PWD/tests/bin/Debug/Tests.dll -noshadow -noappdomain -class Tests.$k\$"; fi

@@ -116,7 +116,7 @@ namespace RenteNix
 
             // AlleVeldenNullable is true only when the definition has no TabelVeldNullable column.
             // In that case every field is added as nullable and the column is never read. When the
-            // column is present, each row's own value is used instead.
+            // column is present, each row's own value is used instead; a row without one stays nullable.
             bool AlleVeldenNullable = true;
             if (!dtVelden.Columns.Contains("TabelVeldNullable"))
             {

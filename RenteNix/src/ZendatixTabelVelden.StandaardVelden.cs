@@ -414,7 +414,7 @@ namespace RenteNix
             if (!ToevoegenVeld(VeldS))
                 return;
 
-            ToevoegenVeld(InitializeVeldstructuurInt(new Veldstructuur(), intVeldNummer ++, "CRMAantekeningNummer", 1, 1, 0, 2201, true,  false, false));
+            ToevoegenVeld(InitializeVeldstructuurInt(new Veldstructuur(), intVeldNummer ++, "CRMAantekeningNummer", 1, 0, 0, 0, true,  false, false));
             ToevoegenVeld(InitializeVeldstructuurInt(new Veldstructuur(), intVeldNummer++, "CRMAantekeningType", 1, 0, 1, 0, true, false, false) );
             ToevoegenVeld(InitializeVeldstructuurInt(new Veldstructuur(),  intVeldNummer++, "PatientNummer", 1, 0, 1, 0, true,  false, false));
             ToevoegenVeld(InitializeVeldstructuurDate(new Veldstructuur(), intVeldNummer++, "AantekeningDatum", 1, 0, 0,false));

@@ -196,11 +196,12 @@ namespace RenteNix
             StringBuilder SB = new StringBuilder();
             foreach (char c in strCSVLine)
             {
-                // Quote characters are dropped and toggle an in-quotes flag; commas inside quotes
-                // become a placeholder so the split below keeps the field whole, and are restored
-                // afterwards. Example: a,"b,c",d yields a, b,c and d.
+                // Quote characters are dropped and toggle an in-quotes flag; commas and semicolons
+                // inside quotes become a placeholder so the split below keeps the field whole, and
+                // are restored afterwards. Example: a,"b,c",d yields a, b,c and d.
                 if (c == '"') dubbel = !dubbel;
                 else if (dubbel && c == ',') SB.Append("[COMMA]");
+                else if (dubbel && c == ';') SB.Append("[SEMICOLON]");
                 else SB.Append(c);
             }
 
@@ -224,7 +225,7 @@ namespace RenteNix
             string[] Items = SB.ToString().Split(SplitChar);
 
             for (int i = 0; i < Items.Length; i++)
-                Items[i] = Items[i].Replace("[COMMA]", ",");
+                Items[i] = Items[i].Replace("[COMMA]", ",").Replace("[SEMICOLON]", ";");
 
             int columncount = Items.Length;
             // Fields beyond the known column count get new string columns named Column_N, N

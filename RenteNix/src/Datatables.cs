@@ -186,14 +186,14 @@ namespace RenteNix
             DataSet ds = new DataSet();
             try
             {
-                // Connects through the ODBC text driver with the file name in both connection
-                // string and query, fills a table named Stocks and returns it; any failure,
+                // Connects through the ODBC text driver with the file's folder as Dbq and the bare
+                // file name in the query, fills a table named Stocks and returns it; any failure,
                 // including a missing driver, shows the exception text and returns null.
-                string Cstr = "Driver={Microsoft Text Driver (*.txt; *.csv)};Dbq=" + CSVbestandsNaam.Trim() + ";Extensions=asc,csv,tab,txt; Persist Security Info=False";
+                string Cstr = "Driver={Microsoft Text Driver (*.txt; *.csv)};Dbq=" + Path.GetDirectoryName(CSVbestandsNaam.Trim()) + ";Extensions=asc,csv,tab,txt; Persist Security Info=False";
                 OdbcConnection obj_oledb_con = new OdbcConnection(Cstr.Trim());
                 obj_oledb_con.Open();
 
-                obj_oledb_da = new OdbcDataAdapter("select * from [" + CSVbestandsNaam + "]", obj_oledb_con);
+                obj_oledb_da = new OdbcDataAdapter("select * from [" + Path.GetFileName(CSVbestandsNaam.Trim()) + "]", obj_oledb_con);
                 obj_oledb_da.Fill(ds, "Stocks");
                 obj_oledb_con.Close();
             }

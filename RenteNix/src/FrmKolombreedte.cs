@@ -244,7 +244,7 @@ namespace RenteNix {
             return true;
         }
         private void FrmKolombreedte_Shown(object sender, EventArgs e) {
-            if (AutoAdd) {
+            if (AutoAdd && TPControl != null) {
                 if (DGVColomWidthClass(TPControl) == false) {
                     ZendatixMessageBoxNew.Show("De kolombreedtes op dit formulier kunnen niet gedefinieerd worden, neem contact op met Zendatix Consultancy indien dit toch gewenst is", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                     Close();

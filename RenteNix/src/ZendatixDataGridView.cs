@@ -100,7 +100,7 @@ namespace RenteNix
 
                     FrmZendatixZoom frmZendatixZoom;
                     frmZendatixZoom = new FrmZendatixZoom();
-                    frmZendatixZoom.pubZoomTekst = Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                    frmZendatixZoom.pubZoomTekst = Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                     frmZendatixZoom.ShowDialog();
                 }
             }

@@ -569,8 +569,8 @@ namespace RenteNix
         public static int KiesVestiging(bool AlleenActief = true)
         {
             // Lists the branches as number and name lines in an input box and returns the number
-            // the user types. A non-numeric answer throws from Convert.ToInt32, and the number is
-            // not checked against the listed rows.
+            // the user types. An empty or non-numeric answer (also Cancel) gives -1, and the
+            // number is not checked against the listed rows.
             string strQuery = "Select * from " + Program.ApplicatiePrefix + "ccVestigingen ";
             if (AlleenActief)
             {
@@ -584,7 +584,7 @@ namespace RenteNix
             {
                 strKeuze = strKeuze + dtVestigingen.Rows[i]["VestigingNummer"].ToString() + " " + dtVestigingen.Rows[i]["VestigingNaam"].ToString() + "\r\n";
             }
-            return Convert.ToInt32(InputBox.Show(strKeuze,"","",false,false).Text);
+            return ZendatixConvertToInt32(InputBox.Show(strKeuze,"","",false,false).Text, -1);
 
 
         }

@@ -219,6 +219,24 @@ namespace Tests
             DataRow rij = Omgeving.Query("Select * from BAccSysteemTabel where VolgNummer = 90").Rows[0];
             Assert.Equal("nieuw", rij["sWaarde"]);
             Assert.Equal(8, Convert.ToInt32(rij["nWaarde"]));
+
+            Assert.False(SysteemTabel.SchrijfSysteemTabelStringOpNaam(-1, "Onbekende instelling", "x"));
+            Assert.Equal(0L, Omgeving.Scalar("Select count(*) from BAccSysteemTabel where VolgNummer = -1"));
+        }
+
+        [Fact]
+        public void TellerMetEigenConnectString_LeestEnSchrijftDieDatabase()
+        {
+            Omgeving.Start();
+            Omgeving.Exec("Insert into BAccSysteemTabel (VolgNummer, Omschrijving, sWaarde, nWaarde) values (92, 'Eigen teller', '', 40)");
+            MySqlConnector.MySqlConnectionStringBuilder elders = new MySqlConnector.MySqlConnectionStringBuilder(Omgeving.ConnectString) { Database = "information_schema" };
+            RenteNix.Program.ConnectString = elders.ConnectionString;
+            try
+            {
+                Assert.Equal(41, Ui.Run(() => SysteemTabel.HaalSysteemTabelIntAsync(-1, 92, "BA", 3, Omgeving.ConnectString, 1)));
+            }
+            finally { RenteNix.Program.ConnectString = Omgeving.ConnectString; }
+            Assert.Equal(41, Convert.ToInt32(Omgeving.Scalar("Select nWaarde from BAccSysteemTabel where VolgNummer = 92")));
         }
 
         [Fact]

@@ -210,14 +210,14 @@ namespace RenteNix
 					Tabelnaam = ApplicatiePrefix + Vestiging.ToString().PadLeft(AantalCijfersClientTabel, '0') + "SysteemTabel";
 				}
 
-				DataTable DtGevondenInfo = await ZendatixMySql.dtAlgemeenAsync("select " + Tabelnaam + ".* from " + Tabelnaam + " where (((" + Tabelnaam + ".Volgnummer) = " + VolgNummer + "));", "", "Terug");
+				DataTable DtGevondenInfo = await ZendatixMySql.dtAlgemeenAsync("select " + Tabelnaam + ".* from " + Tabelnaam + " where (((" + Tabelnaam + ".Volgnummer) = " + VolgNummer + "));", ConnectString, "Terug");
 
 				if (DtGevondenInfo.Rows.Count == 0)
 				{
 					// alle gegevens opslaan in SysteemTabel met SysteemTabelIntWaarde en standaardjaar
 					if (await HaalSysteemTabelStandaardInt(VolgNummer, ConnectString, ApplicatiePrefix))
 					{
-						ZendatixMySql.RunSQL("Insert into " + Tabelnaam + "(Volgnummer, Omschrijving, sWaarde, nWaarde) values (" + VolgNummer + ", '" + EscapeSqlString(SysteemTabelOmschrijving) + "', '" + EscapeSqlString(SysteemTabelStringWaarde) + "', " + SysteemTabelIntWaarde + ");", "", true);
+						ZendatixMySql.RunSQL("Insert into " + Tabelnaam + "(Volgnummer, Omschrijving, sWaarde, nWaarde) values (" + VolgNummer + ", '" + EscapeSqlString(SysteemTabelOmschrijving) + "', '" + EscapeSqlString(SysteemTabelStringWaarde) + "', " + SysteemTabelIntWaarde + ");", ConnectString, true);
 						// Voer de functie OpnieuwUitvoeren daar veld nu wel aanwezig is
 						return await HaalSysteemTabelIntAsync(Vestiging, VolgNummer, ApplicatiePrefix, AantalCijfersClientTabel, ConnectString, Increment);
 					}
@@ -232,7 +232,7 @@ namespace RenteNix
 					if (Increment != 0)
 					{
 						NewSysteemValue = Convert.ToInt32(DtGevondenInfo.Rows[0]["nWaarde"]) + Increment;
-						await ZendatixMySql.RunSQLAsync("Update " + Tabelnaam + " set nWaarde = " + NewSysteemValue + " where VolgNummer = " + VolgNummer, "", true); // Bij lokaal netwerkt geen foutmeldingszoeken inschakelen. als meldingen bij afsluiten programma. Het blijken ruimtemeldingen te zijn
+						await ZendatixMySql.RunSQLAsync("Update " + Tabelnaam + " set nWaarde = " + NewSysteemValue + " where VolgNummer = " + VolgNummer, ConnectString, true); // Bij lokaal netwerkt geen foutmeldingszoeken inschakelen. als meldingen bij afsluiten programma. Het blijken ruimtemeldingen te zijn
 					}
 					// Nooit 2x zelfde waarde nieuwe waarde is minimale waarde + 1, wordt tegelijk pc gaat dit gedurende verwerken moet gebeuren gaat toch if niet
 					NewSysteemValue = ControleerSysteemTabelWaarde(Tabelnaam, VolgNummer, Increment, NewSysteemValue);
@@ -469,6 +469,8 @@ namespace RenteNix
 		public static bool SchrijfSysteemTabelStringOpNaam(int Vestiging, string SysteemTabelVeldNaam, string SysteemTabelWaarde)
 		{
 			int Volgnummer = ZoekVolgnummerSysteemTabelOpNaam(Vestiging, SysteemTabelVeldNaam);
+			if (Volgnummer == -1)
+				return false;
 
 			string ClientString = BerekenVestigingString(Vestiging);
 
@@ -483,6 +485,8 @@ namespace RenteNix
 		public static bool SchrijfSysteemTabelIntOpNaam(int Vestiging, string SysteemTabelVeldNaam, int SysteemTabelWaarde)
 		{
 			int Volgnummer = ZoekVolgnummerSysteemTabelOpNaam(Vestiging, SysteemTabelVeldNaam);
+			if (Volgnummer == -1)
+				return false;
 			string ClientString = BerekenVestigingString(Vestiging);
 
 			ZendatixMySql.RunSQL("Insert into " + Program.ApplicatiePrefix + (ClientString) + "SysteemTabel (VolgNummer,  Omschrijving, sWaarde, nWaarde) values (" + Volgnummer + ", '" + EscapeSqlString(SysteemTabelVeldNaam) + "', \"\"," + SysteemTabelWaarde + ") on duplicate key update nWaarde = " + SysteemTabelWaarde, "", true);

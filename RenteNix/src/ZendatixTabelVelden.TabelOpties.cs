@@ -400,13 +400,19 @@ namespace RenteNix
 			string TabelNaamTeVerwijderen = InputBox.Show("Geef de naam van de te verwijderen tabel", "", "", typePassword: false).Text;
 			if (TabelNaamTeVerwijderen == "") { return; };
 
-			await ZendatixMySql.RunSQLAsync("Drop table if exists " + TabelNaamTeVerwijderen, "RenteNix.ZendatixTabelVelden.DeleteEenTabelOpNaam", true, true);
+			await ZendatixMySql.RunSQLAsync("Drop table if exists " + TabelNaamTeVerwijderen, "", true, true, "RenteNix.ZendatixTabelVelden.DeleteEenTabelOpNaam");
 
 		}
 		private async void DeleteEenTabel(object sender, System.EventArgs e)
 		{
 			string TabelNaamTeVerwijderen = TabelNaamSelected;
-			await ZendatixMySql.RunSQLAsync("Drop table if exists " + TabelNaamTeVerwijderen, "RenteNix.ZendatixTabelVelden.DeleteEenTabel", true, true);
+			if (TabelNaamTeVerwijderen == "")
+			{
+				ZendatixMessageBoxNew.Show("Nog geen tabel gekozen");
+				return;
+			}
+			if (ZendatixMessageBoxNew.Show("Verwijderen van een tabel is onomkeerbaar. Doorgaan met verwijderen van " + TabelNaamTeVerwijderen + "?", "Verwijderen", MessageBoxButtons.YesNo) != DialogResult.Yes) { return; };
+			await ZendatixMySql.RunSQLAsync("Drop table if exists " + TabelNaamTeVerwijderen, "", true, true, "RenteNix.ZendatixTabelVelden.DeleteEenTabel");
 			if (ZendatixMessageBoxNew.Show("Definitie tabel ook verwijderen?", "Definitie", MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
 				await ZendatixMySql.RunSQLAsync("Delete from " + Program.pubNaamTabelVeldenTabel + " where TabelNaam = '" + TabelNaamSelected + "'", "", true, true);

@@ -350,7 +350,8 @@ namespace RenteNix
             }
 
             string Tabelnaam = InputBox.Show("Wat is de tabelnaam voor de nieuwe velden?", "Tabelnaam", DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString()).Text;
-            // TabelNaamSelected is the table that AddTableColumnSQL and VerwerkRegel work on.
+            if (Tabelnaam == "") { return; };
+            // TabelNaamSelected is the table that AddTableColumnSQL works on.
             TabelNaamSelected = Tabelnaam;
 
             //ClientTabel?
@@ -558,6 +559,7 @@ namespace RenteNix
             string UitgevoerdeSQL = "The following SQL instructions have been executed:\r\n";           
 
             string TabelVeldNaam = DgvTabelVelden.Rows[RegelNummer].Cells["TabelVeldNaam"].Value.ToString();
+            string TabelNaamRegel = DgvTabelVelden.Rows[RegelNummer].Cells["TabelNaam"].Value.ToString();
             bool ClientTabel = Convert.ToBoolean(DgvTabelVelden.Rows[RegelNummer].Cells["ClientTabel"].Value);
             bool IndexVeld = false;
             try
@@ -569,14 +571,14 @@ namespace RenteNix
 
             if (ClientTabel == false)
             {             
-                // The table name comes from TabelNaamSelected, not from the clicked row.
-                UitgevoerdeSQL += await AlterTableMySQLSelectedLine(TabelNaamSelected);                
+                // The table name comes from the clicked row, as in AlterTable.
+                UitgevoerdeSQL += await AlterTableMySQLSelectedLine(TabelNaamRegel);                
                 UitgevoerdeSQL += "\r\n";
 
                 if (IndexVeld == true)
                 {
                     //Index toevoegen
-                    string sqlAddIndex = "Alter Table " + TabelNaamSelected + " Add Index " + TabelVeldNaam + "(" + TabelVeldNaam + ")";
+                    string sqlAddIndex = "Alter Table " + TabelNaamRegel + " Add Index " + TabelVeldNaam + "(" + TabelVeldNaam + ")";
                     ZendatixMySql.RunSQL(sqlAddIndex, "");
                     UitgevoerdeSQL += sqlAddIndex + "\r\n";
                 }
@@ -587,7 +589,7 @@ namespace RenteNix
                 {
                     // Branch tables here are named from each VestigingNummer in dtVestigingen,
                     // padded with zeros to AantalCijfersClientTabel digits.
-                    string TabelNaamVestigingTabel = Program.ApplicatiePrefix + dtVestigingen.Rows[v]["VestigingNummer"].ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + TabelNaamSelected;
+                    string TabelNaamVestigingTabel = Program.ApplicatiePrefix + dtVestigingen.Rows[v]["VestigingNummer"].ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + TabelNaamRegel;
 
                     string TabelDescribeSQL = "describe " + TabelNaamVestigingTabel;
                     DataTable dtTabelStructuur = ZendatixMySql.dtAlgemeen(TabelDescribeSQL, "");
@@ -611,12 +613,12 @@ namespace RenteNix
             UitgevoerdeSQL += "\r\nVergeet niet het tabelontwerp te bewaren en een nieuwe datalayer (auto) te genereren!";
             ZendatixMessageBoxNew.Show(UitgevoerdeSQL);
 
-            string sqlDescribeNieuweTabel = "Describe " + TabelNaamSelected;
+            string sqlDescribeNieuweTabel = "Describe " + TabelNaamRegel;
             // For a per-branch table, the structure shown is that of the copy for the first branch
             // in dtVestigingen.
             if(ClientTabel == true)
             {
-                sqlDescribeNieuweTabel = "Describe " + Program.ApplicatiePrefix + dtVestigingen.Rows[0]["VestigingNummer"].ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + TabelNaamSelected;
+                sqlDescribeNieuweTabel = "Describe " + Program.ApplicatiePrefix + dtVestigingen.Rows[0]["VestigingNummer"].ToString().PadLeft(Program.AantalCijfersClientTabel, '0') + TabelNaamRegel;
             }
             DataTable dt = await ZendatixMySql.dtAlgemeenAsync(sqlDescribeNieuweTabel, "", "Terug", false);
             FrmZendatixToonTabel dispDataTable = new FrmZendatixToonTabel();
@@ -701,7 +703,8 @@ namespace RenteNix
                 string WaardeIntegerDefault = this.DgvTabelVelden.Rows[RegelNummerDGV].Cells["Standaard"].Value.ToString();
                 try
                 {
-                    SqlAlterColumn += " Default " + WaardeIntegerDefault;
+                    if (WaardeIntegerDefault != "")
+                        SqlAlterColumn += " Default " + WaardeIntegerDefault;
                 }
                 catch
                 {
@@ -753,8 +756,9 @@ namespace RenteNix
             {
                 // For tiny the statement is cut back to the table part and turned into ALTER
                 // column SET, which only sets a default. The default clause below completes it,
-                // e.g. "Alter Table T  ALTER Actief SET  DEFAULT 1".
-                SqlAlterColumn = SqlAlterColumn.Substring(0, SqlAlterColumn.IndexOf("CHANGE")) + " ALTER " + TabelVeldNaam  + " SET ";
+                // e.g. "Alter Table T  ALTER Actief SET  DEFAULT 1"; without a default it drops
+                // the column's default.
+                SqlAlterColumn = SqlAlterColumn.Substring(0, SqlAlterColumn.IndexOf("CHANGE")) + " ALTER " + TabelVeldNaam  + (DgvTabelVelden.Rows[RegelNummer].Cells["Standaard"].Value.ToString() == "" ? " DROP DEFAULT" : " SET ");
                 defaultuitzondering = false;
             }
             else if (TabelVeldType.ToLower() == "double")
@@ -788,8 +792,8 @@ namespace RenteNix
             {
                 return "\r\n VeldType " + TabelVeldType + " kan nog niet automatisch aangepast worden";
             }
-            //Null
-            if (DgvTabelVelden.Rows[RegelNummer].Cells["TabelVeldNullable"].Value.ToString() == "1")
+            //Null (not for tiny, whose ALTER only sets the default)
+            if (defaultuitzondering && DgvTabelVelden.Rows[RegelNummer].Cells["TabelVeldNullable"].Value.ToString() == "1")
             {
                 SqlAlterColumn = SqlAlterColumn + " NULL";
             }

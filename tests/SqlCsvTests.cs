@@ -249,6 +249,8 @@ namespace Tests
             string csv = Path.Combine(Map, "inlezen.csv");
             File.WriteAllText(csv, "\"Naam\",\"Bedrag\",\"Datum\"\r\n\"Jansen\",\"12.50\",\"2024-01-31\",\"extra\"\r\n\"O'Brien\",\"7\",\"2024-02-01\"\r\n");
             File.WriteAllText(Path.Combine(Map, "grid.csv"), "Naam;Plaats\r\nJansen;Ede\r\nPietersen\r\n");
+            Omgeving.Exec("Create table if not exists BA001TestPuntKomma (Naam varchar(50) NULL, Plaats varchar(50) NULL)");
+            File.WriteAllText(Path.Combine(Map, "puntkomma.csv"), "Naam;Plaats\r\n\"Jansen; Zn\";Ede\r\n");
             Ui.Run(async () =>
             {
                 FrmZendatixCSVImport grid = new FrmZendatixCSVImport();
@@ -266,8 +268,15 @@ namespace Tests
                 Formulier.Typ(frm, "tbTabelNaam", "BA001TestInlezen");
                 Formulier.Klik(frm, "knInlezen");
                 Assert.True(await Tot(() => Ui.LaatsteMelding().StartsWith("Gegevens ingelezen")));
+                Ui.WisMeldingen();
+                Formulier.Typ(frm, "tbCSVBestand", Path.Combine(Map, "puntkomma.csv"));
+                Formulier.Typ(frm, "tbTabelNaam", "BA001TestPuntKomma");
+                Formulier.Typ(frm, "tbSeparator", ";");
+                Formulier.Klik(frm, "knInlezen");
+                Assert.True(await Tot(() => Ui.LaatsteMelding().StartsWith("Gegevens ingelezen")));
                 frm.Close();
             });
+            Assert.Equal("Jansen; Zn|Ede", string.Join(" ", Omgeving.Query("Select concat(Naam, '|', Plaats) from BA001TestPuntKomma").Rows.Cast<DataRow>().Select(r => r[0])));
             Assert.DoesNotContain(Ui.Meldingen, m => m.Contains("SplitChar") || m.Contains("Kolomnaam"));
             DataTable dt = Omgeving.Query("Select * from BA001TestInlezen order by Bedrag desc");
             Assert.Equal(2, dt.Rows.Count);

@@ -221,5 +221,52 @@ namespace Tests
             Assert.Contains("U heeft geen TabelVeldNaam ingevoerd", Ui.Meldingen);
             Assert.Equal(voor, Omgeving.Scalar("Select count(*) from BAccTabelVelden"));
         }
+
+        [Fact]
+        public void CRMVelden_AantekeningenKrijgtEenSleutel()
+        {
+            Omgeving.Start();
+            Ui.Run(async () =>
+            {
+                ZendatixTabelVelden frm = new ZendatixTabelVelden();
+                frm.Show();
+                await Ui.Wacht(2000);
+                Formulier.Klik(frm, "knCRM");
+                await Ui.Wacht(3000);
+                frm.Close();
+            });
+            Assert.Equal("AantekeningNummer", string.Join(", ", Omgeving.Query("Select TabelVeldNaam from BAccTabelVelden where TabelNaam = 'CRMAantekeningen' and TabelVeldPrimary = 1").Rows.Cast<DataRow>().Select(r => r[0])));
+        }
+
+        [Fact]
+        public void AlgemeneTabelVerwijderen_AlleenNaBevestiging()
+        {
+            Omgeving.Start();
+            Omgeving.Exec("Create table if not exists BAccBlijft (BlijftID int)");
+            Omgeving.Exec("Insert into BAccTabelVelden (TabelNaam, TabelVeldNaam, ClientTabel, TabelVeldType, TabelVeldLengte, TabelVeldNullable, TabelVeldPrimary, TabelVeldIndex, Auto_Increment) values ('BAccBlijft', 'BlijftID', 0, 'int', 0, 1, 0, 0, 0)");
+            System.Func<long> bestaat = () => (long)Omgeving.Scalar("Select count(*) from information_schema.TABLES where TABLE_SCHEMA = database() and TABLE_NAME = 'BAccBlijft'");
+            Ui.Antwoord = "No";
+            try
+            {
+                Ui.Run(async () =>
+                {
+                    ZendatixTabelVelden frm = new ZendatixTabelVelden();
+                    frm.Show();
+                    await Ui.Wacht(2000);
+                    KiesTabel(frm, "BAccBlijft");
+                    await Ui.Wacht(1500);
+                    System.Action verwijder = () => frm.BeginInvoke(new System.Action(() => typeof(ZendatixTabelVelden).GetMethod("DeleteEenTabel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, System.EventArgs.Empty })));
+                    verwijder();
+                    await Ui.Wacht(1500);
+                    Assert.Equal(1L, bestaat());
+                    Ui.Antwoord = null;
+                    verwijder();
+                    await Ui.Wacht(1500);
+                    Assert.Equal(0L, bestaat());
+                    frm.Close();
+                });
+            }
+            finally { Ui.Antwoord = null; }
+        }
     }
 }

@@ -232,7 +232,7 @@ namespace Tests
                 frm.Show();
                 await Ui.Wacht(2000);
                 Formulier.Klik(frm, "knCRM");
-                await Ui.Wacht(3000);
+                for (int i = 0; i < 60 && (long)Omgeving.Scalar("Select count(*) from BAccTabelVelden where TabelNaam = 'CRMTraject'") < 12; i++) await Ui.Wacht(500);
                 frm.Close();
             });
             Assert.Equal("AantekeningNummer", string.Join(", ", Omgeving.Query("Select TabelVeldNaam from BAccTabelVelden where TabelNaam = 'CRMAantekeningen' and TabelVeldPrimary = 1").Rows.Cast<DataRow>().Select(r => r[0])));

@@ -223,9 +223,10 @@ namespace Tests
                     ((ComboBox)frm.Controls["mcbImportMappings"]).SelectedIndex = 0;
                     Roep(frm, "optieEditMapping");
                     Assert.True(await Tot(() => mappingKeer == 2 && gedaan.OfType<frmZendatixImportCSVMappingMaint2020>().All(k => !k.Visible), 40));
-                    ((ComboBox)frm.Controls["mcbImportMappings"]).SelectedIndex = 0;
                     Formulier.Klik(frm, "knInleesLog");
                     await Ui.Wacht(500);
+                    // de keuzelijst wordt na het bewerken van de mapping opnieuw opgebouwd: pas nu kiezen
+                    ((ComboBox)frm.Controls["mcbImportMappings"]).SelectedIndex = 0;
                     Formulier.Klik(frm, "knZendatixVervers");
                     Assert.True(await Tot(() => Omgeving.Scalar("Select ImportActionNumberRecords from BAccZendatixCSVImportActions where ImportActionFile = @p0", csv) != null));
                     frm.Close();
